@@ -1,0 +1,15 @@
+namespace CynoTro.Map
+{
+	/// <summary>
+	/// RouteDrawMode enum.
+	/// </summary>
+	public enum RouteDrawMode
+	{
+		/// <summary>
+		/// Values run from 0 to 2.
+		/// </summary>
+		Route,
+		Points,
+		Both
+	}
+}

@@ -1,0 +1,10 @@
+namespace CynoTro.Windows.Forms {
+	/// <summary>
+	/// Which containers are resized along with the control.
+	/// </summary>
+	public enum TGBResizeType {
+		NoResize,
+		ResizeParent,
+		ResizeAllParents,
+	}
+}

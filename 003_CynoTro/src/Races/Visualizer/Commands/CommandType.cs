@@ -1,0 +1,34 @@
+using SafetyEngine.Common;
+
+namespace CynoTro.Races.Visualizer.Commands
+{
+    #region Enums
+
+    /// <summary>
+    /// None and SMS share the value 0, so they compare equal and cannot be told apart at runtime.
+    /// </summary>
+    public enum CommandSendMode
+    {
+        None = 0,
+        SMS = 0,
+        DATA = 1,
+        VOICE = 2,
+        GPRS = 3,
+        COM = 4,
+        GPRS_EXTERNAL = 5
+    }
+
+    /// <summary>
+    /// Values count up from 0 in declaration order. Inserting a member shifts every later value.
+    /// </summary>
+    public enum CommandType
+    {
+        GetPosition = 0,
+        ExtractRoute,
+        VoiceCall,
+        Information,
+        UserDefined,
+        Config
+    }
+    #endregion
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace CynoTro.Utilities.Win32API
+{
+    public static class User32
+    {
+        /// <summary>
+        /// The GetAsyncKeyState function determines whether a key is up or down at the time the function is called, and whether the key was pressed after a previous call to GetAsyncKeyState.
+        /// </summary>
+        [DllImport("user32.dll")]
+        public static extern Int16 GetAsyncKeyState(int vKey);
+
+        /// <summary>
+        /// This overload takes the Keys enum, which marshals as an int virtual-key code. A negative
+        /// result means the most significant bit is set, which indicates the key is currently down.
+        /// </summary>
+        [DllImport("user32.dll")]
+        public static extern Int16 GetAsyncKeyState(Keys vKey);
+
+        /// <summary>
+        /// The GetDesktopWindow function returns a handle to the desktop window. The desktop window covers the entire screen. The desktop window is the area on top of which other windows are painted.
+        /// </summary>
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetDesktopWindow();
+    }
+}
