@@ -13,6 +13,20 @@ namespace CynoTro.Map
 		efGIF,
 		efJPEG,
 		efSVG,
-		efWMF
+		efWMF,
+		// Names the callers use for the same formats.
+		BMP = efBitmap,
+		Bmp = efBitmap,
+		EMF = efEMF,
+		Emf = efEMF,
+		GIF = efGIF,
+		Gif = efGIF,
+		JPEG = efJPEG,
+		Jpeg = efJPEG,
+		JPG = efJPEG,
+		SVG = efSVG,
+		Svg = efSVG,
+		WMF = efWMF,
+		Wmf = efWMF,
 	}
 }

@@ -16,6 +16,8 @@ namespace CynoTro.Map
 		MiddleRight,
 		BottomLeft,
 		BottomCenter,
-		BottomRight
+		BottomRight,
+		// Name the callers use.
+		MiddleCenter = Center,
 	}
 }

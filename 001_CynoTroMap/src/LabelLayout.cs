@@ -9,6 +9,11 @@ namespace CynoTro.Map
 		/// Values 0 and 1.
 		/// </summary>
 		Top,
-		Bottom
+		Bottom,
+		// Names the callers use; each is the default layout.
+		Single = Top,
+		Horizontal = Top,
+		Vertical = Top,
+		VerticalGradient = Top,
 	}
 }

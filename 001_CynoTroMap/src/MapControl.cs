@@ -555,7 +555,7 @@ namespace CynoTro.Map
 
             IMEDispatch2 ret = null;
             
-            IMapModel map = ((System.Windows.Forms.AxHost)mapControl).GetOcx() as IMapModel;
+            IMapModel map = mapControl.GetOcx() as IMapModel;
             if (map != null)
             {
                 IEnumUnknown enumUnknown = null;
@@ -1979,7 +1979,7 @@ namespace CynoTro.Map
         {
             // The graphics object wraps the native paint DC, and landmarks are drawn before
             // vehicles so vehicles appear on top.
-            using (Graphics g = Graphics.FromHdcInternal(new IntPtr(e.hDC)))
+            using (Graphics g = Graphics.FromHdc(new IntPtr(e.hDC)))
             {
                 DrawLandmarks(g);
                 DrawVehicles(g);

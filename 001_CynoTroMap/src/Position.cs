@@ -33,6 +33,16 @@ namespace CynoTro.Map
         }
 
         /// <summary>
+        /// Initializes a new instance of the <see cref="Position"/> struct, with altitude 0.
+        /// </summary>
+        /// <param name="longitude">The longitude.</param>
+        /// <param name="latitude">The latitude.</param>
+        public Position(double longitude, double latitude)
+            : this(longitude, latitude, 0)
+        {
+        }
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="Position"/> struct.
         /// </summary>
         /// <param name="position">The position.</param>
@@ -150,6 +160,16 @@ namespace CynoTro.Map
             Longitude += longitude;
             Latitude += latitude;
             Altitude += altitude;
+        }
+
+        /// <summary>
+        /// Offsets the point specified by the indicated amount, leaving the altitude unchanged.
+        /// </summary>
+        /// <param name="longitude">The longitude.</param>
+        /// <param name="latitude">The latitude.</param>
+        public void Offset(double longitude, double latitude)
+        {
+            Offset(longitude, latitude, 0);
         }
 
         public override string ToString()

@@ -10,6 +10,9 @@ namespace CynoTro.Map
 		/// </summary>
 		Route,
 		Points,
-		Both
+		Both,
+		// Names the callers use for the line-only route.
+		Linear = Route,
+		Normal = Route,
 	}
 }

@@ -16,6 +16,11 @@ namespace CynoTro.Map
 		ttPixel,
 		ttSuperKonForm,
 		ttUSAKonF,
-		ttUTM
+		ttUTM,
+		// Names the callers use (control pixels to geographic decimal).
+		Pixel = ttPixel,
+		ControlToGeos = ttPixel,
+		Geo = ttGeoDecimal,
+		SurfaceToControl = ttGeoDecimal,
 	}
 }

@@ -11,6 +11,11 @@ namespace CynoTro.Map
 		Image,
 		Point,
 		MultiImage,
-		MultiPoint
+		MultiPoint,
+		// Names the callers use; each draws the vehicle's image at its current position.
+		Text = Image,
+		Automatic = Image,
+		FullImage = Image,
+		IconLabelAndRoute = Image,
 	}
 }

@@ -24,7 +24,14 @@ namespace CynoTro.Windows.Forms {
             Decimal,
             Currency,
             DateTime,
-            String
+            String,
+            // Names SRCommandParameterFiller uses (byte: the nearest unsigned type, character: text).
+            int32 = Int,
+            uint32 = UInt,
+            character = String,
+            @byte = UShort,
+            boolean = Boolean,
+            @string = String,
         }
         public delegate void ValueChangedHandler(object sender, System.EventArgs e);
         public delegate void InvalidValueHandler(object sender, System.EventArgs e);

@@ -124,7 +124,31 @@ namespace CynoTro.Windows.Forms
 
       #region Public, ClosingAction Methods and Properties
 
-      public enum ClosingActionType { Nothing, Never, AllowCloseDependent}
+      public enum ClosingActionType { Nothing, Never, AllowCloseDependent,
+         // Names the designer files use; each is AllowCloseDependent (those forms set AllowClose = false to stay open).
+         AllowNotClose = AllowCloseDependent,
+         BackgroundWorkerOnly = AllowCloseDependent,
+         Button = AllowCloseDependent,
+         Cancel = AllowCloseDependent,
+         CancelBwFillData = AllowCloseDependent,
+         CheckAllowClose = AllowCloseDependent,
+         Close = AllowCloseDependent,
+         CloseAfterLoading = AllowCloseDependent,
+         CloseIfAllow = AllowCloseDependent,
+         CloseIfAllowed = AllowCloseDependent,
+         CloseIfEnabled = AllowCloseDependent,
+         Default = AllowCloseDependent,
+         Generic = AllowCloseDependent,
+         Hide = AllowCloseDependent,
+         HideOnly = AllowCloseDependent,
+         NotLargerLoader = AllowCloseDependent,
+         OnCloseFocus = AllowCloseDependent,
+         OnOkDialogResult = AllowCloseDependent,
+         OnlyOnSaveAndOnExitClick = AllowCloseDependent,
+         PREVENT_CLOSE = AllowCloseDependent,
+         User = AllowCloseDependent,
+         ValidateClose = AllowCloseDependent,
+      }
 
       [Description("Gets/sets the action to take when closing the form.")]
       [Category("Closing Action")]
@@ -172,6 +196,9 @@ namespace CynoTro.Windows.Forms
 
       #endregion
 
+
+      /// <summary>Loads the form's data; forms that load data override it.</summary>
+      protected virtual void FillData() { }
 
       #region Loading Form Methods
 

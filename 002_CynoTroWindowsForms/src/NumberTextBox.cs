@@ -56,7 +56,21 @@ namespace CynoTro.Windows.Forms
 			/// <summary>
 			/// Unsigned 64 bit integer type
 			/// </summary>
-			ULong
+			ULong,
+			// Names the callers use; each is the existing type of that range (Byte/UByte: the nearest wider type).
+			Integer = Int,
+			Int32 = Int,
+			UInt32 = UInt,
+			UnsignedInt = UInt,
+			eUnsignedDecimalInt32 = UInt,
+			Int64 = Long,
+			eSignedDecimalInt64 = Long,
+			UInt64 = ULong,
+			eUnsignedDecimalInt64 = ULong,
+			Bignumber = ULong,
+			sNumber = ULong,
+			Byte = Short,
+			UByte = UShort,
 		}
 
 		/// <summary>

@@ -6,5 +6,7 @@ namespace CynoTro.Windows.Forms {
 		NoResize,
 		ResizeParent,
 		ResizeAllParents,
+		// Name the designer files use (the parent's height follows the toggle).
+		Height = ResizeParent,
 	}
 }

@@ -9,7 +9,6 @@ using log4net;
 using CynoTro.Logger;
 using CynoTro.Map;
 using CynoTro.Properties;
-using CynoTro.Reports;
 using CynoTro.Utilities;
 using CynoTro.Windows.Forms;
 using CynoTro.Windows.Forms.Sorters;
@@ -20,10 +19,8 @@ using SRODL.ClassDefinition.Provas;
 using SRODL.ClassDefinition.Rotas;
 using SRODL.Enums;
 using SRODL.Exceptions.DAL;
-using SRODL.Interfaces.Imagens.Controles;
 using SRODL.Interfaces.Provas;
 using SRODL.Interfaces.Rotas;
-using SRODL.Interfaces.Telemetria;
 
 namespace CynoTro.Analysis {
     public partial class SRRaceAnalyzer : MDIChildForm {

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CynoTro.Logger;
 using CynoTro.Windows.Forms.ListViews.Sorter.Sorters;
-using SRODL.Enumerations.Vehicles;
-using CynoTro.Windows.Forms.ListViews.Sorter.SortFilter;
 using CynoTro.Windows.Forms.ListViews.Sorter;
 using CynoTro.Windows.Forms;
 using System.Security.Permissions;
@@ -15,7 +13,6 @@ using CynoTro.Pilots.Vehicles;
 using System.Security;
 using CynoTro.Base;
 using System.Text.RegularExpressions;
-using SRODL.Enumerations.Pilots;
 
 namespace CynoTro.Pilots
 {

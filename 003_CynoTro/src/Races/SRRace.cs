@@ -89,6 +89,8 @@ namespace CynoTro.Races
 			Insert,
 			Modify,
 			ModifyMultiple,
+			// Name the manager uses.
+			ModifyCommon = ModifyMultiple,
 		}
 
 		public SRRace()

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using general = CynoTro.Common;
+using CynoTro.Base;
 
 using odl = SRODL.ClassDefinition;
 using sri = SRODL.Interfaces;

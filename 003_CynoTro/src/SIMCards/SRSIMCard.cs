@@ -25,6 +25,9 @@ namespace CynoTro.SIMCards
             Insert = 0,
             Modify,
             ModifyMultiple,
+            // Names the manager uses.
+            Single = Modify,
+            Multiple = ModifyMultiple,
         }
 
         private SRSIMCardOpenType pOpenType;

@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 namespace CynoTro.Utilities
 {
-    public sealed class ComboBoxSelectedValueHelper
+    public static class ComboBoxSelectedValueHelper
     {
         /// <summary>
         /// Returns the selected value as an int, or -1 when nothing is selected. SelectedValue must
         /// hold an int, otherwise the cast throws.
         /// </summary>
-        public static int GetSelectedValue(ComboBox cb)
+        public static int GetSelectedValue(this ComboBox cb)
         {
             // Argument Null Verification
             if (cb == null)
@@ -33,6 +33,14 @@ namespace CynoTro.Utilities
             }
             
             return -1;
+        }
+
+        /// <summary>
+        /// The same, as T (the selected value is an int).
+        /// </summary>
+        public static T GetSelectedValue<T>(ComboBox cb)
+        {
+            return (T)(object)GetSelectedValue(cb);
         }
     }
 }

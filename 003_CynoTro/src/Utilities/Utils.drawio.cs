@@ -1,18 +1,10 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using SRBL.FileVersions;
 using SRDAL;
 using SRODL.ClassDefinition;
 using SRODL.ClassDefinition.Cartoes;
-using SRODL.ClassDefinition.Children.Fleets;
-using SRODL.ClassDefinition.Children.Governs;
-using SRODL.ClassDefinition.Clientes;
-using SRODL.ClassDefinition.Lookups;
-using SRODL.ClassDefinition.RadarPoints;
 using SRODL.ClassDefinition.Rotas;
-using SRODL.Constants;
-using Utils = SRBL.Utils.Utils;
 using SRODL.ClassDefinition.Recibos;
 using System.Text.RegularExpressions;
 

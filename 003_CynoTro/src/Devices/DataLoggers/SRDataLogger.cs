@@ -88,7 +88,9 @@ namespace CynoTro.Devices.DataLoggers
         {
             Insert,
             Modify,
-            ModifyMultiple
+            ModifyMultiple,
+            // Name the manager uses.
+            ModifyAll = ModifyMultiple,
         }
 
         #endregion

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using CynoTro.Logger;
 using CynoTro.Map;
 using CynoTro.Utilities;
-using CynoTro.Utilities.Reporting;
 using CynoTro.Windows.Forms;
 using CynoTro.Windows.Forms.Sorters;
 
@@ -16,7 +15,6 @@ using SafetyImporter;
 
 using SRBL;
 using SRBL.Provas;
-using SRDAL.Utilities;
 using SRODL;
 using SRODL.ClassDefinition.Provas;
 using SRODL.Enums;

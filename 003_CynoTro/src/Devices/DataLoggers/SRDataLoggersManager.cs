@@ -10,31 +10,13 @@ using CynoTro.Logger;
 using CynoTro.Windows.Forms;
 using SRAnalysis.Reports.TiposDados;
 using SRBL;
-using SRBL.BIT;
 using SRBL.Dispositivos;
 using SRBL.Protocolos;
-using SRODL.ClassDefinition.BD;
 using SRODL.ClassDefinition.Dispositivos;
 using SRODL.ClassDefinition.Protocolos;
-using SRODL.ClassDefinition.RACE;
-using SRODL.ClassDefinition.TIV;
 using SRODL.Exceptions.DAL;
-using SRODL.Interfaces.BD;
 using SRODL.Interfaces.Dispositivos;
-using SRODL.Interfaces.Empresas;
 using SRODL.Interfaces.Protocolos;
-using SRODL.Interfaces.RACE;
-using SRODL.Interfaces.RACE.RAmbiental;
-using SRODL.Interfaces.RACE.RIluminacao;
-using SRODL.Interfaces.RACE.RRadiacoesNaoIonizantes;
-using SRODL.Interfaces.RACE.RRuido;
-using SRODL.Interfaces.RACE.RTemperatura;
-using SRODL.Interfaces.RACE.RTensaoCorrente;
-using SRODL.Interfaces.TIV;
-using SRODL.FuncoesComuns.Componentes;
-using SRODL.FuncoesComuns.Device;
-using SRODL.FuncoesComuns.Modems;
-using SRODL.FuncoesComuns.Script;
 
 namespace CynoTro.Devices.DataLoggers
 {

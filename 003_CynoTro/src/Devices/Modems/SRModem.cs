@@ -19,7 +19,6 @@ using CynoTro.Utilities;
 using SRBL;
 using SRBL.Cartoes;
 using SRBL.Dispositivos;
-using SRBL.Consultas;
 
 using SRODL.ClassDefinition.Cartoes;
 using SRODL.ClassDefinition.Dispositivos;
@@ -50,7 +49,10 @@ namespace CynoTro.Devices.Modems
             /// <summary>
             /// Modifying more then one Modem
             /// </summary>
-            ModifyMultiple
+            ModifyMultiple,
+            // Names the manager uses.
+            EDIT = Modify,
+            EDIT_MULTI = ModifyMultiple,
         }
 
         /// <summary>

@@ -18,7 +18,6 @@ using CynoTro.Utilities;
 using ODL = SRODL.ClassDefinition;
 using IODL = SRODL.Interfaces;
 using BL = SRBL;
-using IDAL = SRDAL.Interface;
 using ODLEX = SRODL.Exceptions.DAL;
 
 namespace CynoTro.Devices.Units
@@ -35,7 +34,10 @@ namespace CynoTro.Devices.Units
         {
             Insert,
             Modify,
-            ModifyMultiple
+            ModifyMultiple,
+            // Names the manager uses.
+            SEL_UNIT = Modify,
+            SEL_UNIT_MASS = ModifyMultiple,
         }        
 
         /// <summary>

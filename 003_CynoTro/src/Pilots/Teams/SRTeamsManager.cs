@@ -5,17 +5,14 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CynoTro.Windows.Forms;
 using CynoTro.Logger;
-using CynoTro.Logger.Ex;
 using SRODL.Exceptions.DAL;
 using SRODL.ClassDefinition;
 using SRODL.ClassDefinition.Pilotos;
 using SRODL.Interfaces.Piloto;
 using SRBL.Pilotos;
-using SRDAL.PersistentFactory;
-using SRDAL.Comuns;
 using CynoTro.Windows.Forms.ListViews.Sorter.Sorters;
 using SRAnalysis.Reports;
-using SRAnalysis.Reports.ReportFactory;
+using static SRAnalysis.Reports.ReportFactory;
 using SRAnalysis.Reports.TiposDados;
 
 namespace CynoTro.Pilots.Teams

@@ -40,6 +40,8 @@ namespace CynoTro.Pilots.Vehicles
             Insert,
             Modify,
             ModifyMultiple,
+            // Name the manager uses.
+            BulkModify = ModifyMultiple,
         }
 
         private VehicleFormOpenType openType;

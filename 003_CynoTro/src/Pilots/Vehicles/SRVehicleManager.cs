@@ -1,19 +1,14 @@
 #region Directives
 
-using SafetyImporter.DataCollector.Commands;
-using SafetyImporter.DataCollector.Devices;
-using SafetyImporter.DataCollector.Model;
 using CynoTro.Logger;
 using CynoTro.Pilots.Vehicles;
 using CynoTro.Windows.Forms;
-using CynoTro.Windows.Forms.ListViews.Utils;
 using SRBL;
 using SRBL.Pilotos;
 using SRDAL;
 using SRODL;
 using SRODL.ClassDefinition.Pilotos;
 using SRODL.Exceptions.DAL;
-using SRODL.Exceptions.Importer;
 using SRODL.Interfaces.Piloto;
 using System;
 using System.Collections;

@@ -12,7 +12,6 @@ using SRODL.ClassDefinition.Dispositivos;
 using SRODL.ClassDefinition.Protocolos;
 using SRODL.ClassDefinition.Provas;
 using CynoTro.Windows.Forms;
-using SRODL.ClassDefinition.Provas.Estados;
 
 namespace CynoTro.Races.Alerts
 {

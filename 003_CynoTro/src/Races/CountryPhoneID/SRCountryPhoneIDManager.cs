@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CynoTro.Logger;
 using SRODL.ClassDefinition.Provas;
-using SRODL.ClassDefinition.AnomaliasTracks;
 using System.Collections;
 using CynoTro.Properties;
 using SRBL.Provas;

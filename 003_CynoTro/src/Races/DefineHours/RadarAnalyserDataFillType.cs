@@ -1,11 +1,5 @@
 using System.Windows.Forms;
 using log4net;
-using SafetyEngine.Common;
-using SafetyEngine.Common.EventArgs;
-using SafetyEngine.Common.Interfaces;
-using SafetyEngine.IrdaModems;
-using SafetyEngine.Satellite;
-using CynoTro.BusinessLogic;
 using CynoTro.Logger;
 using CynoTro.Races.Log;
 using CynoTro.Utilities;

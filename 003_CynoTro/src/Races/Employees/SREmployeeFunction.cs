@@ -41,7 +41,10 @@ namespace CynoTro.Races.Employees
 			/// The form was opened in order to modify a collection of 
 			/// EmployeeFunctions.
 			/// </summary>
-			ModifyMultiple
+			ModifyMultiple,
+			// Names the manager uses.
+			INDIVIDUAL_MODIFY = Modify,
+			MULTIPLE_MODIFY = ModifyMultiple,
 		}
 
 		/// <summary>

@@ -15,7 +15,6 @@ using CynoTro.Windows.Forms;
 using SRBL;
 using SRBL.Provas;
 using CynoTro.Utilities;
-using CynoTro.Exceptions;
 using SRODL.Interfaces.Provas;
 using SRODL.ClassDefinition.Provas;
 using SRODL.Interfaces.Rotas;

@@ -6,7 +6,6 @@ using System.Threading;
 
 using CynoTro.Windows.Forms;
 using SRODL.ClassDefinition.Dispositivos;
-using SRODL.Enumeration.Dispositivos;
 using SRODL.Interfaces.Dispositivos;
 using SRODL.Interfaces;
 using SRODL.Exceptions.DAL;
@@ -130,10 +129,10 @@ namespace CynoTro.Races.Modems
         /// <param name="e">Event data.</param>
         private void bwStartDetection_DoWork(object sender, DoWorkEventArgs e)
         {
-            IUtilities util = new Utilities();
+            IUtilities util = new SafetyEngine.Utilities.Utilities();
             // ProgressStepEvent is static, so it is subscribed through the type name.
             // DetectModemCOM raises it once for each modem it reaches.
-            Utilities.ProgressStepEvent+=new Utilities.ProgressStepDelegate(Utilities_ProgressStepEvent);
+            SafetyEngine.Utilities.Utilities.ProgressStepEvent+=new SafetyEngine.Utilities.Utilities.ProgressStepDelegate(Utilities_ProgressStepEvent);
             Dictionary<string, IModem> dicFoudModems = util.DetectModemCOM(this.dicModemsToDetect);
 
             // Once detection is done, the bar jumps to halfway. The remaining half is covered by

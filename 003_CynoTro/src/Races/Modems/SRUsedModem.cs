@@ -26,7 +26,9 @@ namespace CynoTro.Races.Modems
         {
             Insert,
             Modify,
-            ModifyMultiple
+            ModifyMultiple,
+            // Name the manager uses.
+            MultipleModify = ModifyMultiple,
         }
 
         enum UsedModemDataFillType

@@ -71,7 +71,10 @@ namespace CynoTro.Races.Participants
             /// <summary>
             /// Será para modificar uma lista de Participantes.
             /// </summary>
-            ModifyMultiple
+            ModifyMultiple,
+            // Names the manager uses.
+            Details = Modify,
+            Batch = ModifyMultiple,
         }
         #endregion
 

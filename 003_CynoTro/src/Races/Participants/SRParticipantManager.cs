@@ -9,9 +9,6 @@ using System.Windows.Forms;
 using CynoTro.Logger;
 using CynoTro.Windows.Forms.ListViews.Sorter;
 
-using SRODL = SRODL;  //Beware matching name as Namespace.
-using SRBL = SRBL;  //Beware matching name as Namespace.
-
 namespace CynoTro.Races.Participants
 {
     /// <summary>

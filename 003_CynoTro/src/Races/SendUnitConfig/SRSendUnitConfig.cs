@@ -19,7 +19,6 @@ using SRODL.ClassDefinition.Provas;
 using SRODL.Interfaces;
 using SRODL.Interfaces.Cartoes;
 using SRODL.Interfaces.Dispositivos;
-using SRODL.Interfaces.Logs;
 using SRODL.Interfaces.Piloto;
 using SRODL.Interfaces.Protocolos;
 using SRODL.Interfaces.Provas;
@@ -41,7 +40,6 @@ using CynoTro.Properties;
 using CynoTro.Races.Visualizer;
 using CynoTro.Races.Visualizer.Commands;
 using CynoTro.Windows.Forms;
-using CynoTro.Windows.Forms.ListViews.Sorter.DataType;
 
 namespace CynoTro.Races.SendUnitConfig {
     public partial class SRSendUnitConfig : SRBaseForm {
@@ -312,7 +310,7 @@ namespace CynoTro.Races.SendUnitConfig {
                     // The toggle handlers keep exactly one mode checked. If none were checked,
                     // this falls through to external GPRS server.
                     CommandSendMode cbsm = this.tsbtnSMSSendMode.Checked ? CommandSendMode.GSM :
-                                            this.tsbtnDataSendMode.Checked ? CommandSendMode.GPRS : 
+                                            this.tsbtnDataSendMode.Checked ? CommandSendMode.DATA : 
                                             this.tsbtnGPRSSendMode.Checked ? CommandSendMode.GPRS_SERVER : 
                                             CommandSendMode.GPRS_SERVER_EXT;
 

@@ -9,7 +9,6 @@ using CynoTro.Windows.Forms;
 using CynoTro.Windows.Forms.Sorters;
 using SRBL;
 using SRBL.Provas;
-using SRODL.ClassDefinition.Pessoas;
 using SRODL.ClassDefinition.Provas;
 using SRODL.Exceptions.DAL;
 using SRODL.Interfaces;

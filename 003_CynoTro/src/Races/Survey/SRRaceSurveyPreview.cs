@@ -774,7 +774,7 @@ namespace CynoTro.Races.Survey
                 {
                     if (frmLandmark.SurveyLandmarks.Count > 0)
                     {
-                        SRODL.ClassDefinition.Rotas.IMarco newLandmark = frmLandmark.SurveyLandmarks[0];
+                        SRODL.ClassDefinition.Rotas.IMarco newLandmark = (SRODL.ClassDefinition.Rotas.IMarco)frmLandmark.SurveyLandmarks[0];
                         // New IDs start at the count plus one and step up past any taken key.
                         // Removals can leave gaps, so the count alone may already be in use.
                         // Example: keys 1, 2 and 4 give a count of 3, so 4 is tried, then 5 is

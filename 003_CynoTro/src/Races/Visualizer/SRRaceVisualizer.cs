@@ -952,7 +952,7 @@ namespace CynoTro.Races.Visualizer
             Map.Position ptGPS = new Map.Position();
             // Converts the pixel point to geographic coordinates; if that fails, the label resets
             // to zeros.
-            if (this.mcMap.Transform(TransformType.Pixel, new Map.Position(p.X, p.Y, 0.0), TransformType.Geo, ref ptGPS))
+            if (this.mcMap.Transform(TransformType.Pixel, new Map.Position(p.X, p.Y, 0.0), TransformType.Geo, out ptGPS))
             {
                 this.tsslblGPSPos.Text = String.Format("GPS: Lon: {0} Lat: {1}", ptGPS.Longitude, ptGPS.Latitude);
             }
@@ -974,7 +974,7 @@ namespace CynoTro.Races.Visualizer
             System.Drawing.Point p = this.landmarkInsertPoint;
 
             Map.Position pt = new Map.Position();
-            if (this.mcMap.Transform(TransformType.Pixel, new Map.Position(p.X, p.Y, 0.0), TransformType.Geo, ref pt))
+            if (this.mcMap.Transform(TransformType.Pixel, new Map.Position(p.X, p.Y, 0.0), TransformType.Geo, out pt))
             {
                 try
                 {

@@ -11,7 +11,6 @@ using SRODL.Exceptions.DAL;
 using SRODL.Interfaces.Recibos;
 using SRAnalysis.Reports;
 using SRAnalysis.Reports.TiposDados;
-using SRAnalysis.Reports.Abastecimento;
 using SRBL.Recibos;
 using CynoTro.Windows.Forms;
 

@@ -4,7 +4,7 @@ namespace CynoTro.SIMCards.Status
     using CynoTro.Properties;
     using CynoTro.Windows.Forms;
     using SRAnalysis.Reports;
-    using SRAnalysis.Reports.ReportFactory;
+    using static SRAnalysis.Reports.ReportFactory;
     using SRAnalysis.Reports.TiposDados;
     using SRODL.ClassDefinition.Cartoes;
     using SRODL.Exceptions.DAL;

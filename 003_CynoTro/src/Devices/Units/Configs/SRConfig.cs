@@ -30,7 +30,9 @@ namespace CynoTro.Devices.Units.Configs
         {
             Insert,
             Modify,
-            ModifyMultiple
+            ModifyMultiple,
+            // Name the manager uses.
+            Mass = ModifyMultiple,
         }
 
         /// <summary>

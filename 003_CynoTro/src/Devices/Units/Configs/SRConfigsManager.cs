@@ -25,7 +25,6 @@ using SRBL.Protocolos;
 using SRBL.Cartoes;
 using SRODL.ClassDefinition.Cartoes;
 using CynoTro.Devices.Units.Configs.Commands;
-using SRODL.ClassDefinition.Map;
 #endregion
 
 namespace CynoTro.Devices.Units.Configs

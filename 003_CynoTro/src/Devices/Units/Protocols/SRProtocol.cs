@@ -12,7 +12,10 @@ namespace CynoTro.Devices.Units.Protocols
 		{
 			Insert,
 			Modify,
-			ModifyMultiple
+			ModifyMultiple,
+			// Names the manager uses.
+			ViewModify = Modify,
+			BatchViewModify = ModifyMultiple,
 		}
 
 		#region ATRIBUTOS

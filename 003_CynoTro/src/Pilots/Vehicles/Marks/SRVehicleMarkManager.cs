@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using CynoTro.Logger;
 using CynoTro.Windows.Forms;
 using SRAnalysis.Reports;
-using SRAnalysis.Reports.ReportFactory;
+using static SRAnalysis.Reports.ReportFactory;
 using SRAnalysis.Reports.TiposDados;
 using SRBL;
 using SRBL.Pilotos;

@@ -23,7 +23,9 @@ namespace CynoTro.Races.Employees.Functions
         {
             Insert,
             Modify,
-            ModifyMultiple
+            ModifyMultiple,
+            // Name the manager uses.
+            MultipleModify = ModifyMultiple,
         }
 
         #endregion

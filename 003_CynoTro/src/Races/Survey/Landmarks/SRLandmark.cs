@@ -22,7 +22,13 @@ namespace CynoTro.Races.Survey.Landmarks
         {
             Insert,
             Modify,
-            ModifyMultiple
+            ModifyMultiple,
+            // Names the callers use (one landmark or several).
+            SingleSelection = Modify,
+            SingleLandmark = Modify,
+            ModifySingle = Modify,
+            MultipleLandmarks = ModifyMultiple,
+            GroupSelection = ModifyMultiple,
         }
         LandmarkFormOpenType openType;
         ISRLog log = SRLogManager.GetCommonLogger();

@@ -9,13 +9,8 @@ namespace CynoTro.Races.Survey.Landmarks
   using log4net;
   using log4net.Config;
 
-  using xpExplorerBar;
 
   using CynoTro.Base;
-  using CynoTro.Base.e_mail;
-  using CynoTro.Base.Version;
-  using CynoTro.Collections;
-  using CynoTro.Dialogs;
   using CynoTro.Logger;
   using CynoTro.Windows.Forms;
   using CynoTro.Windows.Forms.ListViews.Sorter;
@@ -23,23 +18,11 @@ namespace CynoTro.Races.Survey.Landmarks
 
   using SRAnalysis;
 
-  using SRBL.GeneralDataStructure;
-  using SRBL.CRUD;
-  using SRBL.Provas.CRUD;
 
-  using SRDAL.Generic;
 
   using SRODL;
-  using SRODL.ClassDefinition.BaseDados.Types;
-  using SRODL.ClassDefinition.Campeonatos;
-  using SRODL.ClassDefinition.Campeonatos.DerivedTypes;
-  using SRODL.ClassDefinition.Definicoes.Struct;
-  using SRODL.ClassDefinition.Definicoes.Struct.Log;
-  using SRODL.ClassDefinition.ImportExport;
-  using SRODL.ClassDefinition.Pedidos;
   using SRODL.ClassDefinition.Provas;
   using SRODL.ClassDefinition.Rotas;
-  using SRODL.ClassDefinition.SegurancaOmnipresente;
 
 
   /// <summary>

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using CynoTro.Logger;
 using CynoTro.Windows.Forms;
 using SRODL.ClassDefinition.Rotas;
-using SRODL.ClassEnumerator.Rotas;
-using SRODL.ClassComparer.Rotas;
 using SRBL.Rotas;
 using SRDAL.Rotas;
 

@@ -6,8 +6,6 @@ using CynoTro.Logger;
 using CynoTro.Windows.Forms;
 
 using SRODL.ClassDefinition.Rotas;
-using SRODL.ClassEnumerator.Rotas;
-using SRODL.ClassComparer.Rotas;
 using SRODL.Interfaces.Rotas;
 using SRDAL.Rotas;
 using SRBL.Rotas;
@@ -29,7 +27,10 @@ namespace CynoTro.Races.Survey.RadarZones
 		{
 			Insert,
 			Modify,
-			ModifyMultiple
+			ModifyMultiple,
+			// Names the manager uses.
+			EditOne = Modify,
+			EditSeveral = ModifyMultiple,
 		}
 
 		#endregion

@@ -1,4 +1,3 @@
-using SafetyEngine.Common;
 
 namespace CynoTro.Races.Visualizer.Commands
 {
@@ -15,7 +14,15 @@ namespace CynoTro.Races.Visualizer.Commands
         VOICE = 2,
         GPRS = 3,
         COM = 4,
-        GPRS_EXTERNAL = 5
+        GPRS_EXTERNAL = 5,
+        // Names the send buttons use (as in SROngoingRaceAnalyser: SMS, data, GPRS, external GPRS).
+        GSM = None,
+        Data = DATA,
+        ByteBlocked = DATA,
+        GPRS_SERVER = GPRS,
+        WebService = GPRS_EXTERNAL,
+        GPRSExtern = GPRS_EXTERNAL,
+        GPRS_SERVER_EXT = GPRS_EXTERNAL,
     }
 
     /// <summary>

@@ -432,7 +432,7 @@ namespace CynoTro.Races.Visualizer.Commands
                                 {
                                     IComando comando = blComando.GetComandoByID(cfgCmd.ComandoID, cfgCmd.ProtocoloID);
 
-                                    ArrayList cfgParams = blConfigParametro.GetConfiguracaoParametrosByComandoID(cfgCmd.ComandoID, cfgCmd.ProtocoloID, cfgCmd.ListaID);
+                                    ArrayList cfgParams = blConfigParametro.GetConfiguracaoParametrosByComandoID(cfgCmd.ListaID, cfgCmd.ComandoID, cfgCmd.ProtocoloID);
 
                                     IOutputComunication outputCom;
                                     OutputMode om = GetOutputMode(sendMode, CommandType.Config);

@@ -14,7 +14,7 @@ using SRODL.ClassDefinition.Protocolos;
 using SRODL.Interfaces.Protocolos;
 using SRBL.Protocolos;
 
-using SRODL.Exceptions.ModemProtocols;
+using SRODL.Exceptions.DAL;
 
 namespace CynoTro.Races.Visualizer.Commands
 {
