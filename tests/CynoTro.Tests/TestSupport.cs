@@ -1,0 +1,48 @@
+using System;
+using System.Threading;
+using SRDAL.ConnectionHelper;
+using Xunit;
+
+// Windows Forms under Mono must not run on two threads at once: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CynoTro.Tests
+{
+    /// <summary>
+    /// Shared test set-up: the database settings of the program's App.config (the MariaDB that
+    /// .ci/run and the README start), and running code on an STA thread as the program's UI does.
+    /// </summary>
+    internal static class TestSupport
+    {
+        /// <summary>Points the DAL at the program's configured database.</summary>
+        public static void UseProgramDatabase()
+        {
+            DALConnectionManager.ServerName = Properties.Settings.Default.DBService;
+            DALConnectionManager.DatabaseName = Properties.Settings.Default.DBDatabase;
+            DALConnectionManager.UserName = Properties.Settings.Default.DBUser;
+            DALConnectionManager.Password = Properties.Settings.Default.DBPassword;
+        }
+
+        /// <summary>A value unique to this run, for names that must not clash with earlier runs.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>Runs the action on a new STA thread and rethrows what it threw.</summary>
+        public static void Sta(Action action)
+        {
+            Exception error = null;
+            Thread t = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null)
+                throw new Exception("UI thread failed: " + error.Message, error);
+        }
+    }
+}
