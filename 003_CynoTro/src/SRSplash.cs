@@ -11,6 +11,17 @@ namespace CynoTro
     /// </summary>
     public class SRSplash : Form, ISplashForm
     {
+        private static readonly System.Threading.ManualResetEvent pShown = new System.Threading.ManualResetEvent(false);
+
+        /// <summary>
+        /// Waits until the splash is on screen, so its thread has done its own font and window work
+        /// before SRMain is built.
+        /// </summary>
+        public static void WaitShown()
+        {
+            pShown.WaitOne(10000);
+        }
+
         public SRSplash()
         {
             FormBorderStyle = FormBorderStyle.None;
@@ -20,6 +31,12 @@ namespace CynoTro
             BackgroundImage = Properties.Resources.Splash;
             BackgroundImageLayout = ImageLayout.Stretch;
             ClientSize = new Size(400, 240);
+        }
+
+        protected override void OnShown(System.EventArgs e)
+        {
+            base.OnShown(e);
+            pShown.Set();
         }
 
         #region ISplashForm Members
