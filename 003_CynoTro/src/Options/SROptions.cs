@@ -105,7 +105,10 @@ namespace CynoTro.Options
 
 			try
 			{
-				foreach (string psPrinter in PrinterSettings.InstalledPrinters)
+				// The ticket printer's stand-in (stubs/TicketPrinter) is listed with the installed printers.
+				System.Collections.ArrayList printers = new System.Collections.ArrayList(PrinterSettings.InstalledPrinters);
+				printers.Add(TicketPrinterStandIn.TicketFilePrinter.PrinterName);
+				foreach (string psPrinter in printers)
 				{
 					ListViewItem lviPrinter = new ListViewItem(psPrinter);
 					lviPrinter.Name = psPrinter;
@@ -341,8 +344,8 @@ namespace CynoTro.Options
 			}
 
 			// The list is rebuilt from the ticked rows, so only printers present in the list view
-			// can be saved.
-			Properties.Settings.Default.TicketPrinters.Clear();
+			// can be saved. A new collection, not Clear(): Mono saves a collection setting only when assigned.
+			Properties.Settings.Default.TicketPrinters = new StringCollection();
 			foreach (ListViewItem lviPrinter in lvPrinters.CheckedItems)
 			{
 				Properties.Settings.Default.TicketPrinters.Add(lviPrinter.Name);

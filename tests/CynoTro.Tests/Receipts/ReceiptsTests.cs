@@ -1,0 +1,165 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using PrinterSupport;
+using SRBL.Cartoes;
+using SRBL.Dispositivos;
+using SRBL.Pilotos;
+using SRBL.Protocolos;
+using SRBL.Provas;
+using SRBL.Recibos;
+using SRODL.ClassDefinition.Cartoes;
+using SRODL.ClassDefinition.Dispositivos;
+using SRODL.ClassDefinition.Pilotos;
+using SRODL.ClassDefinition.Protocolos;
+using SRODL.ClassDefinition.Provas;
+using SRODL.ClassDefinition.Recibos;
+using TicketPrinterStandIn;
+using Xunit;
+
+namespace CynoTro.Tests.Receipts
+{
+    /// <summary>
+    /// Pledges (cauções) of a race's participants, by cash and by cheque, as SRReiceipt and SRReceiptsManager
+    /// store, list and print them (BL -> DAL -> MariaDB), and the ticket text of the printer class.
+    /// </summary>
+    public class ReceiptsTests
+    {
+        public ReceiptsTests()
+        {
+            TestSupport.UseProgramDatabase();
+        }
+
+        /// <summary>A cash pledge gets its number on insert, leaves the race's unpledged participants,
+        /// is listed for its race and keeps Original = true after the print step's update.</summary>
+        [Fact]
+        public void CashPledgeIsNumberedListedAndMarkedPrinted()
+        {
+            IProva race = NewRace(out IParticipacaoProva[] parts, 2);
+            ICaucao pledge = Pledge(race, parts[0], true, int.MinValue);
+
+            new BLCaucao(pledge).Insert();
+            Assert.True(pledge.CaucaoID > 0);
+            ArrayList open = new BLParticipacaoProva().GetParticipacaoProvaWithoutCaucao(race.PK_ID);
+            Assert.Equal(new[] { parts[1].VeiculoID }, open.Cast<IParticipacaoProva>().Select(p => p.VeiculoID));
+
+            pledge.Original = true;
+            new BLCaucao(pledge).Update();
+            ICaucao read = new BLCaucao().GetCaucaoByProvaID(race.PK_ID).Cast<ICaucao>().Single();
+            Assert.Equal(pledge.CaucaoID, read.CaucaoID);
+            Assert.True(read.Original && read.Numerario);
+            Assert.True(read.ChequeID < 0);
+            Assert.Equal(parts[0].SafetyBoxID, read.SafetyBoxID);
+            Assert.Equal(50.0, read.Valor);
+            Assert.Equal("912345678", read.Contacto);
+        }
+
+        /// <summary>A cheque is offered to one race only once it guarantees that race's pledges; a pledge
+        /// by cheque keeps the cheque, and a cheque pledge without a cheque is refused.</summary>
+        [Fact]
+        public void ChequePledgeUsesAChequeValidForTheRace()
+        {
+            IProva race = NewRace(out IParticipacaoProva[] parts, 1);
+            IProva other = NewRace(out _, 0);
+            IBanco bank = new Banco { Nome = TestSupport.Unique("Banco ") };
+            new BLBanco(bank).Insert();
+            ICheque cheque = new Cheque { Numero = TestSupport.Unique("N"), Titular = "Titular", BancoID = bank.BancoID, Valor = 200, Data = DateTime.Today, DataRecepcao = DateTime.Now };
+            new BLCheque(cheque).Insert();
+            ICheque old = new Cheque { Numero = TestSupport.Unique("N"), Titular = "Antigo", BancoID = bank.BancoID, Valor = 200, Data = DateTime.Today.AddDays(-181), DataRecepcao = DateTime.Now };
+            new BLCheque(old).Insert();
+
+            Assert.Contains(cheque.ChequeID, ChequeIds(race));
+            Assert.DoesNotContain(old.ChequeID, ChequeIds(race));
+            Assert.Throws<ArgumentException>(() => new BLCaucao(Pledge(race, parts[0], false, int.MinValue)).Insert());
+
+            ICaucao pledge = Pledge(race, parts[0], false, cheque.ChequeID);
+            new BLCaucao(pledge).Insert();
+            Assert.Equal(cheque.ChequeID, new BLCaucao().GetCaucaoByProvaID(race.PK_ID).Cast<ICaucao>().Single().ChequeID);
+            Assert.Contains(cheque.ChequeID, ChequeIds(race));
+            Assert.DoesNotContain(cheque.ChequeID, ChequeIds(other));
+        }
+
+        /// <summary>The receipt text carries the pledge number and the payment lines; printing on the
+        /// stand-in printer name appends both copies to the stand-in's file.</summary>
+        [Fact]
+        public void ReceiptIsPrintedOnTheStandInWithItsNumber()
+        {
+            EpsonTMT88IV printer = new EpsonTMT88IV();
+            ArrayList cheque = new ArrayList { "CHQ-77", "Banco Teste" };
+            string text = printer.GetReceiptText("", "Rali Teste", true, "4321", "12", "Unidade 1", "50", cheque, "912", "01-01-2026");
+            Assert.Contains("Caução Nº: 4321", text);
+            Assert.Contains("Cheque Nº: CHQ-77", text);
+            Assert.Contains("Banco: Banco Teste", text);
+            Assert.Contains("Numerário: 50", printer.GetReceiptText("", "R", false, "1", "1", "U", "50", new ArrayList { "50" }, "", ""));
+
+            string file = Path.GetTempFileName();
+            string old = Environment.GetEnvironmentVariable(TicketFilePrinter.FileVariable);
+            try
+            {
+                Environment.SetEnvironmentVariable(TicketFilePrinter.FileVariable, file);
+                printer.DevicePrinterName = TicketFilePrinter.PrinterName;
+                printer.PrintReceipt("", "Rali Teste", true, "4321", "12", "Unidade 1", "50", cheque, "912", "01-01-2026");
+                printer.PrintReceipt("", "Rali Teste", false, "4321", "12", "Unidade 1", "50", cheque, "912", "01-01-2026");
+                string printed = File.ReadAllText(file);
+                Assert.Contains("Original", printed);
+                Assert.Contains("Duplicado", printed);
+                Assert.Equal(2, printed.Split(new[] { "Caução Nº: 4321" }, StringSplitOptions.None).Length - 1);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(TicketFilePrinter.FileVariable, old);
+                File.Delete(file);
+            }
+        }
+
+        #region Helpers
+        private static int[] ChequeIds(IProva race)
+        {
+            return new BLCheque().GetChequesValidos(race.PK_ID, 180).Cast<ICheque>().Select(c => c.ChequeID).ToArray();
+        }
+
+        private static ICaucao Pledge(IProva race, IParticipacaoProva p, bool cash, int chequeID)
+        {
+            return new Caucao(int.MinValue, race.PK_ID, p.VeiculoID, p.SafetyBoxID, false, DateTime.Now, race.Caucao, cash, chequeID, "912345678");
+        }
+
+        /// <summary>A race (deposit 50) with n participants, each with a new vehicle, pilot and unit.</summary>
+        private static IProva NewRace(out IParticipacaoProva[] parts, int n)
+        {
+            IOrganizador org = new Organizador(0, TestSupport.Unique("Org "));
+            new BLOrganizador(org).Insert();
+            IIndicativo ind = new Indicativo { Codigo = "351", Pais = TestSupport.Unique("P") };
+            new BLIndicativo(ind).Insert();
+            IGrupoOperador group = new GrupoOperador { Description = TestSupport.Unique("G "), IndicativoID = ind.PK_ID };
+            new BLGrupoOperador(group).Insert();
+            IProva race = new Prova { Nome = TestSupport.Unique("Rali "), OrganizadorID = org.PK_ID, GrupoOperadorID = group.PK_ID, Caucao = 50, EstadoProvaID = 1 };
+            new BLProva(race).Insert();
+
+            IMarcaVeiculo make = new MarcaVeiculo { MarcaValue = TestSupport.Unique("M ") };
+            new BLMarcaVeiculo(make).Insert();
+            ICategoria cat = new Categoria { Descricao = TestSupport.Unique("C ") };
+            new BLCategoria(cat).Insert();
+            IMarca mark = new Marca { MarcaValue = TestSupport.Unique("M ") };
+            new BLMarca(mark).Insert();
+            IProtocolo proto = new Protocolo { Designacao = TestSupport.Unique("P ") };
+            new BLProtocolo(proto).Insert();
+
+            int vehicle = new BLVeiculo().GetAllObjects().Cast<IVeiculo>().Select(v => v.PK_ID).DefaultIfEmpty(0).Max();
+            parts = new IParticipacaoProva[n];
+            for (int i = 0; i < n; i++)
+            {
+                IVeiculo v = new Veiculo { PK_ID = ++vehicle, Marca = make.PK_ID, Categoria = cat.PK_ID };
+                new BLVeiculo(v).Insert();
+                IPiloto pilot = new Piloto(0, TestSupport.Unique("Piloto "), "", "", "", "", "", "");
+                new BLPiloto(pilot).Insert();
+                ISafetyBox unit = new SafetyBox(0, TestSupport.Unique("U "), mark.PK_ID, TestSupport.Unique(""), proto.PK_ID, true, "", false, 9600);
+                new BLSafetyBox(unit).Insert();
+                parts[i] = new ParticipacaoProva { ProvaID = race.PK_ID, VeiculoID = v.PK_ID, PilotoID = pilot.PK_ID, EquipaID = int.MinValue, SafetyBoxID = unit.PK_ID, EstadoParticiacaoID = 1 };
+                new BLParticipacaoProva(parts[i]).Insert();
+            }
+            return race;
+        }
+        #endregion
+    }
+}
