@@ -475,7 +475,7 @@ namespace CynoTro.Receipts
                 return;
             }
 
-            string raceName = this.tsRaceFilter.Text;
+            string raceName = this.tscbRaceFilter.Text;
 
             var pledgeNumber = this.dicPledges[lvItem.Name].CaucaoID.ToString();
 

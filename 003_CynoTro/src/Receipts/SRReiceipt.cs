@@ -371,7 +371,8 @@ namespace CynoTro.Receipts {
                 DateTime dtDefine = DateTime.Now;
                 ICaucao pledge = null;
                 Boolean b = false;
-                foreach (ListViewItem lviPart in lvParticipants.Items) {
+                // A copy: printed rows are removed in the loop (Mono enumerates the live list, not a copy).
+                foreach (ListViewItem lviPart in new ArrayList(lvParticipants.Items)) {
                     try {
                         race = (IProva)cbRace.SelectedItem;
                         // Store or get the pledge.
