@@ -1030,9 +1030,9 @@ namespace CynoTro.Map
                     txt.AppendFormat("{0}", v.IsDateVisible ? pos.Date.ToString() : pos.Date.ToLongTimeString());
                 }
 
-                // The 10x10 proposed size is only a minimum hint; the text is measured on a single
-                // line.
-                Size textSz = TextRenderer.MeasureText(txt.ToString(), SystemFonts.DefaultFont, new Size(10, 10));
+                // The text is measured on a single line (Mono wraps it to a proposed size, so none
+                // is given).
+                Size textSz = TextRenderer.MeasureText(txt.ToString(), SystemFonts.DefaultFont);
 
                 if (this.VehicleLabelLayout == LabelLayout.Top)
                 {

@@ -12,10 +12,11 @@ namespace CynoTro.Map
 		Point,
 		MultiImage,
 		MultiPoint,
-		// Names the callers use; each draws the vehicle's image at its current position.
+		// Names the callers use; each draws the vehicle's image at its current position, except
+		// FullImage, which draws it at every position of its route (the radar screenshots).
 		Text = Image,
 		Automatic = Image,
-		FullImage = Image,
+		FullImage = MultiImage,
 		IconLabelAndRoute = Image,
 	}
 }

@@ -105,7 +105,10 @@ namespace CynoTro.Options
 
 			try
 			{
-				foreach (string psPrinter in PrinterSettings.InstalledPrinters)
+				// The ticket printer's stand-in (stubs/TicketPrinter) is listed with the installed printers.
+				System.Collections.ArrayList printers = new System.Collections.ArrayList(PrinterSettings.InstalledPrinters);
+				printers.Add(TicketPrinterStandIn.TicketFilePrinter.PrinterName);
+				foreach (string psPrinter in printers)
 				{
 					ListViewItem lviPrinter = new ListViewItem(psPrinter);
 					lviPrinter.Name = psPrinter;
@@ -342,7 +345,8 @@ namespace CynoTro.Options
 
 			// The list is rebuilt from the ticked rows, so only printers present in the list view
 			// can be saved.
-			Properties.Settings.Default.TicketPrinters.Clear();
+			// A new list rather than Clear(): Mono saves a collection still holding its default only when it is set.
+			Properties.Settings.Default.TicketPrinters = new StringCollection();
 			foreach (ListViewItem lviPrinter in lvPrinters.CheckedItems)
 			{
 				Properties.Settings.Default.TicketPrinters.Add(lviPrinter.Name);

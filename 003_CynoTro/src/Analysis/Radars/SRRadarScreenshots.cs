@@ -940,8 +940,9 @@ namespace CynoTro.Analysis.Radars
                     // is unchecked, the vehicle is still added with no positions.
                     if (this.dicInfractions.Count == 0)
                     {
-                        MessageBox.Show(this, "O participante não possui infrcções.",
-                            this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        // Shown on the UI thread: under Mono a message box of the worker thread gets no input.
+                        this.Invoke((MethodInvoker)delegate { MessageBox.Show(this, "O participante não possui infrcções.",
+                            this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); });
                     }
                     else
                     {
