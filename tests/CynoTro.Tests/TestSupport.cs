@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Threading;
 using SRDAL.ConnectionHelper;
 using Xunit;
@@ -14,13 +15,16 @@ namespace CynoTro.Tests
     /// </summary>
     internal static class TestSupport
     {
-        /// <summary>Points the DAL at the program's configured database.</summary>
+        /// <summary>Points the DAL at the program's configured database. Read from the section itself: under Mono
+        /// the test host has no entry assembly, so Settings.Default would give the built-in defaults.</summary>
         public static void UseProgramDatabase()
         {
-            DALConnectionManager.ServerName = Properties.Settings.Default.DBService;
-            DALConnectionManager.DatabaseName = Properties.Settings.Default.DBDatabase;
-            DALConnectionManager.UserName = Properties.Settings.Default.DBUser;
-            DALConnectionManager.Password = Properties.Settings.Default.DBPassword;
+            ClientSettingsSection s = (ClientSettingsSection)ConfigurationManager.GetSection("userSettings/CynoTro.Properties.Settings");
+            Func<string, string> get = name => s.Settings.Get(name).Value.ValueXml.InnerText;
+            DALConnectionManager.ServerName = get("DBService");
+            DALConnectionManager.DatabaseName = get("DBDatabase");
+            DALConnectionManager.UserName = get("DBUser");
+            DALConnectionManager.Password = get("DBPassword");
         }
 
         /// <summary>A value unique to this run, for names that must not clash with earlier runs.</summary>

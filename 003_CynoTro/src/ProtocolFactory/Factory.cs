@@ -20,9 +20,12 @@ namespace ProtocolFactory
         /// <summary>The handler of a protocol version.</summary>
         public static IProtocolHandler GetProtocolHandler(SafetyVersions version)
         {
-            // The handler (encoding from the protocol definitions in the database, decoding what units send)
-            // belongs to the engine (issue 12).
-            throw new NotImplementedException("The protocol handler is part of the race engine.");
+            switch (version)
+            {
+                case SafetyVersions.SafetyHost2010:
+                    return new SafetyHost2010();
+            }
+            throw new ArgumentOutOfRangeException("version", version, "Protocolo desconhecido.");
         }
 
         /// <summary>One handler of every known version, in declaration order (a cable link tries them all).</summary>

@@ -1,5 +1,6 @@
 using System;
 using log4net;
+using SRODL.Enums;
 using SRODL.Interfaces.Engine;
 using SRODL.Interfaces.SafetyProtocols;
 
@@ -7,6 +8,9 @@ namespace SafetyEngine
 {
     /// <summary>
     /// A serial cable to one unit (the "Ligação por Cabo" windows). Settings are assigned before IniciaServico.
+    /// Lines from the unit are decoded with each of ProtocolsUsed and stored for ProvaID/EtapaID (as ProvaEngine
+    /// does); every output pushed is written as one line and logged when its reply comes (or not).
+    /// CommandSent carries the commands written, DataReceived the raw lines, CommandReceived the decoded messages.
     /// </summary>
     public class COMEngine : EngineBase, ICOMEngine
     {
@@ -17,6 +21,8 @@ namespace SafetyEngine
         private int pBaudrate;
         private ILog pLog;
         private IProtocolHandler[] pProtocolsUsed;
+        private PortaSerie pPorta;
+        private RegistoProva pRegisto;
         #endregion
 
         #region Constructors
@@ -34,10 +40,51 @@ namespace SafetyEngine
         #endregion
 
         #region Service
-        // The serial link itself is written with the device stand-ins (issue 12).
-        public void IniciaServico() { throw new NotImplementedException("The cable link is not available yet."); }
-        public void TerminaServico() { throw new NotImplementedException("The cable link is not available yet."); }
-        public void Push(IOutputComunication output) { throw new NotImplementedException("The cable link is not available yet."); }
+        public void IniciaServico()
+        {
+            pRegisto = new RegistoProva(pProvaID, pEtapaID, -1, pProtocolsUsed);
+            pPorta = new PortaSerie(pPortaCOM, pBaudrate, Linha);
+            try { pPorta.Abrir(); }
+            catch (Exception)
+            {
+                pRegisto.Dispose();
+                throw;
+            }
+        }
+
+        public void TerminaServico()
+        {
+            if (pPorta != null)
+                pPorta.Dispose();
+            if (pRegisto != null)
+                pRegisto.Dispose();
+        }
+
+        public void Push(IOutputComunication output)
+        {
+            RegistoProva.Troca t = pRegisto.Iniciar(output, TipoComunicacaoEnum.COM);
+            try
+            {
+                pPorta.Escrever(output.Comando + "\r\n");
+                if (pLog != null)
+                    pLog.InfoFormat("{0} -> {1}", pPortaCOM, output.Comando);
+                OnCommandSent(output.Comando);
+                pRegisto.Aguardar(t);
+            }
+            catch (Exception ex)
+            {
+                pRegisto.Terminar(t, false, ex.Message);
+                throw;
+            }
+        }
+
+        private void Linha(string linha)
+        {
+            if (pLog != null)
+                pLog.InfoFormat("{0} <- {1}", pPortaCOM, linha);
+            OnDataReceived(linha);
+            pRegisto.Receber(linha, TipoComunicacaoEnum.COM, this);
+        }
         #endregion
     }
 }

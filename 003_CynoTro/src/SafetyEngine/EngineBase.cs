@@ -1,11 +1,15 @@
+using System;
+using System.Threading;
+using CynoTro.Logger;
 using SRODL.Events;
 using SRODL.Interfaces.Engine;
 
 namespace SafetyEngine
 {
     /// <summary>
-    /// The event plumbing shared by the engines: thread-safe subscription (removal by delegate equality)
-    /// and raisers for the engine's own thread.
+    /// The event plumbing shared by the engines: thread-safe subscription (removal by delegate equality) and
+    /// raisers. Events are posted to the synchronization context the engine was created on (the UI thread: the log
+    /// windows touch their lists in the handlers), or raised on the engine's thread when there is none.
     /// </summary>
     public abstract class EngineBase : IEngineEvents
     {
@@ -18,6 +22,8 @@ namespace SafetyEngine
         private GSMLevelEventHandler pGSMLevel;
         private NetworkRegistryEventHandler pNetworkRegistry;
         private PositionReceivedEventHandler pPositionReceived;
+        private readonly SynchronizationContext pContexto = SynchronizationContext.Current;
+        private readonly ISRLog pLogEventos = SRLogManager.GetCommonLogger();
         #endregion
 
         #region Subscription
@@ -38,13 +44,27 @@ namespace SafetyEngine
         #endregion
 
         #region Raising
-        protected void OnCommandReceived(string comando) { CommandReceivedEventHandler h; lock (pEventsLock) h = pCommandReceived; if (h != null) h(new CommandReceivedEventArgs(comando)); }
-        protected void OnCommandSent(string comando) { CommandSentEventHandler h; lock (pEventsLock) h = pCommandSent; if (h != null) h(new CommandSentEventArgs(comando)); }
-        protected void OnDataReceived(string dados) { DataReceivedEventHandler h; lock (pEventsLock) h = pDataReceived; if (h != null) h(new DataReceivedEventArgs(dados)); }
-        protected void OnDataSent(string dados) { DataSentEventHandler h; lock (pEventsLock) h = pDataSent; if (h != null) h(new DataSentEventArgs(dados)); }
-        protected void OnGSMLevel(int level) { GSMLevelEventHandler h; lock (pEventsLock) h = pGSMLevel; if (h != null) h(new GSMLevelEventArgs(level)); }
-        protected void OnNetworkRegistry(string network) { NetworkRegistryEventHandler h; lock (pEventsLock) h = pNetworkRegistry; if (h != null) h(new NetworkRegistryEventArgs(network)); }
-        protected void OnPositionReceived(object posicao) { PositionReceivedEventHandler h; lock (pEventsLock) h = pPositionReceived; if (h != null) h(new PositionReceivedEventArgs(posicao)); }
+        protected internal void OnCommandReceived(string comando) { CommandReceivedEventHandler h; lock (pEventsLock) h = pCommandReceived; if (h != null) Lancar(() => h(new CommandReceivedEventArgs(comando))); }
+        protected internal void OnCommandSent(string comando) { CommandSentEventHandler h; lock (pEventsLock) h = pCommandSent; if (h != null) Lancar(() => h(new CommandSentEventArgs(comando))); }
+        protected internal void OnDataReceived(string dados) { DataReceivedEventHandler h; lock (pEventsLock) h = pDataReceived; if (h != null) Lancar(() => h(new DataReceivedEventArgs(dados))); }
+        protected internal void OnDataSent(string dados) { DataSentEventHandler h; lock (pEventsLock) h = pDataSent; if (h != null) Lancar(() => h(new DataSentEventArgs(dados))); }
+        protected internal void OnGSMLevel(int level) { GSMLevelEventHandler h; lock (pEventsLock) h = pGSMLevel; if (h != null) Lancar(() => h(new GSMLevelEventArgs(level))); }
+        protected internal void OnNetworkRegistry(string network) { NetworkRegistryEventHandler h; lock (pEventsLock) h = pNetworkRegistry; if (h != null) Lancar(() => h(new NetworkRegistryEventArgs(network))); }
+        protected internal void OnPositionReceived(object posicao) { PositionReceivedEventHandler h; lock (pEventsLock) h = pPositionReceived; if (h != null) Lancar(() => h(new PositionReceivedEventArgs(posicao))); }
+
+        /// <summary>Runs a handler call on the engine's context; a handler's failure is logged, not passed to the engine.</summary>
+        protected void Lancar(Action chamada)
+        {
+            SendOrPostCallback c = delegate
+            {
+                try { chamada(); }
+                catch (Exception ex) { pLogEventos.Error("Exception in an engine event handler.", ex); }
+            };
+            if (pContexto != null)
+                pContexto.Post(c, null);
+            else
+                c(null);
+        }
         #endregion
     }
 }

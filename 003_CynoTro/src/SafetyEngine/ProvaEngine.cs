@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using CynoTro.Logger;
+using SRBL.Dispositivos;
+using SRBL.Provas;
 using SRODL.ClassDefinition.Provas;
+using SRODL.Enums;
 using SRODL.Interfaces.Engine;
 
 namespace SafetyEngine
@@ -9,7 +13,9 @@ namespace SafetyEngine
     /// <summary>
     /// The race engine, one per process: in server mode it drives the race's modems (one IModemEngine per
     /// config_modem row) and the GPRS server, queues the outputs the screens push and stores what the units
-    /// send; in monitor mode it opens nothing. Screens and workers use it from several threads at once.
+    /// send; in monitor mode it opens nothing and writes nothing. Screens and workers use it from several threads at
+    /// once. In server mode the race and stage states are kept in the database: IniciarProva/IniciarEtapa set them in
+    /// progress, TerminarEtapa ends the stage, TerminarProva ends stage and race; PausarProva only stops the devices.
     /// </summary>
     public class ProvaEngine
     {
@@ -27,6 +33,9 @@ namespace SafetyEngine
         private ushort pPorta;
         private IGPRSEngine pGPRSEngine;
         private readonly List<IModemEngine> pModemCollection = new List<IModemEngine>();
+        private readonly FilaSaidas pFila = new FilaSaidas();
+        private RegistoProva pRegisto;
+        private readonly ISRLog pLog = SRLogManager.GetCommonLogger();
         #endregion
 
         #region Constructors
@@ -87,52 +96,163 @@ namespace SafetyEngine
         public IGPRSEngine GPRSEngine { get { return pGPRSEngine; } }
         /// <summary>The race's modems, filled by PreIniciarProva.</summary>
         public List<IModemEngine> ModemCollection { get { return pModemCollection; } }
+        /// <summary>The pending outputs (for the modem and GPRS engines).</summary>
+        internal FilaSaidas Fila { get { return pFila; } }
+        /// <summary>The stage's units, exchanges and storage (server mode, after PreIniciarProva).</summary>
+        internal RegistoProva Registo { get { return pRegisto; } }
         #endregion
 
         #region Queues
         /// <summary>Pending SMS/data outputs.</summary>
-        public int QueueDataCount { get { throw EngineMissing(); } }
+        public int QueueDataCount { get { return pFila.Contar(FilaSaidas.DADOS); } }
         /// <summary>Pending voice calls.</summary>
-        public int QueueVoiceCount { get { throw EngineMissing(); } }
+        public int QueueVoiceCount { get { return pFila.Contar(FilaSaidas.VOZ); } }
         /// <summary>Pending route extractions.</summary>
-        public int QueueRotasCount { get { throw EngineMissing(); } }
+        public int QueueRotasCount { get { return pFila.Contar(FilaSaidas.ROTAS); } }
         /// <summary>Pending GPRS outputs.</summary>
-        public int QueueGPRSCount { get { throw EngineMissing(); } }
+        public int QueueGPRSCount { get { return pFila.Contar(FilaSaidas.GPRS); } }
         /// <summary>Pending unit configurations.</summary>
-        public int QueueConfigsCount { get { throw EngineMissing(); } }
+        public int QueueConfigsCount { get { return pFila.Contar(FilaSaidas.CONFIGS); } }
 
-        public void ClearQueueData() { throw EngineMissing(); }
-        public void ClearQueueVoice() { throw EngineMissing(); }
-        public void ClearQueueRotas() { throw EngineMissing(); }
-        public void ClearQueueGPRS() { throw EngineMissing(); }
-        public void ClearQueueConfigs() { throw EngineMissing(); }
+        public void ClearQueueData() { pFila.Limpar(FilaSaidas.DADOS); }
+        public void ClearQueueVoice() { pFila.Limpar(FilaSaidas.VOZ); }
+        public void ClearQueueRotas() { pFila.Limpar(FilaSaidas.ROTAS); }
+        public void ClearQueueGPRS() { pFila.Limpar(FilaSaidas.GPRS); }
+        public void ClearQueueConfigs() { pFila.Limpar(FilaSaidas.CONFIGS); }
 
-        /// <summary>Queues one output; it is sent (and logged) later on its channel.</summary>
-        public void Push(IOutputComunication output) { throw EngineMissing(); }
+        /// <summary>
+        /// Queues one output; it is sent (and logged) later on its channel: SMS, data and voice by a modem whose
+        /// operating mode serves it, GPRS by the GPRS server. An output no engine of this race can send (GPRS with the
+        /// server off, COM) is logged as failed at once.
+        /// </summary>
+        public void Push(IOutputComunication output)
+        {
+            PushConfig(new List<IOutputComunication>(new IOutputComunication[] { output }), false);
+        }
 
-        /// <summary>Queues a unit's whole configuration as one batch; gprsExterno = sent by external GPRS.</summary>
-        public void PushConfig(List<IOutputComunication> outputs, bool gprsExterno) { throw EngineMissing(); }
+        /// <summary>Queues a unit's whole configuration as one batch, sent in order; gprsExterno = asked for by external
+        /// GPRS (the outputs' own mode says so).</summary>
+        public void PushConfig(List<IOutputComunication> outputs, bool gprsExterno)
+        {
+            if (outputs == null || outputs.Count == 0)
+                return;
+            OutputMode modo = outputs[0].Modo;
+            if (pRegisto != null && (modo == OutputMode.COM || ((modo == OutputMode.GPRS || modo == OutputMode.GPRS_EXTERNAL) && pGPRSEngine == null)))
+            {
+                foreach (IOutputComunication o in outputs)
+                    pRegisto.Terminar(pRegisto.Iniciar(o, RegistoProva.CanalDe(o.Modo)), false, "Nenhum serviço da prova envia por este meio.");
+                return;
+            }
+            pFila.Colocar(outputs.Count > 1 || outputs[0].TipoComando == TipoComandoEnum.CONFIGURACAO ? FilaSaidas.CONFIGS : FilaSaidas.FilaDe(outputs[0]),
+                new List<IOutputComunication>(outputs));
+        }
         #endregion
 
         #region Race control
-        /// <summary>Opens the modems and creates the GPRS server (server mode).</summary>
-        public void PreIniciarProva() { throw EngineMissing(); }
-        /// <summary>Starts the race (sets Iniciada); levantamento = survey mode.</summary>
-        public void IniciarProva(bool levantamento) { throw EngineMissing(); }
-        /// <summary>Starts a stage (receives a clone of it).</summary>
-        public void IniciarEtapa(IEtapa etapa) { throw EngineMissing(); }
-        /// <summary>Ends the current stage.</summary>
-        public void TerminarEtapa() { throw EngineMissing(); }
-        /// <summary>Pauses the race (Iniciada becomes false).</summary>
-        public void PausarProva() { throw EngineMissing(); }
-        /// <summary>Ends the race and closes its devices.</summary>
-        public void TerminarProva() { throw EngineMissing(); }
-        #endregion
-
-        private static Exception EngineMissing()
+        /// <summary>
+        /// Server mode: opens the race's modems (one per config_modem row; each must answer) and starts the GPRS server
+        /// when enabled. Throws, with everything closed again, when a modem or the server cannot be started.
+        /// </summary>
+        public void PreIniciarProva()
         {
-            // The device side of the engine (modems, GPRS server, output queues) is written with the device stand-ins.
-            return new NotImplementedException("The race engine's device side is not available yet.");
+            if (!pServidor)
+                return;
+            pRegisto = new RegistoProva(pProva.PK_ID, pEtapa.EtapaID, pProva.GrupoOperadorID, ProtocolFactory.Factory.GetProtocolArray());
+            try
+            {
+                foreach (IConfigModem cm in new BLConfigModem().GetConfigModemByProvaID(pProva.PK_ID))
+                {
+                    ModemEngine modem = new ModemEngine(new BLModem().GetModemByID(cm.DispositivoID), cm.ModoID, this);
+                    modem.Abrir();
+                    pModemCollection.Add(modem);
+                }
+                if (pGPRSServerEnabled)
+                {
+                    GPRSEngine gprs = new GPRSEngine(pIP, pPorta, this);
+                    gprs.Iniciar();
+                    pGPRSEngine = gprs;
+                }
+            }
+            catch (Exception ex)
+            {
+                pLog.Error("Unable to start the race's devices.", ex);
+                Parar();
+                throw;
+            }
         }
+
+        /// <summary>Starts the race (sets Iniciada; in server mode the race is in progress); levantamento = survey mode.</summary>
+        public void IniciarProva(bool levantamento)
+        {
+            pLevantamentoEnabled = levantamento;
+            if (pServidor)
+            {
+                pRegisto.Levantamento = levantamento;
+                pProva.EstadoProvaID = (int)EstadoEtapaProvaEnum.EmCurso;
+                new BLProva(pProva).Update();
+            }
+            pIniciada = true;
+        }
+
+        /// <summary>Starts a stage (receives a clone of it); in server mode it is in progress from now.</summary>
+        public void IniciarEtapa(IEtapa etapa)
+        {
+            pEtapa = etapa;
+            if (!pServidor)
+                return;
+            etapa.EstadoEtapaID = (int)EstadoEtapaProvaEnum.EmCurso;
+            if (etapa.Inicio == DateTime.MinValue)
+                etapa.Inicio = DateTime.Now;
+            new BLEtapa(etapa).Update();
+            pRegisto.EtapaID = etapa.EtapaID;
+        }
+
+        /// <summary>Ends the current stage (server mode).</summary>
+        public void TerminarEtapa()
+        {
+            if (!pServidor)
+                return;
+            pEtapa.EstadoEtapaID = (int)EstadoEtapaProvaEnum.Terminada;
+            new BLEtapa(pEtapa).Update();
+        }
+
+        /// <summary>Pauses the race: closes its devices, Iniciada becomes false.</summary>
+        public void PausarProva()
+        {
+            Parar();
+            pIniciada = false;
+        }
+
+        /// <summary>Ends the race (and its stage, in server mode) and closes its devices.</summary>
+        public void TerminarProva()
+        {
+            try
+            {
+                if (pServidor)
+                {
+                    TerminarEtapa();
+                    pProva.EstadoProvaID = (int)EstadoEtapaProvaEnum.Terminada;
+                    new BLProva(pProva).Update();
+                }
+            }
+            finally
+            {
+                PausarProva();
+            }
+        }
+
+        /// <summary>Closes the modems and the GPRS server, ends the exchanges still waiting and empties the queues.</summary>
+        private void Parar()
+        {
+            foreach (IModemEngine m in pModemCollection)
+                ((ModemEngine)m).Fechar();
+            if (pGPRSEngine != null)
+                ((GPRSEngine)pGPRSEngine).Parar();
+            if (pRegisto != null)
+                pRegisto.Dispose();
+            foreach (int f in new int[] { FilaSaidas.DADOS, FilaSaidas.VOZ, FilaSaidas.ROTAS, FilaSaidas.GPRS, FilaSaidas.CONFIGS })
+                pFila.Limpar(f);
+        }
+        #endregion
     }
 }

@@ -1,9 +1,11 @@
+using SRODL.ClassDefinition.Engine;
 using SRODL.Interfaces.Engine;
 
 namespace SRODL.Interfaces.SafetyProtocols
 {
     /// <summary>
-    /// A unit protocol (ProtocolFactory.Factory.SafetyVersions): turns a command of the protocol into the text sent to a unit.
+    /// A unit protocol (ProtocolFactory.Factory.SafetyVersions): turns a command of the protocol into the text sent to a unit,
+    /// and decodes the lines units send.
     /// </summary>
     public interface IProtocolHandler
     {
@@ -12,5 +14,8 @@ namespace SRODL.Interfaces.SafetyProtocols
         /// int/long/float/double/string/DateTime; DateTimes in UTC) on the given channel.
         /// </summary>
         string Encode(string commandSTR, object[] parameters, OutputMode mode);
+
+        /// <summary>The message in a line sent by a unit, or null when the line is not of this protocol.</summary>
+        MensagemUnidade Decode(string linha);
     }
 }
