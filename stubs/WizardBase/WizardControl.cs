@@ -187,9 +187,24 @@ namespace WizardBase
             }
 
             WizardNextButtonClickEventArgs args = new WizardNextButtonClickEventArgs();
-            if (NextButtonClick != null)
+            WizardStep leaving = pSteps.Count > 0 ? pSteps[pCurrentStepIndex] : null;
+            if (leaving != null)
             {
-                NextButtonClick(this, args);
+                leaving.Leaving = true;
+            }
+            try
+            {
+                if (NextButtonClick != null)
+                {
+                    NextButtonClick(this, args);
+                }
+            }
+            finally
+            {
+                if (leaving != null)
+                {
+                    leaving.Leaving = false;
+                }
             }
             if (!args.Cancel)
             {

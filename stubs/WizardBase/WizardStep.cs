@@ -24,6 +24,19 @@ namespace WizardBase
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
+        /// <summary>
+        /// True while the wizard leaves this step (its Next handler runs): the step's Paint event is not raised then.
+        /// Under Mono a modal dialog opened by the handler repaints the step underneath, and the program's Paint
+        /// handlers navigate.
+        /// </summary>
+        internal bool Leaving;
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!Leaving)
+                base.OnPaint(e);
+        }
+
         #region Properties
         public string Title
         {

@@ -189,7 +189,8 @@ namespace SafetyEngine
             {
                 pRegisto.Levantamento = levantamento;
                 pProva.EstadoProvaID = (int)EstadoEtapaProvaEnum.EmCurso;
-                new BLProva(pProva).Update();
+                try { new BLProva(pProva).Update(); }
+                catch (Exception) { Parar(); throw; }
             }
             pIniciada = true;
         }
@@ -203,7 +204,8 @@ namespace SafetyEngine
             etapa.EstadoEtapaID = (int)EstadoEtapaProvaEnum.EmCurso;
             if (etapa.Inicio == DateTime.MinValue)
                 etapa.Inicio = DateTime.Now;
-            new BLEtapa(etapa).Update();
+            try { new BLEtapa(etapa).Update(); }
+            catch (Exception) { PausarProva(); throw; }
             pRegisto.EtapaID = etapa.EtapaID;
         }
 

@@ -191,6 +191,11 @@ namespace CynoTro.Tests.Engine
                 Estados(c, EstadoEtapaProvaEnum.EmCurso, EstadoEtapaProvaEnum.Terminada);
 
                 Iniciar(c);
+                // With no modem in the race an SMS stays queued until the queue is cleared.
+                ProvaEngine.GetInstance().Push(new OutputComunication(OutputMode.None, TipoComandoEnum.POSICAO, "POS", c.Telefones[0], null));
+                Assert.Equal(1, ProvaEngine.GetInstance().QueueDataCount);
+                ProvaEngine.GetInstance().ClearQueueData();
+                Assert.Equal(0, ProvaEngine.GetInstance().QueueDataCount);
                 ProvaEngine.GetInstance().PausarProva();
                 Estados(c, EstadoEtapaProvaEnum.EmCurso, EstadoEtapaProvaEnum.EmCurso);
 
