@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Threading;
 using SRDAL.ConnectionHelper;
 using Xunit;
@@ -29,18 +30,37 @@ namespace CynoTro.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>Runs the action on a new STA thread and rethrows what it threw.</summary>
+        private static readonly BlockingCollection<Action> pUiQueue = new BlockingCollection<Action>();
+        private static Thread pUiThread;
+
+        /// <summary>
+        /// Runs the action on the tests' one STA thread and rethrows what it threw. One thread for all
+        /// tests: Mono delivers every BackgroundWorker completion to the thread that made the first
+        /// control, so that thread must live on.
+        /// </summary>
         public static void Sta(Action action)
         {
             Exception error = null;
-            Thread t = new Thread(() =>
+            lock (pUiQueue)
             {
-                try { action(); }
-                catch (Exception ex) { error = ex; }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+                if (pUiThread == null)
+                {
+                    pUiThread = new Thread(() => { foreach (Action a in pUiQueue.GetConsumingEnumerable()) a(); });
+                    pUiThread.IsBackground = true;
+                    pUiThread.SetApartmentState(ApartmentState.STA);
+                    pUiThread.Start();
+                }
+            }
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                pUiQueue.Add(() =>
+                {
+                    try { action(); }
+                    catch (Exception ex) { error = ex; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
             if (error != null)
                 throw new Exception("UI thread failed: " + error.Message, error);
         }

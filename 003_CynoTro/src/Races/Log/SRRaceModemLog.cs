@@ -77,7 +77,9 @@ namespace CynoTro.Races.Log
             if (pInstance == null)
             {
                 pInstance = new SRRaceModemLog();
-                pInstance.Show();
+                // Under Mono, Show of a maximized form that closed itself in Load (no race) throws.
+                try { pInstance.Show(); }
+                catch (ObjectDisposedException) { }
             }
             else
             {

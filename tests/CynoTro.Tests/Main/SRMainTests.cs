@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using SRDAL.ConnectionHelper;
+using XPExplorerBar;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace CynoTro.Tests.Main
+{
+    public class SRMainTests
+    {
+        /// <summary>
+        /// Each task item of SRMain and each menu entry that opens a window opens it (the race screens
+        /// may open only their refusal message), without an error dialog or an unhandled exception;
+        /// Sair closes SRMain. A timer closes the modal dialogs as a user would.
+        /// </summary>
+        [Fact]
+        public void EveryTaskItemAndMenuEntryOpensItsWindow()
+        {
+            TestSupport.Sta(() =>
+            {
+                List<string> errors = new List<string>();
+                HashSet<Form> seen = new HashSet<Form>();
+                ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
+                Application.ThreadException += onError;
+                SRMain main = new SRMain();
+                Timer closer = new Timer();
+                closer.Interval = 200;
+                closer.Tick += (s, e) =>
+                {
+                    List<Form> open = OpenForms();
+                    seen.UnionWith(open);
+                    // A loading dialog closes itself; a message box that a worker shows meanwhile is closed.
+                    bool loading = open.Any(f => f.GetType().Name == "LoadingForm");
+                    Form modal = open.LastOrDefault(f => f.Modal && f != main && f.GetType().Name != "LoadingForm" && (!loading || f.InvokeRequired));
+                    if (modal != null)
+                        modal.BeginInvoke(new MethodInvoker(modal.Close));
+                };
+                try
+                {
+                    main.Show();
+                    Assert.Equal(Properties.Settings.Default.DBService, DALConnectionManager.ServerName);
+                    Assert.False(string.IsNullOrEmpty(DALConnectionManager.ServerName));
+                    closer.Start();
+                    List<ToolStripMenuItem> menu = new List<ToolStripMenuItem>();
+                    foreach (ToolStripItem item in main.MainMenuStrip.Items)
+                        AddMenuItems(item, menu);
+                    List<KeyValuePair<string, Action>> clicks = new List<KeyValuePair<string, Action>>();
+                    foreach (Expando expando in main.Controls.OfType<TaskPane>().Single().Expandos)
+                        foreach (TaskItem item in expando.Items.OfType<TaskItem>())
+                            clicks.Add(new KeyValuePair<string, Action>(item.Text, item.PerformClick));
+                    foreach (string name in new[] { "tsmiSIMCardManager", "tsmiProtocolManager", "tsmiUnitManager", "tsmiModemManager", "tsmiHRManager", "tsmiPilotManager", "tsmiOptions", "helpMenuAbout" })
+                        clicks.Add(new KeyValuePair<string, Action>(name, menu.Single(m => m.Name == name).PerformClick));
+                    Assert.True(clicks.Count > 40);
+
+                    foreach (KeyValuePair<string, Action> click in clicks)
+                    {
+                        List<Form> before = OpenForms();
+                        int seenBefore = seen.Count;
+                        click.Value();
+                        Settle();
+                        List<Form> left = OpenForms().Except(before).ToList();
+                        seen.UnionWith(left);
+                        Assert.True(seen.Count > seenBefore, click.Key + " opened no window");
+                        foreach (Form f in left)
+                        {
+                            f.Close();
+                            Settle();
+                            if (!f.IsDisposed)
+                                f.Dispose();
+                        }
+                    }
+                    Assert.Empty(errors);
+                    Assert.Empty(seen.Where(f => f.GetType().Name == "ExceptionMessageBoxForm" || f is ThreadExceptionDialog).Select(f => f.Text));
+                    List<string> types = seen.Select(f => f.GetType().Name).ToList();
+                    foreach (string screen in ("SRDBManager SRSIMCardManager SRProtocolManager SRAlertsManager SRUnitManager SRConfigsManager SRDataLoggersManager SRModemManager " +
+                        "SRHumanResourceManager SRPilotsManager SRChecksManager SRRaceManager SRRaceSurveyManager SRRaceSurveyRadarZonesManager SRRaceStarter SRRaceVisualizer " +
+                        "SROngoingRaceAnalyser SRExport SRDefineHours SRRaceAnalyzer SRRadarAnalyser SRReceiptsManager SRReportsManager SROptions SRAboutBox MessageBoxForm").Split(' '))
+                        Assert.Contains(screen, types);
+
+                    menu.Single(m => m.Name == "tsmiExitApp").PerformClick();
+                    Settle();
+                    Assert.True(main.IsDisposed);
+                }
+                finally
+                {
+                    closer.Dispose();
+                    Application.ThreadException -= onError;
+                    foreach (Form f in OpenForms())
+                        f.Dispose();
+                    main.Dispose();
+                }
+            });
+        }
+
+        private static void AddMenuItems(ToolStripItem item, List<ToolStripMenuItem> all)
+        {
+            ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+            if (menuItem == null)
+                return;
+            all.Add(menuItem);
+            foreach (ToolStripItem child in menuItem.DropDownItems)
+                AddMenuItems(child, all);
+        }
+
+        private static List<Form> OpenForms()
+        {
+            return Application.OpenForms.Cast<Form>().ToList();
+        }
+
+        /// <summary>Pumps messages for half a second, and on while a loading dialog is open (at most a minute).</summary>
+        private static void Settle()
+        {
+            DateTime start = DateTime.Now;
+            while (DateTime.Now - start < TimeSpan.FromSeconds(60)
+                && (DateTime.Now - start < TimeSpan.FromMilliseconds(500) || OpenForms().Any(f => f.GetType().Name == "LoadingForm")))
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
