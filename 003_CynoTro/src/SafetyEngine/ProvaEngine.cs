@@ -218,11 +218,16 @@ namespace SafetyEngine
             new BLEtapa(pEtapa).Update();
         }
 
-        /// <summary>Pauses the race: closes its devices, Iniciada becomes false.</summary>
+        /// <summary>Pauses the race: closes its devices, Iniciada becomes false and GetInstance() gives no engine.</summary>
         public void PausarProva()
         {
             Parar();
-            pIniciada = false;
+            lock (pInstanceLock)
+            {
+                pIniciada = false;
+                if (pInstance == this)
+                    pInstance = null;
+            }
         }
 
         /// <summary>Ends the race (and its stage, in server mode) and closes its devices.</summary>
