@@ -15,6 +15,7 @@ namespace CynoTro.Windows.Forms
       private LoadingForm pLoadingForm;
       private ClosingActionType pClosingAction;
       private bool pAllowClose;
+      private bool pRecheckClose;
       private System.ComponentModel.IContainer components;
       
       public LoadForm()
@@ -261,6 +262,16 @@ namespace CynoTro.Windows.Forms
 
       protected override void OnFormClosing(FormClosingEventArgs e)
       {
+         // Mono raises the closing events as soon as a button sets DialogResult, before the button's
+         // Click handler can clear AllowClose: the close is asked again once the click is handled.
+         if(!this.pRecheckClose && this.Modal && this.DialogResult != DialogResult.None && this.ClosingAction == ClosingActionType.AllowCloseDependent)
+         {
+            DialogResult result = this.DialogResult;
+            e.Cancel = true;
+            this.BeginInvoke(new MethodInvoker(delegate { this.pRecheckClose = true; this.DialogResult = result; }));
+            return;
+         }
+         this.pRecheckClose = false;
          // Never always cancels; AllowCloseDependent cancels only while AllowClose is false.
          if(this.ClosingAction == ClosingActionType.Never || (!this.AllowClose && this.ClosingAction == ClosingActionType.AllowCloseDependent))
          {

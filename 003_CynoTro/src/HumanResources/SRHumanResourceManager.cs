@@ -202,7 +202,8 @@ namespace CynoTro.HumanResources
 
         private void tsbtnFilter_Click(object sender, EventArgs e)
         {
-            this.FillHRListView(iFilterColumn, false);
+            // Combo index i is list column i, which the fill tests as filter column i + 1.
+            this.FillHRListView(this.tscbFilterBy.SelectedIndex + 1, false);
         }
 
         private void tsbtnClearFilter_Click(object sender, EventArgs e)
@@ -213,6 +214,7 @@ namespace CynoTro.HumanResources
 
         private void bwFillHR_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillHR_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)
@@ -348,6 +350,7 @@ namespace CynoTro.HumanResources
 
         private void bwRemoveHR_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveHR_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             try
             {
                 lvHR.BeginUpdate();
@@ -801,6 +804,8 @@ namespace CynoTro.HumanResources
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            // Mono sizes a tool strip text box to its text (none: no width); the designed width is kept as its minimum.
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

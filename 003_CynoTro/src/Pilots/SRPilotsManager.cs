@@ -202,11 +202,13 @@ namespace CynoTro.Pilots
 
         private void tsbtnFilter_Click(object sender, EventArgs e)
         {
+            // Combo index i is list column i, which the fill tests as filter column i + 1.
+            FillPilotsListView(tscbFilterBy.SelectedIndex + 1, false);
         }
 
         private void tsbtnClearFilter_Click(object sender, EventArgs e)
         {
-            
+            FillPilotsListView(0, false);
         }
 
         #endregion EventHandlers
@@ -219,6 +221,7 @@ namespace CynoTro.Pilots
 
         private void bwFillPilots_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillPilots_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is checked only once, before any work starts.
             if (worker.CancellationPending)
@@ -310,6 +313,7 @@ namespace CynoTro.Pilots
 
         private void bwRemovePilots_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemovePilots_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             try
             {
                 lvPilots.BeginUpdate();

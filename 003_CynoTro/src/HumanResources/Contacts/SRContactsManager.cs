@@ -230,6 +230,8 @@ namespace CynoTro.HumanResources.Contacts
         /// <param name="e">E.</param>
         private void tsbtnFilter_Click(object sender, EventArgs e)
         {
+            // Combo index i is list column i, which the fill tests as filter column i + 1.
+            this.FillContactsData(this.tscbFilterBy.SelectedIndex + 1, false);
         }
 
         /// <summary>
@@ -239,6 +241,7 @@ namespace CynoTro.HumanResources.Contacts
         /// <param name="e">E.</param>
         private void tsbtnClearFilter_Click(object sender, EventArgs e)
         {
+            this.FillContactsData(0, false);
         }
 
         #endregion
@@ -251,6 +254,7 @@ namespace CynoTro.HumanResources.Contacts
         /// <param name="e">E.</param>
         private void bwFillContactsData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillContactsData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             // Obtem os argumentos recebidos
             BackgroundWorker worker = (BackgroundWorker)sender;
             // Cancela o trabalho se tal for necessario.
@@ -364,6 +368,7 @@ namespace CynoTro.HumanResources.Contacts
         /// <param name="e">E.</param>
         private void bwRemoveContact_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveContact_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             try
             {
                 this.lvContacts.BeginUpdate();

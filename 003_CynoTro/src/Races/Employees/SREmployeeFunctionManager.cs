@@ -169,16 +169,18 @@ namespace CynoTro.Races.Employees
 
         private void tsBtnFilter_Click(object sender, EventArgs e)
         {
-
+            // Combo index i is list column i, which the fill tests as filter column i + 1.
+            FillEmployeeFunctionData(tscbFilterBy.SelectedIndex + 1, false);
         }
 
         private void tsBtnClearFilter_Click(object sender, EventArgs e)
         {
-
+            FillEmployeeFunctionData(0, false);
         }
 
         private void bwFillEFMData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillEFMData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             BackgroundWorker bw = sender as BackgroundWorker;
             // Nothing cancels this worker in the shown code, so this only matters if cancellation
             // is requested before the work starts.
@@ -309,6 +311,7 @@ namespace CynoTro.Races.Employees
 
         private void bwRemoveEFM_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveEFM_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             try
             {
                 lvEFM.BeginUpdate();

@@ -120,6 +120,7 @@ namespace CynoTro.Races.Organizers
 
         private void bwFillOrgs_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillOrgs_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -172,6 +173,7 @@ namespace CynoTro.Races.Organizers
 
         private void bwRemoveOrgs_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveOrgs_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             try
             {
                 lvOrgs.BeginUpdate();

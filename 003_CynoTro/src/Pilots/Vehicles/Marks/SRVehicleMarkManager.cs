@@ -101,6 +101,7 @@ namespace CynoTro.Pilots.Vehicles.Marks
     /// <param name="e"></param>
     private void bwFillMarks_DoWork( object sender, DoWorkEventArgs e )
     {
+      if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillMarks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
       BackgroundWorker worker = ( sender as BackgroundWorker );
 
       // Cancellation is checked only once, before the database is queried. After that point the
@@ -164,6 +165,7 @@ namespace CynoTro.Pilots.Vehicles.Marks
     /// <param name="e"></param>
     private void bwRemoveMarks_DoWork( object sender, DoWorkEventArgs e )
     {
+      if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveMarks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
       try
       {
         this.lvMarks.BeginUpdate( );

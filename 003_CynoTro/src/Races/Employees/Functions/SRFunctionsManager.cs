@@ -205,6 +205,7 @@ namespace CynoTro.Races.Employees.Functions
         /// <param name="e"></param>
         private void bwFillFuncData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillFuncData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             BackgroundWorker bw = sender as BackgroundWorker;
             if (bw.CancellationPending)
             {
@@ -261,6 +262,7 @@ namespace CynoTro.Races.Employees.Functions
         /// <param name="e"></param>
         private void bwRemoveFunc_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveFunc_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
             try
             {
                 // supress repainting the ListView till all Items are loaded
