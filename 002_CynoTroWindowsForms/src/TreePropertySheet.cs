@@ -898,6 +898,9 @@ namespace CynoTro.Windows.Forms
                     return;
                 }
             }
+            // OK closes the dialog only once every page has accepted (Mono closes a dialog as soon as a
+            // button's DialogResult is set, before this handler could refuse).
+            ParentForm.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -1102,7 +1105,6 @@ namespace CynoTro.Windows.Forms
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(84, 3);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
