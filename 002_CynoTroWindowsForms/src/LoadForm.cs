@@ -260,31 +260,6 @@ namespace CynoTro.Windows.Forms
       #endregion
 
 
-      protected override void OnLoad(EventArgs e)
-      {
-         // Mono raises the closing events as soon as a button sets DialogResult, before the button's
-         // Click handlers have run (and set AllowClose), so such buttons set it after them instead.
-         if(this.ClosingAction == ClosingActionType.AllowCloseDependent)
-            this.DeferDialogResults(this.Controls);
-         base.OnLoad(e);
-      }
-
-      private void DeferDialogResults(Control.ControlCollection controls)
-      {
-         foreach(Control c in controls)
-         {
-            Button b = c as Button;
-            if(b != null && b.DialogResult != DialogResult.None)
-            {
-               DialogResult result = b.DialogResult;
-               b.DialogResult = DialogResult.None;
-               b.Click += delegate { if(this.AllowClose) this.DialogResult = result; else this.AllowClose = true; };
-            }
-            this.DeferDialogResults(c.Controls);
-         }
-      }
-
-
       protected override void OnFormClosing(FormClosingEventArgs e)
       {
          // Mono raises the closing events as soon as a button sets DialogResult, before the button's
