@@ -550,6 +550,8 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSurveyFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
+            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSurveyFillData_DoWork), sender, e); return; }
             var worker = sender as BackgroundWorker;
             // Cancellation is checked only at the start, so a running load always runs to the end.
             if (worker.CancellationPending)
@@ -796,6 +798,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSurveyRouteFilter_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSurveyRouteFilter_DoWork), sender, e); return; }
             var worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -878,6 +881,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSurveyRemove_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSurveyRemove_DoWork), sender, e); return; }
             var worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -948,6 +952,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSaveSurvey_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSaveSurvey_DoWork), sender, e); return; }
             var worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {
