@@ -376,6 +376,8 @@ namespace CynoTro.Races
 
         private void bwFillRaces_DoWork(object sender, DoWorkEventArgs e)
         {
+            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
+            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillRaces_DoWork), sender, e); return; }
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)
@@ -534,6 +536,7 @@ namespace CynoTro.Races
 
         private void bwRemoveRaces_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemoveRaces_DoWork), sender, e); return; }
             try
             {
                 lvRaces.BeginUpdate();
