@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CynoTro.Races;
 using CynoTro.Utilities;
 using SRBL;
 using SRBL.Provas;
@@ -180,6 +183,29 @@ namespace CynoTro.Tests.Races
             Assert.Equal(staff[1].PK_ID, read.PessoaID);
             new BLFuncaoProva(read).Delete();
             Assert.Empty(new BLFuncaoProva().GetFuncaoProvaByProvaID(race.PK_ID));
+        }
+        [Fact]
+        public void RaceSelectorReturnsThePickedRaceAndStage()
+        {
+            IProva race = RaceData.NewRace();
+            RaceData.NewStage(race);
+            IEtapa stage = RaceData.NewStage(race);
+            TestSupport.Sta(() =>
+            {
+                using (SRRaceSelector f = new SRRaceSelector(true))
+                {
+                    f.Show();   // Load fills the races (and the first race's stages) through its worker
+                    const BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
+                    Func<string, ListView> list = name => (ListView)typeof(SRRaceSelector).GetField(name, all).GetValue(f);
+                    list("lvRS").Items[race.PK_ID.ToString()].Selected = true;
+                    ((TabControl)typeof(SRRaceSelector).GetField("tabControl1", all).GetValue(f)).SelectedIndex = 1;   // loads that race's stages
+                    Assert.Equal(2, list("lvRSS").Items.Count);
+                    list("lvRSS").Items[stage.EtapaID.ToString()].Selected = true;
+                    typeof(SRRaceSelector).GetMethod("button1_Click", all).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(race.Nome, f.SelectedRace.Nome);
+                    Assert.Equal(stage.EtapaID, f.SelectedRaceStage.EtapaID);
+                }
+            });
         }
     }
 }
