@@ -70,15 +70,19 @@ namespace CynoTro.Windows.Forms
 				throw new ArgumentNullException("exception");
 			}
 
-			// The form is disposed when the modal dialog closes, so it cannot be reused after this
-			// call.
-			using (var exceptionMessageBoxForm = new ExceptionMessageBoxForm())
+			// Mono: asked for on a worker thread, the dialog is shown on the UI thread (see LoadForm.MessageBox).
+			LoadForm.OnUIThread(() =>
 			{
-				exceptionMessageBoxForm.Text = caption;
-				exceptionMessageBoxForm.Message = text;
-				exceptionMessageBoxForm.ThrownException = exception;
-				exceptionMessageBoxForm.ShowDialog(owner);
-			}
+				// The form is disposed when the modal dialog closes, so it cannot be reused after this
+				// call.
+				using (var exceptionMessageBoxForm = new ExceptionMessageBoxForm())
+				{
+					exceptionMessageBoxForm.Text = caption;
+					exceptionMessageBoxForm.Message = text;
+					exceptionMessageBoxForm.ThrownException = exception;
+					return exceptionMessageBoxForm.ShowDialog(owner);
+				}
+			});
 		}
 	}
 }

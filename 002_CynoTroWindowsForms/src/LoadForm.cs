@@ -200,6 +200,55 @@ namespace CynoTro.Windows.Forms
       /// <summary>Loads the form's data; forms that load data override it.</summary>
       protected virtual void FillData() { }
 
+      #region Mono: Dialogs Asked For On Worker Threads
+
+      /// <summary>
+      /// The forms show message boxes from their BackgroundWorkers' DoWork, often while the loading window is up.
+      /// Under Mono such a box, made on the worker thread, gets no input when the loading window's modal loop
+      /// starts after it (Mono disables the windows of every thread), and its text drawn beside the UI thread's
+      /// can crash libgdiplus. Being nested here, this is what MessageBox names in every class derived from
+      /// LoadForm: it shows the box on the UI thread instead and hands the answer back.
+      /// </summary>
+      protected static class MessageBox
+      {
+         public static DialogResult Show(string text)
+         {
+            return OnUIThread(() => System.Windows.Forms.MessageBox.Show(text));
+         }
+
+         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+         {
+            return OnUIThread(() => System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon));
+         }
+
+         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+         {
+            return OnUIThread(() => System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon, defaultButton));
+         }
+
+         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+         {
+            return OnUIThread(() => System.Windows.Forms.MessageBox.Show(owner, text, caption, buttons, icon));
+         }
+      }
+
+      /// <summary>
+      /// Under Mono, on a thread-pool thread, runs show on the UI thread through the first open form (the
+      /// main window: a form still in its Load, where the forms wait for their loading window, answers
+      /// InvokeRequired false on every thread); elsewhere runs it here.
+      /// </summary>
+      internal static T OnUIThread<T>(Func<T> show)
+      {
+         Form main = null;
+         if(Type.GetType("Mono.Runtime") != null && System.Threading.Thread.CurrentThread.IsThreadPoolThread)
+            lock(Application.OpenForms)
+               main = (Application.OpenForms.Count > 0) ? Application.OpenForms[0] : null;
+         return (main != null && main.InvokeRequired) ? (T) main.Invoke(show) : show();
+      }
+
+      #endregion
+
+
       #region Loading Form Methods
 
       public void ProgressBarPerformStep()

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using CynoTro.Windows.Forms;
 using Xunit;
@@ -44,6 +46,57 @@ namespace CynoTro.Tests.WindowsForms
                     Assert.True(openAfterFailure);
                 }
             });
+        }
+
+        /// <summary>
+        /// A question a worker asks while the form waits in its loading window (as the screens' DoWork do) comes up
+        /// on the UI thread, where Mono lets it be answered, and the worker gets the answer.
+        /// </summary>
+        [Fact]
+        public void AWorkersQuestionWhileLoadingIsAnsweredOnTheUIThread()
+        {
+            TestSupport.Sta(() =>
+            {
+                using (Form main = new Form())
+                using (Screen screen = new Screen())
+                using (Timer t = new Timer())
+                {
+                    bool onUIThread = false;
+                    t.Interval = 100;
+                    t.Tick += delegate
+                    {
+                        foreach (Form box in Application.OpenForms)
+                            if (box.Text == "LoadFormTests")
+                            {
+                                onUIThread = !box.InvokeRequired;
+                                box.BeginInvoke(new MethodInvoker(delegate { box.DialogResult = DialogResult.Yes; }));
+                                return;
+                            }
+                        if (screen.Answer != DialogResult.None)
+                            screen.CloseLoadingForm();
+                    };
+                    main.Show();
+                    t.Start();
+                    screen.Show();
+                    Assert.Equal(DialogResult.Yes, screen.Answer);
+                    Assert.True(onUIThread);
+                }
+            });
+        }
+
+        /// <summary>A form that, like the screens, starts its worker and waits in the loading window in Load.</summary>
+        private class Screen : LoadForm
+        {
+            public volatile DialogResult Answer;
+
+            protected override void OnLoad(EventArgs e)
+            {
+                base.OnLoad(e);
+                BackgroundWorker bw = new BackgroundWorker();
+                bw.DoWork += delegate { Answer = MessageBox.Show(this, "?", "LoadFormTests", MessageBoxButtons.YesNo, MessageBoxIcon.Question); };
+                bw.RunWorkerAsync();
+                ShowLoadingForm("A carregar...");
+            }
         }
     }
 }
