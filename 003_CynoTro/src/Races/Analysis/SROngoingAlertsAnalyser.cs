@@ -663,7 +663,7 @@ namespace CynoTro.Races.Analysis
                 // The most it reaches is 29 + 60, well inside a short.
                 if (internalTick >= 30)
                 {
-                    RefreshParticipants();
+                    Invoke(new MethodInvoker(RefreshParticipants));
                     internalTick = 0;
                 }
                 // The value is taken before the sleep, so a change to the interval counts from the
@@ -679,6 +679,9 @@ namespace CynoTro.Races.Analysis
                     Dictionary<int, IAlertaRecebido> dicAlertasRecebidos = blar.GetUltimosAlertas(activeRace.PK_ID, activeStage.EtapaID, EstadoParticipacaoEnum.Autorizado);
 
 
+                    // The lists are changed (and AlertTriggered raised) on the UI thread: GDI+ used by two
+                    // threads at once crashes under Mono.
+                    Invoke((MethodInvoker)delegate {
                     foreach (ListViewItem lvi in lvOAAParticipants.CheckedItems)
                     {
                         int value = 0;
@@ -770,6 +773,7 @@ namespace CynoTro.Races.Analysis
                             }
                         }
                     }
+                    });
 
 
                 }

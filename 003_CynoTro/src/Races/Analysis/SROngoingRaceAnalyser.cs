@@ -1187,13 +1187,14 @@ namespace CynoTro.Races.Analysis
                 // Refresh the active race and stage when in monitor mode
                 RefreshActiveRaceStage();
 
-                // Update queues before any action
-                RefreshStatusBar();
+                // Update queues before any action (the lists and labels are changed on the UI thread:
+                // GDI+ used by two threads at once crashes under Mono)
+                Invoke(new MethodInvoker(RefreshStatusBar));
 
                 // Refresh Race Participant every 30 seconds
                 if (internalTick >= 30)
                 {
-                    RefreshParticipants();
+                    Invoke(new MethodInvoker(RefreshParticipants));
                     internalTick = 0;
                 }
 
@@ -1203,13 +1204,13 @@ namespace CynoTro.Races.Analysis
                 internalTick += (short)tbFrequence.Value;
 
                 // Refresh Stop Data
-                RefreshStopEventsData();
+                Invoke(new MethodInvoker(RefreshStopEventsData));
 
                 // Refresh Inactive Events
-                RefreshNoResponceEventsData();
+                Invoke(new MethodInvoker(RefreshNoResponceEventsData));
                 
                 // Refresh No GPS Events
-                RefreshNoGPSEventsData();
+                Invoke(new MethodInvoker(RefreshNoGPSEventsData));
 
                 System.Threading.Thread.Sleep(tbFrequence.Value * 1000);
             }

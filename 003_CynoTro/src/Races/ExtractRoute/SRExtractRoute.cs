@@ -729,7 +729,8 @@ namespace CynoTro.Races.ExtractRoute
             {
                 try
                 {
-                    this.RefreshStatusBar();
+                    // The labels and lists are changed on the UI thread: GDI+ used by two threads at once crashes under Mono.
+                    this.Invoke(new MethodInvoker(this.RefreshStatusBar));
 
                     SRODL.Interfaces.IBLLogComunicacao blLogCom = new SRBL.BLLogComunicacao();
                     SafetyEngine.ProvaEngine prova = SafetyEngine.ProvaEngine.GetInstance();
@@ -764,8 +765,8 @@ namespace CynoTro.Races.ExtractRoute
 
                                 // DataFim equal to DateTime.MinValue means no end time, so the end
                                 // and elapsed columns stay empty.
-                                this.AddComLogItem((TipoComunicacaoEnum)logCom.TipoComunicacaoID, logCom.DataInicio, (logCom.DataFim == DateTime.MinValue) ? false : true, logCom.DataFim,
-                                                    logCom.NumTelefone, phone, (TipoComandoEnum)logCom.TipoComandoID, logCom.ComandoEnviado, logCom.ComandoRecebido, logCom.Sucesso);
+                                this.Invoke((MethodInvoker)delegate { this.AddComLogItem((TipoComunicacaoEnum)logCom.TipoComunicacaoID, logCom.DataInicio, (logCom.DataFim == DateTime.MinValue) ? false : true, logCom.DataFim,
+                                                    logCom.NumTelefone, phone, (TipoComandoEnum)logCom.TipoComandoID, logCom.ComandoEnviado, logCom.ComandoRecebido, logCom.Sucesso); });
                             }
 
                         }
@@ -780,8 +781,9 @@ namespace CynoTro.Races.ExtractRoute
 
                     if (!SafetyEngine.ProvaEngine.Iniciada)
                     {
+                        this.Invoke((MethodInvoker)delegate {
                         MessageBox.Show("A prova/etapa foi terminada/pausada, a janela irá ser encerrada.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        this.Close();
+                        this.Close(); });
                     }
                     else
                     {

@@ -407,7 +407,8 @@ namespace CynoTro.Races.GetPositions {
             BackgroundWorker bw = (BackgroundWorker)sender;
             while (!bw.CancellationPending) {
                 try {
-                    RefreshStatusBar();
+                    // The labels and lists are changed on the UI thread: GDI+ used by two threads at once crashes under Mono.
+                    Invoke(new MethodInvoker(RefreshStatusBar));
 
                     IBLLogComunicacao blLogCom = new BLLogComunicacao();
                     ProvaEngine engine = ProvaEngine.GetInstance();
@@ -432,7 +433,7 @@ namespace CynoTro.Races.GetPositions {
                                 }
                                 // A DataFim equal to DateTime.MinValue is taken as "no end yet".
                                 // The end-date and elapsed-time columns are then left blank.
-                                AddComLogItem((TipoComunicacaoEnum)item.TipoComunicacaoID, item.DataInicio, item.DataFim != DateTime.MinValue, item.DataFim, item.NumTelefone, vehicle, (TipoComandoEnum)item.TipoComandoID, item.ComandoEnviado, item.ComandoRecebido, item.Sucesso);
+                                Invoke((MethodInvoker)delegate { AddComLogItem((TipoComunicacaoEnum)item.TipoComunicacaoID, item.DataInicio, item.DataFim != DateTime.MinValue, item.DataFim, item.NumTelefone, vehicle, (TipoComandoEnum)item.TipoComandoID, item.ComandoEnviado, item.ComandoRecebido, item.Sucesso); });
                             }
                         } catch (Exception comEx) {
                             log.Error(String.Format("Exception casting this data -> TipoComunicacaoID={0}, DataInicio={1}, DataFim={2}, NumTelefone={3}, VeiculoID={4}, TipoComandoID={5}, ComandoEnviado={6}, ComandoRecebido={7} e Sucesso={8}", item.TipoComunicacaoID, item.DataInicio, item.DataFim, item.NumTelefone, item.VeiculoID, item.TipoComandoID, item.ComandoEnviado, item.ComandoRecebido, item.Sucesso), comEx);

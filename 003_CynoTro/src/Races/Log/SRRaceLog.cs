@@ -147,7 +147,8 @@ namespace CynoTro.Races.Log
                         {
                             // An end date equal to DateTime.MinValue means the communication has
                             // not finished, so the end and duration columns stay blank.
-                            AddComLogItem((SRODL.Enums.TipoComunicacaoEnum)log.TipoComunicacaoID, log.DataInicio, (log.DataFim != DateTime.MinValue), log.DataFim, log.NumTelefone, log.VeiculoID.ToString(), (SRODL.Enums.TipoComandoEnum)log.TipoComandoID, log.ComandoEnviado, log.ComandoRecebido, log.Sucesso);
+                            // On the UI thread: GDI+ used by two threads at once crashes under Mono.
+                            Invoke((MethodInvoker)delegate { AddComLogItem((SRODL.Enums.TipoComunicacaoEnum)log.TipoComunicacaoID, log.DataInicio, (log.DataFim != DateTime.MinValue), log.DataFim, log.NumTelefone, log.VeiculoID.ToString(), (SRODL.Enums.TipoComandoEnum)log.TipoComandoID, log.ComandoEnviado, log.ComandoRecebido, log.Sucesso); });
 
                             // iLastComID only moves forward, so the next query never asks for rows
                             // already listed, even if they arrive out of order.

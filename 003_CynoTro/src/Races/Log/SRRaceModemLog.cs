@@ -414,7 +414,8 @@ namespace CynoTro.Races.Log
 
             while (!worker.CancellationPending)
             {
-                RefreshStatusBar();
+                // On the UI thread: GDI+ used by two threads at once crashes under Mono.
+                Invoke(new MethodInvoker(RefreshStatusBar));
                 System.Threading.Thread.Sleep(5000);
             }
         }

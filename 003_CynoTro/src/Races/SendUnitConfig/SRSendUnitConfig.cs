@@ -565,7 +565,8 @@ namespace CynoTro.Races.SendUnitConfig {
 
             while (!worker.CancellationPending) {
                 try {
-                    RefreshStatusBar();
+                    // The labels and lists are changed on the UI thread: GDI+ used by two threads at once crashes under Mono.
+                    Invoke(new MethodInvoker(RefreshStatusBar));
 
                     IBLLogComunicacao logCommunication = new BLLogComunicacao();
                     ProvaEngine pe = ProvaEngine.GetInstance();
@@ -596,7 +597,7 @@ namespace CynoTro.Races.SendUnitConfig {
                                     inLog.Add(veiculoId,log.DataInicio);
 
                                 // Create the log item and insert it
-                                AddComLogItem((TipoComunicacaoEnum)log.TipoComunicacaoID,
+                                Invoke((MethodInvoker)delegate { AddComLogItem((TipoComunicacaoEnum)log.TipoComunicacaoID,
                                             log.DataInicio,
                                             (log.DataFim == DateTime.MinValue) ? false : true,
                                             log.DataFim,
@@ -605,7 +606,7 @@ namespace CynoTro.Races.SendUnitConfig {
                                             (TipoComandoEnum)log.TipoComandoID,
                                             log.ComandoEnviado,
                                             log.ComandoRecebido,
-                                            log.Sucesso);
+                                            log.Sucesso); });
                             }
                         } catch(Exception ex) {
                             this.log.Error(String.Format("Exception casting this data -> TipoComunicacaoID={0}, DataInicio={1}, DataFim={2}, NumTelefone={3}, VeiculoID={4}, TipoComandoID={5}, ComandoEnviado={6}, ComandoRecebido={7} e Sucesso={8}", 

@@ -360,6 +360,7 @@ namespace CynoTro.Races.Visualizer
             // tsMap
             // 
             this.tsMap.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsMap.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
             this.tsMap.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsMap.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.tsMap.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -523,6 +524,7 @@ namespace CynoTro.Races.Visualizer
             // tsCommands
             // 
             this.tsCommands.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsCommands.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
             this.tsCommands.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsCommands.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.tsCommands.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {

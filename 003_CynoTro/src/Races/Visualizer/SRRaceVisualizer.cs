@@ -1646,13 +1646,15 @@ namespace CynoTro.Races.Visualizer
                     // where it reaches 30, about every ten passes. The status bar refreshes when
                     // the tick is a multiple of 6 (0, 6, 12, 18, 24), so it is skipped on the pass
                     // that does the full refresh.
+                    // The map and the status bar are changed on the UI thread: GDI+ used by two threads at
+                    // once crashes under Mono.
                     if (this.internalTick >= 30)
                     {
-                        RefreshMap(RefreshType.All);
+                        this.Invoke((MethodInvoker)delegate { RefreshMap(RefreshType.All); });
                     }
                     else if ((this.internalTick % 6) == 0)
                     {
-                        this.RefreshStatusBar();
+                        this.Invoke(new MethodInvoker(this.RefreshStatusBar));
                     }
                     
                     this.internalTick += 3;
@@ -1664,18 +1666,21 @@ namespace CynoTro.Races.Visualizer
                             Dictionary<int, IRotaSMS> lastVeiculoPos = tblRotaSMS.ObterUltimasPosicoes(raceID, stageID, EstadoParticipacaoEnum.Aprovada);
                             if (lastVeiculoPos != null && lastVeiculoPos.Count > 0)
                             {
-                                IRotaSMS r;
-                                foreach (Vehicle v in this.mcMap.Vehicles)
+                                this.Invoke((MethodInvoker)delegate
                                 {
-                                    // Vehicle IDs are participant vehicle IDs stored as strings
-                                    // (set in RefreshMap), so Int32.Parse here assumes every
-                                    // vehicle on the map was created by that code.
-                                    if (lastVeiculoPos.ContainsKey(Int32.Parse(v.ID)))
+                                    IRotaSMS r;
+                                    foreach (Vehicle v in this.mcMap.Vehicles)
                                     {
-                                        r = lastVeiculoPos[Int32.Parse(v.ID)];
-                                        v.CurrentPosition = new MapPosition(r.Data, r.Longitude, r.Latitude, r.Altitude, r.Rumo, r.Velocidade, r.Satelites, true);
+                                        // Vehicle IDs are participant vehicle IDs stored as strings
+                                        // (set in RefreshMap), so Int32.Parse here assumes every
+                                        // vehicle on the map was created by that code.
+                                        if (lastVeiculoPos.ContainsKey(Int32.Parse(v.ID)))
+                                        {
+                                            r = lastVeiculoPos[Int32.Parse(v.ID)];
+                                            v.CurrentPosition = new MapPosition(r.Data, r.Longitude, r.Latitude, r.Altitude, r.Rumo, r.Velocidade, r.Satelites, true);
+                                        }
                                     }
-                                }
+                                });
                             }
                         }
                         catch (Exception ex)
@@ -1686,7 +1691,7 @@ namespace CynoTro.Races.Visualizer
                             log.Debug("Error fetching vehicles last positions data", ex);
                         }
 
-                        this.mcMap.Refresh(true);
+                        this.Invoke((MethodInvoker)delegate { this.mcMap.Refresh(true); });
                     }
 
                     // The reset must come after both checks above; moving it earlier would make
