@@ -128,6 +128,8 @@ namespace CynoTro.Tests.Engine
                 d.Dispose();
             Prova.EstadoProvaID = 1;
             new BLProva(Prova).Update();
+            // No engine instance is left either (as when the program starts; other tests rely on none).
+            typeof(SafetyEngine.ProvaEngine).GetField("pInstance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         }
     }
 }

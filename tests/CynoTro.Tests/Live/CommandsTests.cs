@@ -1,0 +1,147 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using CynoTro.Races.Visualizer.Commands;
+using CynoTro.Tests.Analysis;
+using CynoTro.Tests.Engine;
+using SafetyEngine;
+using SRBL;
+using SRBL.Cartoes;
+using SRBL.Protocolos;
+using SRBL.Rotas;
+using SRODL.ClassDefinition;
+using SRODL.ClassDefinition.Cartoes;
+using SRODL.ClassDefinition.Logs;
+using SRODL.ClassDefinition.Protocolos;
+using SRODL.ClassDefinition.Rotas;
+using SRODL.Enums;
+using SRODL.Events;
+using SRODL.Interfaces.Engine;
+using Xunit;
+
+namespace CynoTro.Tests.Live
+{
+    /// <summary>
+    /// Commands to units (SRCommandBuilderSender, as the visualizer, the analyser and the send-config, positions and
+    /// route-extraction windows call it): the output built for each send mode and where it goes.
+    /// </summary>
+    public class CommandsTests : IClassFixture<CorridaLive>
+    {
+        private readonly CorridaLive pC;
+        private readonly CorridaTeste c;
+
+        public CommandsTests(CorridaLive corrida)
+        {
+            pC = corrida;
+            c = corrida.Corrida;
+        }
+
+        private List<ILogComunicacao> Logs()
+        {
+            return new BLLogComunicacao().GetLogComunicacaoByLastIDs(c.Prova.PK_ID, c.Etapa.EtapaID, 0, 500).Cast<ILogComunicacao>().ToList();
+        }
+
+        [Fact]
+        public void SmsDataAndVoiceGoToTheUnitsNumberAndGprsToItsUnitID()
+        {
+            CorridaLive.Retirar();
+            SRCommandBuilderSender s = new SRCommandBuilderSender();
+            SRCommandBuilderSender.GPRSEvent(new IDChangedEventArgs(new Hashtable { { 1L, c.Unidades[0].UnitID } }));
+            List<string> shown = FormAccess.Run(() =>
+            {
+                s.SendCommands(pC.Participante(0), CommandType.GetPosition, CommandSendMode.SMS, true);
+                s.SendCommands(pC.Participante(0), CommandType.GetPosition, CommandSendMode.DATA, true);
+                s.SendCommands(pC.Participante(0), CommandType.VoiceCall, CommandSendMode.VOICE, true);
+                s.SendCommands(pC.Participante(0), CommandType.GetPosition, CommandSendMode.GPRS, true);
+            });
+            SRCommandBuilderSender.GPRSEvent(new IDChangedEventArgs(new Hashtable()));
+
+            Assert.Empty(shown);
+            List<IOutputComunication> q = CorridaLive.Retirar();
+            Assert.Equal(new[] { (int)OutputMode.None, (int)OutputMode.GSM, (int)OutputMode.VOICE }, q.Select(o => (int)o.Modo));
+            Assert.Equal(new[] { (int)TipoComandoEnum.POSICAO, (int)TipoComandoEnum.POSICAO, (int)TipoComandoEnum.CHAMADA_VOZ }, q.Select(o => (int)o.TipoComando));
+            Assert.Equal(new[] { "POS", "POS", "" }, q.Select(o => o.Comando));
+            Assert.All(q, o => Assert.Equal(c.Telefones[0], o.Destino));
+            // This race runs no GPRS server: the output is logged at once as not sent, addressed to the UnitID.
+            ILogComunicacao gprs = Logs().Single(l => l.TipoComunicacaoID == (int)TipoComunicacaoEnum.GPRS);
+            Assert.Equal(c.Unidades[0].UnitID, gprs.NumTelefone);
+            Assert.Equal("POS", gprs.ComandoEnviado);
+            Assert.False(gprs.Sucesso);
+        }
+
+        [Fact]
+        public void AConfigurationIsQueuedAsOneBatchAndARouteExtractionStartsAtTheLastStoredFix()
+        {
+            int protocolo = c.Unidades[1].ProtocoloID;
+            IComando intervalo = (IComando)new BLComando().GetComandosByTipo(protocolo, TipoComandoEnum.CONFIGURACAO)[0];
+            IListaConfiguracoes lista = new ListaConfiguracoes { Nome = TestSupport.Unique("Cfg"), ProtocoloID = protocolo, GrupoOperadorID = c.Prova.GrupoOperadorID };
+            new BLListaConfiguracoes(lista).Insert();
+            new BLConfiguracaoComando(new ConfiguracaoComando(lista.ListaID, intervalo.CommandoID, protocolo)).SafeInsertWithParameters(
+                new List<IConfiguracaoParametro> { new ConfiguracaoParametro(lista.ListaID, intervalo.CommandoID, protocolo, 0, "60") });
+            ICartaoGrupo cartao = new BLCartaoGrupo().GetCartaoGrupoByIDAndGrupo(c.Unidades[1].PK_ID, c.Prova.GrupoOperadorID);
+            cartao.ListaID = lista.ListaID;
+            cartao.ProtocoloID = protocolo;
+            new BLCartaoGrupo(cartao).Update();
+            // The extraction's two dates get usable defaults (the window replaces them), so no parameter form opens.
+            IComando extraccao = (IComando)new BLComando().GetComandosByTipo(protocolo, TipoComandoEnum.EXTRACAO)[0];
+            foreach (IParametro p in new BLParametro().GetParametrosByComando(protocolo, extraccao.CommandoID))
+            {
+                p.DefaultValue = "2000-01-01 00:00:00";
+                new BLParametro(p).Update();
+            }
+            DateTime ultima = new DateTime(2030, 5, 1, 10, 20, 30);
+            new BLRotaGPS(new RotaGPS { ProvaID = c.Prova.PK_ID, EtapaID = c.Etapa.EtapaID, VeiculoID = c.Veiculos[1], SafetyBoxID = c.Unidades[1].PK_ID,
+                Data = ultima, Latitude = 38.7, Longitude = -9.1, Satelites = 8, Cobertura = true }).Insert();
+            var janelas = new Dictionary<string, SRCommandBuilderSender.ExtractTimePair>
+            {
+                { c.Veiculos[1].ToString(), new SRCommandBuilderSender.ExtractTimePair(ultima.AddHours(-1), ultima.AddMinutes(30)) }
+            };
+
+            CorridaLive.Retirar();
+            List<string> shown = FormAccess.Run(() =>
+            {
+                new SRCommandBuilderSender().SendCommandsConfig(pC.Participante(1), CommandSendMode.GSM);
+                new SRCommandBuilderSender().SendCommandsExtractRoute(pC.Participante(1), CommandSendMode.ByteBlocked, true, ref janelas);
+            });
+
+            Assert.Empty(shown);
+            Assert.Equal(1, ProvaEngine.GetInstance().QueueConfigsCount);
+            Assert.Equal(1, ProvaEngine.GetInstance().QueueRotasCount);
+            List<IOutputComunication> q = CorridaLive.Retirar();
+            Assert.Equal(new[] { (int)OutputMode.None, (int)OutputMode.SERIE }, q.Select(o => (int)o.Modo));
+            Assert.Equal(new[] { (int)TipoComandoEnum.CONFIGURACAO, (int)TipoComandoEnum.EXTRACAO }, q.Select(o => (int)o.TipoComando));
+            Assert.Equal(new[] { "INT 60", "EXT 20300501102030,20300501105030" }, q.Select(o => o.Comando));
+            Assert.All(q, o => Assert.Equal(c.Telefones[1], o.Destino));
+            Assert.Equal(ultima, janelas[c.Veiculos[1].ToString()].StartExtractTime);
+        }
+
+        [Fact]
+        public void ACommandByCableReachesTheUnitOnTheSerialLinkAndItsReplyIsLogged()
+        {
+            string porta = Path.Combine(Path.GetTempPath(), TestSupport.Unique("cynotro-cabo-"));
+            c.Unidade(0).LigarCabo(porta);
+            ICOMEngine cabo = new COMEngine { ProvaID = c.Prova.PK_ID, EtapaID = c.Etapa.EtapaID, PortaCOM = porta, Baudrate = 9600,
+                ProtocolsUsed = ProtocolFactory.Factory.GetProtocolArray() };
+            cabo.IniciaServico();
+            try
+            {
+                List<string> shown = FormAccess.Run(() => new SRCommandBuilderSender().SendCOMCommand(cabo,
+                    (SRODL.ClassDefinition.Provas.IParticipacaoProva)pC.Participante(0)[0], CommandType.GetPosition, CommandSendMode.COM, true));
+
+                Assert.Empty(shown);
+                ProvaEngineTests.Esperar(() => Logs().Any(l => l.TipoComunicacaoID == (int)TipoComunicacaoEnum.COM), "the cable exchange in the log");
+                ILogComunicacao l0 = Logs().Single(l => l.TipoComunicacaoID == (int)TipoComunicacaoEnum.COM);
+                Assert.Equal(c.Unidades[0].UnitID, l0.NumTelefone);
+                Assert.Equal("POS", l0.ComandoEnviado);
+                Assert.True(l0.Sucesso);
+                Assert.StartsWith("POS," + c.Unidades[0].UnitID, l0.ComandoRecebido);
+            }
+            finally
+            {
+                cabo.TerminaServico();
+            }
+        }
+    }
+}
