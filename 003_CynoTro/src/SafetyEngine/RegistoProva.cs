@@ -87,35 +87,43 @@ namespace SafetyEngine
         #endregion
 
         #region Exchanges
-        /// <summary>Starts the exchange of an output on a channel.</summary>
+        /// <summary>
+        /// Starts the exchange of an output on a channel; one that expects a reply waits for it from now on, so a
+        /// reply that comes back before Aguardar still ends it.
+        /// </summary>
         public Troca Iniciar(IOutputComunication saida, TipoComunicacaoEnum canal)
         {
             Troca t = new Troca();
             t.Saida = saida;
             t.Canal = canal;
             t.Unidade = PorDestino(saida.Destino);
+            if (!SemResposta(t))
+                lock (pLock)
+                    pPendentes.Add(t);
             return t;
+        }
+
+        /// <summary>No reply is expected: voice call, free SMS, unknown destination.</summary>
+        private static bool SemResposta(Troca t)
+        {
+            TipoComandoEnum tipo = t.Saida.TipoComando;
+            return t.Unidade == null || tipo == TipoComandoEnum.SMS || tipo == TipoComandoEnum.CHAMADA_VOZ || t.Saida.Modo == OutputMode.VOICE;
         }
 
         /// <summary>
         /// The output went out: waits for the unit's reply (ended by Receber or by the timeout), or ends now when no
-        /// reply is expected (voice call, free SMS, unknown destination).
+        /// reply is expected.
         /// </summary>
         public void Aguardar(Troca t)
         {
-            TipoComandoEnum tipo = t.Saida.TipoComando;
-            if (t.Unidade == null || tipo == TipoComandoEnum.SMS || tipo == TipoComandoEnum.CHAMADA_VOZ || t.Saida.Modo == OutputMode.VOICE)
+            if (SemResposta(t))
             {
                 Terminar(t, true, "");
                 return;
             }
-            int segundos = t.Canal == TipoComunicacaoEnum.SMS ? 180 : (tipo == TipoComandoEnum.EXTRACAO ? 120 : 60);
+            int segundos = t.Canal == TipoComunicacaoEnum.SMS ? 180 : (t.Saida.TipoComando == TipoComandoEnum.EXTRACAO ? 120 : 60);
             lock (pLock)
-            {
                 t.Prazo = DateTime.UtcNow.AddSeconds(segundos);
-                if (!t.Terminada)
-                    pPendentes.Add(t);
-            }
         }
 
         /// <summary>Ends an exchange (once) and writes its log row.</summary>
