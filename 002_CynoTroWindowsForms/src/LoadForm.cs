@@ -247,6 +247,20 @@ namespace CynoTro.Windows.Forms
          return (main != null && main.InvokeRequired) ? (T) main.Invoke(show) : show();
       }
 
+      /// <summary>
+      /// Under Mono a ListView painted while another thread fills it throws, so the BackgroundWorkers that fill or
+      /// empty a form's lists call this first in their DoWork: on the worker's thread it runs body on the form's
+      /// thread, waits for it and returns true (DoWork then returns); elsewhere it returns false. The thread is
+      /// tested, not InvokeRequired, which a form still in its Load answers false.
+      /// </summary>
+      protected bool RunOnFormThread(DoWorkEventHandler body, object sender, DoWorkEventArgs e)
+      {
+         if(!System.Threading.Thread.CurrentThread.IsThreadPoolThread)
+            return false;
+         this.EndInvoke(this.BeginInvoke(body, sender, e));
+         return true;
+      }
+
       #endregion
 
 

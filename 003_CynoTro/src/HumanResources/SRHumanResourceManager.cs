@@ -214,7 +214,7 @@ namespace CynoTro.HumanResources
 
         private void bwFillHR_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillHR_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillHR_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)
@@ -350,7 +350,7 @@ namespace CynoTro.HumanResources
 
         private void bwRemoveHR_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveHR_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveHR_DoWork, sender, e)) return;
             try
             {
                 lvHR.BeginUpdate();

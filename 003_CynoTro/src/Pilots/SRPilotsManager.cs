@@ -221,7 +221,7 @@ namespace CynoTro.Pilots
 
         private void bwFillPilots_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillPilots_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillPilots_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is checked only once, before any work starts.
             if (worker.CancellationPending)
@@ -313,7 +313,7 @@ namespace CynoTro.Pilots
 
         private void bwRemovePilots_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemovePilots_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemovePilots_DoWork, sender, e)) return;
             try
             {
                 lvPilots.BeginUpdate();

@@ -376,8 +376,7 @@ namespace CynoTro.Races
 
         private void bwFillRaces_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillRaces_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillRaces_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)
@@ -536,7 +535,7 @@ namespace CynoTro.Races
 
         private void bwRemoveRaces_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemoveRaces_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwRemoveRaces_DoWork, sender, e)) return;
             try
             {
                 lvRaces.BeginUpdate();

@@ -204,8 +204,7 @@ namespace CynoTro.Races
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillData_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             // Cancellation is checked only once, before any loading; the fill itself cannot be

@@ -254,7 +254,7 @@ namespace CynoTro.HumanResources.Contacts
         /// <param name="e">E.</param>
         private void bwFillContactsData_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillContactsData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillContactsData_DoWork, sender, e)) return;
             // Obtem os argumentos recebidos
             BackgroundWorker worker = (BackgroundWorker)sender;
             // Cancela o trabalho se tal for necessario.
@@ -368,7 +368,7 @@ namespace CynoTro.HumanResources.Contacts
         /// <param name="e">E.</param>
         private void bwRemoveContact_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveContact_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveContact_DoWork, sender, e)) return;
             try
             {
                 this.lvContacts.BeginUpdate();

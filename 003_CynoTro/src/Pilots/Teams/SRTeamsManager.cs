@@ -146,7 +146,7 @@ namespace CynoTro.Pilots.Teams
         /// </summary>
         private void bwFillTeams_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillTeams_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillTeams_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is only checked here, before any data is loaded.
             if (worker.CancellationPending)
@@ -202,7 +202,7 @@ namespace CynoTro.Pilots.Teams
         /// </summary>
         private void bwRemoveTeams_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveTeams_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveTeams_DoWork, sender, e)) return;
             try
             {
                 try

@@ -242,7 +242,7 @@ namespace CynoTro.Pilots.Vehicles
 
         private void bwFillVehicleData_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillVehicleData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillVehicleData_DoWork, sender, e)) return;
             // Cancellation is checked once before any database work; once the lists start loading
             // the work runs to the end.
             BackgroundWorker worker = sender as BackgroundWorker;

@@ -133,7 +133,7 @@ namespace CynoTro.Pilots.Vehicles {
 
         #region Background worker events
         private void bwFillVehicleData_DoWork(object sender, DoWorkEventArgs e) {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillVehicleData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillVehicleData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             // A check made once, before any query; cancellation is not checked during the fill.
@@ -206,7 +206,7 @@ namespace CynoTro.Pilots.Vehicles {
 
         }
         private void bwRemoveVehicle_DoWork(object sender, DoWorkEventArgs e) {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveVehicle_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveVehicle_DoWork, sender, e)) return;
             try {
                 this.lvVehicles.BeginUpdate();
 

@@ -322,8 +322,7 @@ namespace CynoTro.Races.Alerts
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillData_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)
@@ -562,7 +561,7 @@ namespace CynoTro.Races.Alerts
 
         private void bwRemove_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemove_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwRemove_DoWork, sender, e)) return;
             try
             {
                 lvRaceAlerts.BeginUpdate();

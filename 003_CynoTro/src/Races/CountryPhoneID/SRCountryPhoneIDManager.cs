@@ -130,7 +130,7 @@ namespace CynoTro.Races.CountryPhoneID
         #region BackGroundWorker Events
         private void bwFillCPID_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillCPID_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillCPID_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is checked only once, before any data is read.
             if (worker.CancellationPending)
@@ -191,7 +191,7 @@ namespace CynoTro.Races.CountryPhoneID
 
         private void bwRemoveCPID_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveCPID_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveCPID_DoWork, sender, e)) return;
             try
             {
                 this.lvCPID.BeginUpdate();

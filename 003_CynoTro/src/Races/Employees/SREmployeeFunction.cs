@@ -272,7 +272,7 @@ namespace CynoTro.Races.Employees
 
 		private void bwFillEFData_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillEFData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+			if (RunOnFormThread(bwFillEFData_DoWork, sender, e)) return;
 			BackgroundWorker bw = sender as BackgroundWorker;
 
             // Cancellation is checked only once, before any loading starts. Once loading has begun

@@ -180,7 +180,7 @@ namespace CynoTro.Races.Employees
 
         private void bwFillEFMData_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillEFMData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillEFMData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             // Nothing cancels this worker in the shown code, so this only matters if cancellation
             // is requested before the work starts.
@@ -311,7 +311,7 @@ namespace CynoTro.Races.Employees
 
         private void bwRemoveEFM_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveEFM_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveEFM_DoWork, sender, e)) return;
             try
             {
                 lvEFM.BeginUpdate();

@@ -640,8 +640,7 @@ namespace CynoTro.Races.Modems
         /// <param name="e">The <see cref="System.ComponentModel.DoWorkEventArgs"/> instance containing the event data.</param>
         private void bwFillUsedModems_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillUsedModems_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillUsedModems_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             // Verificar se o pedido de cancelamento foi pedido
             if (bw.CancellationPending)
@@ -755,7 +754,7 @@ namespace CynoTro.Races.Modems
 
         private void bwRemoveUsedModems_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemoveUsedModems_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwRemoveUsedModems_DoWork, sender, e)) return;
             try
             {
                 this.lvUsedModems.BeginUpdate();

@@ -120,7 +120,7 @@ namespace CynoTro.Races.Organizers
 
         private void bwFillOrgs_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillOrgs_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillOrgs_DoWork, sender, e)) return;
             System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -173,7 +173,7 @@ namespace CynoTro.Races.Organizers
 
         private void bwRemoveOrgs_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveOrgs_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveOrgs_DoWork, sender, e)) return;
             try
             {
                 lvOrgs.BeginUpdate();

@@ -222,8 +222,7 @@ namespace CynoTro.Races.Participants
 
         private void bwFillParticipants_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillParticipants_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillParticipants_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             // A cancel requested before the worker begins skips the whole fill.
@@ -421,7 +420,7 @@ namespace CynoTro.Races.Participants
 
         private void bwRemoveParticipants_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemoveParticipants_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwRemoveParticipants_DoWork, sender, e)) return;
             try
             {
                 // Deletion works entry by entry. A failure on one entrant is reported and the loop

@@ -129,8 +129,7 @@ namespace CynoTro.Races.Stages {
         #region Background worker
         //Worker Fill Stages
         private void bwFillStages_DoWork(object sender, DoWorkEventArgs e) {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillStages_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillStages_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
         
             if (bw.CancellationPending) {
@@ -197,7 +196,7 @@ namespace CynoTro.Races.Stages {
         }
 
         private void bwRemoveStages_DoWork(object sender, DoWorkEventArgs e) {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemoveStages_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwRemoveStages_DoWork, sender, e)) return;
             try {
                 this.lvStages.BeginUpdate();
 

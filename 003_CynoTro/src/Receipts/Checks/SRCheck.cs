@@ -225,7 +225,7 @@ namespace CynoTro.Receipts.Checks
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bwSendData = sender as BackgroundWorker;
 
             // A cancelled run loads nothing and marks the result as cancelled.

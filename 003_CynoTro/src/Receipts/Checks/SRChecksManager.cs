@@ -379,7 +379,7 @@ namespace CynoTro.Receipts.Checks {
         /// Background work event handler for lazy popolating the form fields.
         /// </summary>
         private void bwFillChecks_DoWork(object sender, DoWorkEventArgs e) {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillChecks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillChecks_DoWork, sender, e)) return;
 
             BackgroundWorker bw = (BackgroundWorker)sender;
 
@@ -572,7 +572,7 @@ namespace CynoTro.Receipts.Checks {
         /// Background work event handler for removing the selected checks.
         /// </summary>
         private void bwRemoveChecks_DoWork(object sender, DoWorkEventArgs e) {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveChecks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveChecks_DoWork, sender, e)) return;
 
             bool refresh = false;
 

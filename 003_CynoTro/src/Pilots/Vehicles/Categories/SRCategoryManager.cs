@@ -145,7 +145,7 @@ namespace CynoTro.Pilots.Vehicles.Categories
 
         private void bwFillCategoriesData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillCategoriesData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillCategoriesData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             //Check if cancellation is pending and cancel operation
@@ -208,7 +208,7 @@ namespace CynoTro.Pilots.Vehicles.Categories
 
         private void bwRemoveCategory_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveCategory_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveCategory_DoWork, sender, e)) return;
             try
             {
                 this.lvCategories.BeginUpdate();

@@ -101,7 +101,7 @@ namespace CynoTro.Pilots.Vehicles.Marks
     /// <param name="e"></param>
     private void bwFillMarks_DoWork( object sender, DoWorkEventArgs e )
     {
-      if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillMarks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+      if (RunOnFormThread(bwFillMarks_DoWork, sender, e)) return;
       BackgroundWorker worker = ( sender as BackgroundWorker );
 
       // Cancellation is checked only once, before the database is queried. After that point the
@@ -165,7 +165,7 @@ namespace CynoTro.Pilots.Vehicles.Marks
     /// <param name="e"></param>
     private void bwRemoveMarks_DoWork( object sender, DoWorkEventArgs e )
     {
-      if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveMarks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+      if (RunOnFormThread(bwRemoveMarks_DoWork, sender, e)) return;
       try
       {
         this.lvMarks.BeginUpdate( );

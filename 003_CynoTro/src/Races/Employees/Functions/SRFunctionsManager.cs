@@ -205,7 +205,7 @@ namespace CynoTro.Races.Employees.Functions
         /// <param name="e"></param>
         private void bwFillFuncData_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillFuncData_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillFuncData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             if (bw.CancellationPending)
             {
@@ -262,7 +262,7 @@ namespace CynoTro.Races.Employees.Functions
         /// <param name="e"></param>
         private void bwRemoveFunc_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveFunc_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveFunc_DoWork, sender, e)) return;
             try
             {
                 // supress repainting the ListView till all Items are loaded

@@ -550,8 +550,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSurveyFillData_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSurveyFillData_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwSurveyFillData_DoWork, sender, e)) return;
             var worker = sender as BackgroundWorker;
             // Cancellation is checked only at the start, so a running load always runs to the end.
             if (worker.CancellationPending)
@@ -798,7 +797,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSurveyRouteFilter_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSurveyRouteFilter_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwSurveyRouteFilter_DoWork, sender, e)) return;
             var worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -881,7 +880,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSurveyRemove_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSurveyRemove_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwSurveyRemove_DoWork, sender, e)) return;
             var worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -952,7 +951,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
         private void bwSaveSurvey_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwSaveSurvey_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwSaveSurvey_DoWork, sender, e)) return;
             var worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {

@@ -117,7 +117,7 @@ namespace CynoTro.Receipts.Checks.Banks
         /// </summary>
         private void bwFillBanks_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwFillBanks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwFillBanks_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             if (worker.CancellationPending)
             {
@@ -178,7 +178,7 @@ namespace CynoTro.Receipts.Checks.Banks
         /// </summary>
         private void bwRemoveBanks_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (System.Threading.Thread.CurrentThread.IsThreadPoolThread) { this.EndInvoke(this.BeginInvoke(new System.ComponentModel.DoWorkEventHandler(this.bwRemoveBanks_DoWork), sender, e)); return; } // Mono: controls only on the UI thread
+            if (RunOnFormThread(bwRemoveBanks_DoWork, sender, e)) return;
             try
             {
                 lvBanks.BeginUpdate();

@@ -139,8 +139,7 @@ namespace CynoTro.Races.Survey.Landmarks.ImageGroup
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwFillData_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is checked only once, before loading starts.
             if (worker.CancellationPending == true)
@@ -215,7 +214,7 @@ namespace CynoTro.Races.Survey.Landmarks.ImageGroup
 
         private void bwRemoveIG_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (InvokeRequired) { Invoke(new DoWorkEventHandler(bwRemoveIG_DoWork), sender, e); return; }
+            if (RunOnFormThread(bwRemoveIG_DoWork, sender, e)) return;
             try
             {
                 this.lvIG.BeginUpdate();
