@@ -331,7 +331,7 @@ namespace CynoTro.Windows.Forms
          {
             DialogResult result = this.DialogResult;
             e.Cancel = true;
-            this.BeginInvoke(new MethodInvoker(delegate { this.pRecheckClose = true; this.DialogResult = result; }));
+            this.BeginInvoke(new MethodInvoker(delegate { this.RecheckClose(result); }));
             return;
          }
          this.pRecheckClose = false;
@@ -346,6 +346,23 @@ namespace CynoTro.Windows.Forms
          }
          else
             base.OnFormClosing(e);
+      }
+
+
+      /// <summary>
+      /// Asks the close again with the button's result. A window that the Click handler shows (a message box) runs
+      /// the queued call in its own loop, before the handler has returned: then it waits until that loop has ended.
+      /// </summary>
+      private void RecheckClose(DialogResult result)
+      {
+         for(int i = Application.OpenForms.Count - 1; i >= 0 && Application.OpenForms[i] != this; i--)
+            if(Application.OpenForms[i].Modal && Application.OpenForms[i].Visible)
+            {
+               Application.OpenForms[i].HandleDestroyed += delegate { this.BeginInvoke(new MethodInvoker(delegate { this.RecheckClose(result); })); };
+               return;
+            }
+         this.pRecheckClose = true;
+         this.DialogResult = result;
       }
 
 

@@ -162,10 +162,11 @@ namespace CynoTro.Base
     private bool CloseAnotherInstances()
     {
       bool bWin = false;
-      // Compares exact runtime types, so a subclass of this form does not count as the same type.
+      // Compares exact runtime types, so a subclass of this form does not count as the same type. Only other
+      // windows still shown count: Mono leaves a window that closed itself in its Load in OpenForms.
       foreach(Form form in Application.OpenForms)
       {
-        if(form.GetType() == base.GetType())
+        if(form != this && form.Visible && form.GetType() == base.GetType())
         {
           switch(pAction)
           {
@@ -212,9 +213,9 @@ namespace CynoTro.Base
     protected override void OnLoad(EventArgs e)
     {
       // The check runs before base.OnLoad, so it happens before the Load event handlers of derived
-      // forms run.
+      // forms run; a form that it closed (Mono disposes it at once) runs none, so starts no worker.
       if(SingletonBehavior == true)  CloseAnotherInstances();
-      base.OnLoad (e);
+      if(!this.IsDisposed) base.OnLoad (e);
     }
 
 

@@ -96,6 +96,33 @@ namespace CynoTro.Tests.Main
             });
         }
 
+        /// <summary>
+        /// A single-instance screen (Gestor de Cheques) closes a second window of itself while the first is open, and
+        /// opens again once the first is closed, although Mono still lists the second, closed in its Load.
+        /// </summary>
+        [Fact]
+        public void ASingleInstanceScreenCountsOnlyItsOtherOpenWindows()
+        {
+            TestSupport.Sta(() =>
+            {
+                TestSupport.UseProgramDatabase();
+                List<Form> windows = new List<Form>();
+                Func<Form> open = () => { Form f = new CynoTro.Receipts.Checks.SRChecksManager(); windows.Add(f); f.Show(); Settle(); return f; };
+                try
+                {
+                    Form first = open();
+                    Assert.False(open().Visible);
+                    first.Close();
+                    Settle();
+                    Assert.True(open().Visible);
+                }
+                finally
+                {
+                    windows.ForEach(f => f.Dispose());
+                }
+            });
+        }
+
         private static void AddMenuItems(ToolStripItem item, List<ToolStripMenuItem> all)
         {
             ToolStripMenuItem menuItem = item as ToolStripMenuItem;

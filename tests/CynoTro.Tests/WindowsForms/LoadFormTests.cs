@@ -9,8 +9,8 @@ namespace CynoTro.Tests.WindowsForms
     public class LoadFormTests
     {
         /// <summary>
-        /// A dialog whose OK handler refuses to close (AllowClose = false after a failed save) stays open, and the
-        /// next successful OK closes it with OK: the editing dialogs of the program rely on it.
+        /// A dialog whose OK handler refuses to close (AllowClose = false after a failed save, or after the user answers
+        /// No to its question) stays open, and the next successful OK closes it with OK: the editing dialogs rely on it.
         /// </summary>
         [Fact]
         public void AFailedOkKeepsTheDialogOpen()
@@ -26,12 +26,18 @@ namespace CynoTro.Tests.WindowsForms
                     f.ClosingAction = LoadForm.ClosingActionType.AllowCloseDependent;
                     bool fail = true, openAfterFailure = false;
                     int ticks = 0;
-                    ok.Click += delegate { if (fail) f.AllowClose = false; };
+                    ok.Click += delegate { if (fail && MessageBox.Show(f, "?", "LoadFormTests", MessageBoxButtons.YesNo) == DialogResult.No) f.AllowClose = false; };
                     t.Interval = 100;
                     t.Tick += delegate
                     {
+                        foreach (Form box in Application.OpenForms)
+                            if (box.Text == "LoadFormTests" && box.Visible)
+                            {
+                                box.DialogResult = DialogResult.No;
+                                return;
+                            }
                         if (++ticks == 1)
-                            ok.PerformClick();
+                            f.BeginInvoke(new MethodInvoker(ok.PerformClick)); // Mono ticks no timer inside its own Tick
                         else if (ticks == 2)
                         {
                             openAfterFailure = f.Visible;

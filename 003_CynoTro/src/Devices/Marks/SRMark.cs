@@ -96,12 +96,14 @@ namespace CynoTro.Devices.Marks
             }
             catch (CannotConnectException ccex)
             {
+                AllowClose = false;
                 log.Error("Unable to connect to the database.", ccex);
                 MessageBox.Show(this, "Não foi possivel ligar à base de dados, verifique se o serviço da base de dados está a funcionar.",
                     Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (ArgumentException arex)
             {
+                AllowClose = false;
                 // The insert or update mode is included in the log so the two paths can be told
                 // apart.
                 log.Warn(string.Format("Unable to {0} Mark data to the database, invalid parameter {1}.", (bInsert ? "insert" : "update"), arex.ParamName), arex);
@@ -110,20 +112,20 @@ namespace CynoTro.Devices.Marks
             }
             catch (NotInsertedException niex)
             {
+                AllowClose = false;
                 log.Error("Unable to insert Mark data to the database.", niex);
                 MessageBox.Show(this, "Não foi possivel inserir a marca na base de dados, verifique se os dados estão correctos.",
                     Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (NotUpdatedException nuex)
             {
+                AllowClose = false;
                 log.Error("Unable to update Mark data to the database.", nuex);
                 MessageBox.Show(this, "Não foi possivel actualizar os dados da marca na base de dados, verifique se os dados estão correctos.",
                     Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (DBException dbex)
             {
-                // Only the DBException branch sets AllowClose to false. For the other failures the
-                // dialog keeps its current AllowClose value while the message is shown.
                 AllowClose = false;
                 log.Error(string.Format("Unable perform the requested operation. The Database sent the following message: '{0}'.", dbex.Message), dbex);
                 MessageBox.Show(this, string.Format("Não foi possivel realizar a operação pretendida. A base de dados enviou a seguinte mensagem: '{0}'.", dbex.Message),
@@ -131,6 +133,7 @@ namespace CynoTro.Devices.Marks
             }
             catch (Exception ex)
             {
+                AllowClose = false;
                 log.Error(string.Format("Unknown exception caught {0} a Mark.", (bInsert ? "inserting" : "modifying")), ex);
                 ExceptionMessageBox.Show(this, string.Format("Unknown exception caught {0} a Mark.", (bInsert ? "inserting" : "modifying")), 
                     Text, ex);

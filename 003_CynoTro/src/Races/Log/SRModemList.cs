@@ -101,8 +101,8 @@ namespace CynoTro.Races.Log
             if (this.lvModems.CheckedItems.Count == 0)
             {
                 MessageBox.Show("Não seleccionou a(s) janela(s) de modem(s) a abrir.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // None keeps the dialog open, overriding the button's OK result.
-                this.DialogResult = DialogResult.None;
+                // Clearing AllowClose keeps the dialog open, overriding the button's OK result.
+                this.AllowClose = false;
                 return;
             }
 

@@ -162,15 +162,15 @@ namespace CynoTro.Races.Log
                             this.log.Error(string.Format("Exception casting this data -> TipoComunicacaoID={0}, DataInicio={1}, DataFim={2}, NumTelefone={3}, VeiculoID={4}, TipoComandoID={5}, ComandoEnviado={6}, ComandoRecebido={7} e Sucesso={8}", log.TipoComunicacaoID, log.DataInicio, log.DataFim, log.NumTelefone, log.VeiculoID, log.TipoComandoID, log.ComandoEnviado, log.ComandoRecebido, log.Sucesso), ex);
                         }
                     }
-
-                    // Fetch new entries every five seconds. Cancellation is only checked between
-                    // passes, so closing the window can wait up to this long before the loop ends.
-                    Thread.Sleep(5000);
                 }
                 catch (Exception ex)
                 {
                     this.log.Error("Exception caught filling RaceLog Data", ex);
                 }
+
+                // Fetch new entries every five seconds, after a failed pass too. Cancellation is only checked
+                // between passes, so closing the window can wait up to this long before the loop ends.
+                Thread.Sleep(5000);
             }
         }
         #endregion
