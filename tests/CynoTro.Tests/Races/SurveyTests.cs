@@ -1,7 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using CynoTro.Races.Survey.RadarZones;
+using CynoTro.Tests.Analysis;
 using CynoTro.Utilities;
 using SafetyImporter;
 using SRBL.Provas;
@@ -112,6 +116,40 @@ namespace CynoTro.Tests.Races
 
             new BLZonaRadar((IZonaRadar)zones[1]).Delete();
             Assert.Single(bl.GetZonasRadar(race.PK_ID, stage.EtapaID));
+        }
+
+        [Fact]
+        public void RemovingAZoneRenumbersTheOthersAndKeepsTheirPositions()
+        {
+            IProva race = RaceData.NewRace();
+            IEtapa stage = RaceData.NewStage(race);
+            new BLRota().BulkInsert(race.PK_ID, stage.EtapaID, Route(race, stage, 12));
+            new BLZonaRadar().BulkInsert(race.PK_ID, stage.EtapaID, new ArrayList { Zone(1, "Norte", 2, 5), Zone(2, "Sul", 8, 11) });
+
+            string[] rows = null;
+            List<string> shown = FormAccess.Run(() =>
+            {
+                using (SRRaceSurveyRadarZonesManager f = new SRRaceSurveyRadarZonesManager())
+                {
+                    f.Show();
+                    Type t = typeof(SRRaceSurveyRadarZonesManager);
+                    FormAccess.DoWork(f, "bwSurveyFillData", "bwSurveyFillData_DoWork", FormAccess.Enum(t, "SurveyDataFillType", "Races"));
+                    FormAccess.Get<ComboBox>(f, "cbSurveyRace").SelectedValue = race.PK_ID;
+                    FormAccess.DoWork(f, "bwSurveyFillData", "bwSurveyFillData_DoWork", FormAccess.Enum(t, "SurveyDataFillType", "Stages"));
+                    FormAccess.Get<ComboBox>(f, "cbSurveyStage").SelectedValue = stage.EtapaID;
+                    FormAccess.DoWork(f, "bwSurveyFillData", "bwSurveyFillData_DoWork", FormAccess.Enum(t, "SurveyDataFillType", "SurveyData"));
+                    ListView zones = FormAccess.Get<ListView>(f, "lvSurveyRadarZones");
+                    zones.Items[0].Selected = true;
+                    FormAccess.DoWork(f, "bwSurveyRemove", "bwSurveyRemove_DoWork", false);
+                    FormAccess.DoWork(f, "bwSaveSurvey", "bwSaveSurvey_DoWork", null);
+                    rows = zones.Items.Cast<ListViewItem>().Select(i => i.Name + ": " + string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+                }
+            });
+
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "1: 8 | 11 | Sul | 50" }, rows);
+            IZonaRadar sul = (IZonaRadar)new BLZonaRadar().GetZonasRadar(race.PK_ID, stage.EtapaID).Cast<IZonaRadar>().Single();
+            Assert.Equal(new[] { 1, 8, 11 }, new[] { sul.ZonaID, sul.PosicaoInicio, sul.PosicaoFim });
         }
 
         private static ArrayList Route(IProva race, IEtapa stage, int n)

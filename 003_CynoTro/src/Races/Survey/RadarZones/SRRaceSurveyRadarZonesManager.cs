@@ -915,8 +915,8 @@ namespace CynoTro.Races.Survey.RadarZones
                         lvSurveyRadarZones.Items.Remove(lvSelectedRadarZone);
                     }
 
-                    // Renumbers the remaining rows so that dictionary keys, ZonaID, item Name and
-                    // item Text all equal the row's index + 1 again. Example: with zones 1..5,
+                    // Renumbers the remaining rows so that dictionary keys, ZonaID and item Name
+                    // all equal the row's index + 1 again. Example: with zones 1..5,
                     // removing 2 turns 3, 4, 5 into 2, 3, 4. Each entry is removed before it is
                     // re-added under the lower key, and the rows are processed in ascending order,
                     // so each new key has already been freed.
@@ -925,11 +925,9 @@ namespace CynoTro.Races.Survey.RadarZones
                         rite = lvSurveyRadarZones.Items[i];
                         var rz = dicRadarZones[rite.Name];
                         dicRadarZones.Remove(rite.Name);
-                        rz.ZonaID = rite.Index + 1;
-                        dicRadarZones.Add((rite.Index + 1).ToString(), rz);
-                        rite.Name = (rite.Index + 1).ToString();
-                        // The first column now shows the zone number rather than PosicaoInicio.
-                        rite.Text = (rite.Index + 1).ToString();
+                        rz.ZonaID = i + 1;
+                        dicRadarZones.Add((i + 1).ToString(), rz);
+                        rite.Name = (i + 1).ToString();
                     }
                 }
 
