@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Windows.Forms;
 using CynoTro.BD;
 using XPExplorerBar;
@@ -97,6 +100,19 @@ namespace CynoTro
 
         private void tsmiOptions_Click(object sender, EventArgs e)
         {
+            // The pages apply in order before a later one refuses, and change the lists in place:
+            // Cancel puts back every setting as it was here, the lists from copies.
+            Dictionary<string, object> before = new Dictionary<string, object>();
+            foreach (SettingsProperty setting in CynoTro.Properties.Settings.Default.Properties)
+            {
+                before[setting.Name] = CynoTro.Properties.Settings.Default[setting.Name];
+                if (before[setting.Name] is StringCollection)
+                {
+                    before[setting.Name] = new StringCollection();
+                    foreach (string item in (StringCollection)CynoTro.Properties.Settings.Default[setting.Name])
+                        ((StringCollection)before[setting.Name]).Add(item);
+                }
+            }
             // The options dialog is disposed when it closes. Settings are only saved and reapplied
             // when it returns OK.
             using (SROptions options = new SROptions())
@@ -114,6 +130,11 @@ namespace CynoTro
                     DALConnectionManager.DatabaseName = CynoTro.Properties.Settings.Default.DBDatabase;
                     DALConnectionManager.UserName = CynoTro.Properties.Settings.Default.DBUser;
                     DALConnectionManager.Password = CynoTro.Properties.Settings.Default.DBPassword;
+                }
+                else
+                {
+                    foreach (KeyValuePair<string, object> setting in before)
+                        CynoTro.Properties.Settings.Default[setting.Key] = setting.Value;
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using CynoTro.Options;
@@ -46,6 +47,58 @@ namespace CynoTro.Tests.Analysis
             finally
             {
                 s.Reload();
+            }
+        }
+
+        [Fact]
+        public void Cancel_after_a_refused_OK_leaves_the_settings_as_they_were()
+        {
+            Properties.Settings s = Properties.Settings.Default;
+            StringCollection printers = s.TicketPrinters;
+            string database = s.DBDatabase, applied = null;
+            int step = 0;
+            try
+            {
+                // An unsaved list naming a printer no longer installed (Opções drops it from the list on load).
+                s.TicketPrinters = new StringCollection { "Impressora retirada" };
+                TestSupport.Sta(() =>
+                {
+                    using (SRMain main = new SRMain())
+                    using (Timer t = new Timer { Interval = 300 })
+                    {
+                        // Types a database, presses OK (the Map page, with no map, refuses), closes the refusal, presses Cancel.
+                        t.Tick += (o, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !(f is SROptions));
+                            SROptions f0 = Application.OpenForms.OfType<SROptions>().SingleOrDefault();
+                            if (box != null)
+                            {
+                                applied = s.DBDatabase;
+                                box.Close();
+                                return;
+                            }
+                            if (f0 == null)
+                                return;
+                            if (step++ == 0)
+                            {
+                                FormAccess.Get<TextBox>(f0, "txtDatabase").Text = "outra_base";
+                                FormAccess.Get<TextBox>(f0, "txtMap").Text = "";
+                            }
+                            Button b = FormAccess.Get<Button>(FormAccess.Get<TreePropertySheet>(f0, "tpsOptions"), step == 1 ? "btnOK" : "btnCancel");
+                            f0.BeginInvoke(new MethodInvoker(b.PerformClick));
+                        };
+                        t.Start();
+                        FormAccess.Call(main, "tsmiOptions_Click", null, EventArgs.Empty);
+                    }
+                });
+
+                Assert.Equal("outra_base", applied);
+                Assert.Equal(database, s.DBDatabase);
+                Assert.Equal(new[] { "Impressora retirada" }, s.TicketPrinters.Cast<string>());
+            }
+            finally
+            {
+                s.TicketPrinters = printers;
             }
         }
     }
