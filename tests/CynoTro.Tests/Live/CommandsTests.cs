@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using CynoTro.Races.ExtractRoute;
 using CynoTro.Races.Visualizer.Commands;
 using CynoTro.Tests.Analysis;
 using CynoTro.Tests.Engine;
@@ -115,6 +117,24 @@ namespace CynoTro.Tests.Live
             Assert.Equal(new[] { "INT 60", "EXT 20300501102030,20300501105030" }, q.Select(o => o.Comando));
             Assert.All(q, o => Assert.Equal(c.Telefones[1], o.Destino));
             Assert.Equal(ultima, janelas[c.Veiculos[1].ToString()].StartExtractTime);
+        }
+
+        [Fact]
+        public void TheRouteExtractionWindowListsTheRacingParticipants()
+        {
+            string[] listed = null;
+            List<string> shown = FormAccess.Run(() =>
+            {
+                using (SRExtractRoute f = new SRExtractRoute())
+                {
+                    IntPtr h = f.Handle;
+                    FormAccess.DoWork(f, "bwFillData", "bwFillData_DoWork", true);
+                    listed = FormAccess.Get<ListView>(f, "lvParticipants").Items.Cast<ListViewItem>().Select(i => i.Name).OrderBy(n => n).ToArray();
+                }
+            });
+
+            Assert.Empty(shown);
+            Assert.Equal(c.Veiculos.Select(v => v.ToString()).OrderBy(n => n), listed);
         }
 
         [Fact]

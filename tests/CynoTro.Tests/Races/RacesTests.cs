@@ -91,7 +91,7 @@ namespace CynoTro.Tests.Races
 
             // Taking it back to "waiting" without a unit is refused too.
             IParticipacaoProva back = (IParticipacaoProva)read.Clone();
-            back.EstadoParticiacaoID = (int)EstadoParticipacaoEnum.Disponivel;
+            back.EstadoParticiacaoID = (int)EstadoParticipacaoEnum.A_AGUARDAR_PARTIDA;
             Assert.Throws<ArgumentException>(() => new BLParticipacaoProva(read).Update(back));
         }
 
