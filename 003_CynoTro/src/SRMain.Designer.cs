@@ -327,12 +327,14 @@ namespace CynoTro
             this.tsmiRaceModemsWindow.Name = "tsmiRaceModemsWindow";
             this.tsmiRaceModemsWindow.Size = new System.Drawing.Size(187, 22);
             this.tsmiRaceModemsWindow.Text = "&Modems";
+            this.tsmiRaceModemsWindow.Click += new System.EventHandler(this.tiRaceModemsWindow_Click);
             // 
             // tsmiRaceVisualizerWindow
             // 
             this.tsmiRaceVisualizerWindow.Name = "tsmiRaceVisualizerWindow";
             this.tsmiRaceVisualizerWindow.Size = new System.Drawing.Size(187, 22);
             this.tsmiRaceVisualizerWindow.Text = "Visualizador do Mapa";
+            this.tsmiRaceVisualizerWindow.Click += new System.EventHandler(this.tiRaceVisualizerWindow_Click);
             // 
             // tsmiRotesAnalyser
             // 

@@ -105,6 +105,7 @@ namespace CynoTro.Races.Employees
             this.lvEFM.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.chEmployee,
             this.chEmployeeFunction});
+            this.lvEFM.ContextMenuStrip = this.cmsEFM;
             this.lvEFM.FullRowSelect = true;
             this.lvEFM.GridLines = true;
             this.lvEFM.Location = new System.Drawing.Point(6, 19);
@@ -263,6 +264,7 @@ namespace CynoTro.Races.Employees
             this.tsmiInsertEmployeeFunction.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.I)));
             this.tsmiInsertEmployeeFunction.Size = new System.Drawing.Size(157, 22);
             this.tsmiInsertEmployeeFunction.Text = "&Inserir";
+            this.tsmiInsertEmployeeFunction.Click += new System.EventHandler(this.tsBtnInsertEmployeeFunction_Click);
             // 
             // tsmiModifyEmployeeFunction
             // 
@@ -271,6 +273,7 @@ namespace CynoTro.Races.Employees
             this.tsmiModifyEmployeeFunction.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.M)));
             this.tsmiModifyEmployeeFunction.Size = new System.Drawing.Size(157, 22);
             this.tsmiModifyEmployeeFunction.Text = "&Modificar";
+            this.tsmiModifyEmployeeFunction.Click += new System.EventHandler(this.tsBtnModifyEmployeeFunction_Click);
             // 
             // tsmiRemoveEmployeeFunction
             // 
@@ -279,6 +282,7 @@ namespace CynoTro.Races.Employees
             this.tsmiRemoveEmployeeFunction.ShortcutKeys = System.Windows.Forms.Keys.Delete;
             this.tsmiRemoveEmployeeFunction.Size = new System.Drawing.Size(157, 22);
             this.tsmiRemoveEmployeeFunction.Text = "&Remover";
+            this.tsmiRemoveEmployeeFunction.Click += new System.EventHandler(this.tsBtnRemoveEmployeeFunction_Click);
             // 
             // bwFillEFMData
             // 

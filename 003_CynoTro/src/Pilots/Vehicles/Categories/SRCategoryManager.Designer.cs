@@ -137,6 +137,7 @@ namespace CynoTro.Pilots.Vehicles.Categories
             this.tsmiInsertCategory.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.I)));
             this.tsmiInsertCategory.Size = new System.Drawing.Size(157, 22);
             this.tsmiInsertCategory.Text = "&Inserir";
+            this.tsmiInsertCategory.Click += new System.EventHandler(this.tsbtnInsertCategory_Click);
             // 
             // tsmiModifyCategory
             // 
@@ -144,6 +145,7 @@ namespace CynoTro.Pilots.Vehicles.Categories
             this.tsmiModifyCategory.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.M)));
             this.tsmiModifyCategory.Size = new System.Drawing.Size(157, 22);
             this.tsmiModifyCategory.Text = "&Modificar";
+            this.tsmiModifyCategory.Click += new System.EventHandler(this.tsbtnModifyCategory_Click);
             // 
             // tsmiRemoveCategory
             // 
@@ -151,6 +153,7 @@ namespace CynoTro.Pilots.Vehicles.Categories
             this.tsmiRemoveCategory.ShortcutKeys = System.Windows.Forms.Keys.Delete;
             this.tsmiRemoveCategory.Size = new System.Drawing.Size(157, 22);
             this.tsmiRemoveCategory.Text = "&Remover";
+            this.tsmiRemoveCategory.Click += new System.EventHandler(this.tsbtnRemoveCategory_Click);
             // 
             // tsCategories
             // 
