@@ -318,6 +318,8 @@ namespace CynoTro.Races.Modems
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new Size(100, 25);
+            // Mono sizes a tool strip text box to its text (none: no width); the designed width is kept as its minimum.
+            this.tstxtFilter.Control.MinimumSize = new Size(100, 0);
             // 
             // tslblFilterBy
             // 
@@ -619,6 +621,14 @@ namespace CynoTro.Races.Modems
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void tsbtnFilter_Click(object sender, EventArgs e)
         {
+            if (this.tstxtFilter.Text.Trim().Length == 0)
+            {
+                MessageBox.Show(this, "Precisa de especificar o filtro a aplicar.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            // Combo index i is list column i, which the fill tests as filter column i + 1.
+            this.FillUsedModemsData(this.tscbFilterBy.SelectedIndex + 1, false);
         }
 
         /// <summary>
@@ -628,6 +638,7 @@ namespace CynoTro.Races.Modems
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void tsbtnClearFilter_Click(object sender, EventArgs e)
         {
+            this.FillUsedModemsData(0, false);
         }
         #endregion
 

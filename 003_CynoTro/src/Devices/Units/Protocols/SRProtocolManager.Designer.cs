@@ -448,6 +448,8 @@ namespace CynoTro.Devices.Units.Protocols
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            // Mono sizes a tool strip text box to its text (none: no width); the designed width is kept as its minimum.
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

@@ -347,10 +347,19 @@ namespace CynoTro.Devices.Units.Protocols
 
         private void tsbtnFilter_Click(object sender, EventArgs e)
         {
+            if (tstxtFilter.Text.Trim().Length == 0)
+            {
+                MessageBox.Show(this, "Precisa de especificar o filtro a aplicar.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            // Combo index i is command column i, which the fill tests as filter column i + 1.
+            FillData(tscbFilterBy.SelectedIndex + 1, false, FillProtocolType.Commands);
         }
 
         private void tsbtnClearFilter_Click(object sender, EventArgs e)
         {
+            FillData(0, false, FillProtocolType.Commands);
         }
 
         #endregion TOOLSTRIP
