@@ -358,6 +358,14 @@ namespace CynoTro.Devices.Modems
         /// </summary>
         private void btnModemDetectCOMPort_Click(object sender, EventArgs e)
         {
+            Dictionary<int, IModem> dicModems = new Dictionary<int, IModem>();
+            dicModems.Add(this.pModems[0].PK_ID, this.pModems[0]);
+            // The detection saves the port it finds (or none) on the modem, as in a race's modems.
+            using (CynoTro.Races.Modems.SRDetectCOMPorts sdcp = new CynoTro.Races.Modems.SRDetectCOMPorts(dicModems))
+            {
+                sdcp.ShowDialog(this);
+                this.txtModemCOMPort.Text = this.pModems[0].PortaCOM;
+            }
         }
 
         /// <summary>
