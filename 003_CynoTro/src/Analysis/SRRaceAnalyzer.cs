@@ -369,6 +369,7 @@ namespace CynoTro.Analysis {
 
         #region BackgroungWorker Methods
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e) {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             var oWorker = (sender as BackgroundWorker);
 
             // Returns early only if cancellation was requested before any work started.

@@ -394,6 +394,7 @@ namespace CynoTro.Races
 
 		private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
 		{
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bgWorker = (BackgroundWorker)sender;
 
             // Returns at once if cancellation was requested before any lookup is loaded.

@@ -203,8 +203,8 @@ namespace CynoTro.Analysis.Radars
 					else
 					{
 						FillData(RadarAnalyserDataFillType.Participants);
-						// FillData only starts the worker and returns, so bAllowStep here still
-						// holds the result of the previous fill rather than this one.
+						// FillData returns once the fill has ended (the loading form is modal), so
+						// bAllowStep here holds the result of this fill.
 						args.Cancel = !bAllowStep;
 					}
 					break;
@@ -308,13 +308,14 @@ namespace CynoTro.Analysis.Radars
 		#region Background Events
 
 		/// <summary>
-		/// Runs on a worker thread but reads and writes combo boxes and list views directly. Which
+		/// Runs on the form's thread, as it reads and writes combo boxes and list views. Which
 		/// sections run depends only on the fill type passed as the argument. bAllowStep is reset
 		/// to true here and set to false on any failure, and the Next handler reads it to cancel
 		/// the step.
 		/// </summary>
 		private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
 		{
+			if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
 			BackgroundWorker bw = sender as BackgroundWorker;
 
 			if (bw.CancellationPending)
@@ -563,10 +564,11 @@ namespace CynoTro.Analysis.Radars
 		#region bwAnalize
 
 		/// <summary>
-		/// Runs on a worker thread yet sets wizard buttons, progress bar and label directly.
-		/// Progress maximum equals the number of selected participants, so each PerformStep
-		/// advances one participant. An exception stops the loop at that participant and sets
-		/// bAllowStep to false; participants already processed keep their recorded results.
+		/// Runs on a worker thread; the wizard buttons, progress bar and label are set, and the race
+		/// and stage read, on the form's thread through Invoke. Progress maximum equals the number of
+		/// selected participants, so each PerformStep advances one participant. An exception stops
+		/// the loop at that participant and sets bAllowStep to false; participants already processed
+		/// keep their recorded results.
 		/// </summary>
 		private void bwAnalize_DoWork(object sender, DoWorkEventArgs e)
 		{
@@ -582,6 +584,8 @@ namespace CynoTro.Analysis.Radars
 			{
 				try
 				{
+					int raceID = 0, stageID = 0;
+					Invoke((MethodInvoker)delegate {
 					wcRadar.NextButtonEnabled = false;
 					wcRadar.BackButtonEnabled = false;
 					wcRadar.CancelButtonEnabled = false;
@@ -589,6 +593,7 @@ namespace CynoTro.Analysis.Radars
 					pbAnaliseProgress.Minimum = 0;
 					pbAnaliseProgress.Step = 1;
 					pbAnaliseProgress.Maximum = (dicSelectedParticipants.Count);
+					raceID = (int) cbRace.SelectedValue; stageID = (int) cbStage.SelectedValue; });
 
                     // Radar mode passes RadarAnalyserDistanceTrigger and route mode passes
                     // RotaAnalyserDistanceTrigger; both pass the same selectedRadarZones list and
@@ -599,14 +604,14 @@ namespace CynoTro.Analysis.Radars
                         //analisar os participantes para a prova em etapa selecionada
                         foreach (KeyValuePair<string, IParticipacaoProva> participantePair in dicSelectedParticipants)
                         {
-                            lblAnalysing.Text = String.Format("A analisar o participante: {0} - {1}", participantePair.Value.VeiculoID,
+                            Invoke((MethodInvoker)delegate { lblAnalysing.Text = String.Format("A analisar o participante: {0} - {1}", participantePair.Value.VeiculoID,
                                                               participantePair.Value.PilotoID > 0
                                                                   ? dicPilots[participantePair.Value.PilotoID].Nome
-                                                                  : "Não Definido");
+                                                                  : "Não Definido"); });
 
-                            newRadar.CalculateInfractions((int) cbRace.SelectedValue, (int) cbStage.SelectedValue, Properties.Settings.Default.RadarAnalyserDistanceTrigger,
+                            newRadar.CalculateInfractions(raceID, stageID, Properties.Settings.Default.RadarAnalyserDistanceTrigger,
                                                           participantePair.Value.VeiculoID, selectedRadarZones);
-                            pbAnaliseProgress.PerformStep();
+                            Invoke(new MethodInvoker(pbAnaliseProgress.PerformStep));
                         }
                     }
                     else
@@ -615,15 +620,15 @@ namespace CynoTro.Analysis.Radars
                         //analisar os participantes para a prova em etapa selecionada
                         foreach (KeyValuePair<string, IParticipacaoProva> participantePair in dicSelectedParticipants)
                         {
-                            lblAnalysing.Text = String.Format("A analisar o participante: {0} - {1}", participantePair.Value.VeiculoID,
+                            Invoke((MethodInvoker)delegate { lblAnalysing.Text = String.Format("A analisar o participante: {0} - {1}", participantePair.Value.VeiculoID,
                                                               participantePair.Value.PilotoID > 0
                                                                   ? dicPilots[participantePair.Value.PilotoID].Nome
-                                                                  : "Não Definido");
+                                                                  : "Não Definido"); });
 
-                            newRota.CalculateInfractions((int) cbRace.SelectedValue, (int) cbStage.SelectedValue,
+                            newRota.CalculateInfractions(raceID, stageID,
                                                          Properties.Settings.Default.RotaAnalyserDistanceTrigger, participantePair.Value.VeiculoID,
                                                          selectedRadarZones);
-                            pbAnaliseProgress.PerformStep();
+                            Invoke(new MethodInvoker(pbAnaliseProgress.PerformStep));
                         }
                     }
 				}

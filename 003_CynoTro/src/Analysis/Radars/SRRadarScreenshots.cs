@@ -730,6 +730,7 @@ namespace CynoTro.Analysis.Radars
         #region Background worker
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker w = sender as BackgroundWorker;
             // Cancellation is checked only once, before any work starts. A fill that is already
             // running is not interrupted.

@@ -328,6 +328,7 @@ namespace CynoTro.Races.Alerts
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+        	if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
         	BackgroundWorker bw = sender as BackgroundWorker;
             
 			// Cancellation is checked once, before any work; once the fill has started it runs to

@@ -1099,11 +1099,12 @@ namespace CynoTro.Races.Analysis
         }
 
         /// <summary>
-        /// Loads the participants on a worker thread. bInitializing is set during the fill so
+        /// Loads the participants on the form's thread. bInitializing is set during the fill so
         /// refresh methods and ItemChecked do nothing until it is cleared in finally.
         /// </summary>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             if (bw.CancellationPending)

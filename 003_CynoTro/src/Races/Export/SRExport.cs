@@ -250,13 +250,14 @@ namespace CynoTro.Races.Export
 
         #region bwFillDataOne_DoWork
         /// <summary>
-        /// Runs on a BackgroundWorker thread, yet it rebinds cbExportRace, cbExportStage and
-        /// cbExportParticipant directly. Races are only reloaded for FillExportType.All. Stages and
+        /// Runs on the form's thread, as it rebinds cbExportRace, cbExportStage and
+        /// cbExportParticipant. Races are only reloaded for FillExportType.All. Stages and
         /// participants are reloaded only while a race is selected, so when no race is selected the
         /// old stage and participant lists stay as they are.
         /// </summary>
         private void bwFillDataOne_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillDataOne_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             if (bw.CancellationPending) { e.Cancel = true; return; }
 
@@ -342,6 +343,7 @@ namespace CynoTro.Races.Export
 
         private void bwFillDataAll_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillDataAll_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             if (bw.CancellationPending) { e.Cancel = true; return; }
 
@@ -408,12 +410,13 @@ namespace CynoTro.Races.Export
 
         #region bwExport_DoWork
         /// <summary>
-        /// Runs on a BackgroundWorker thread but still reads combo boxes, radio buttons, check
-        /// boxes and text boxes directly. The tab index comes in as e.Argument, which is the tab
+        /// Runs on the form's thread, as it reads combo boxes, radio buttons, check boxes and
+        /// text boxes. The tab index comes in as e.Argument, which is the tab
         /// that was selected when btnExport_Click started the worker.
         /// </summary>
         private void bwExport_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwExport_DoWork, sender, e)) return;
             int tab = -1;
             tab = (int)e.Argument;
 

@@ -501,11 +501,12 @@ namespace CynoTro.Races.ExtractRoute
         #region BackGroundWorkers
 
         /// <summary>
-        /// Runs on the worker thread and fills or filters lvParticipants from the cached
+        /// Runs on the form's thread and fills or filters lvParticipants from the cached
         /// dictionaries.
         /// </summary>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)

@@ -275,6 +275,7 @@ namespace CynoTro.Races.GetPositions {
         #region Background Workers and related methods
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e) {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             bool fillBoth = (bool)e.Argument;
             // bwFillData is not set up to support cancellation, so the work normally runs.

@@ -247,12 +247,14 @@ namespace CynoTro.Races.Log
         #region BackgroundWork handlers
 
         /// <summary>
-        /// Runs on the worker thread, so the log items and the caption update here are made from
-        /// that thread rather than the UI thread.
+        /// Restarts the modem on the worker thread; the log items and the caption are then changed
+        /// on the UI thread.
         /// </summary>
         private void bwRestartModem_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (this.pModemEngine.ReiniciaModem())
+            bool restarted = this.pModemEngine.ReiniciaModem();
+            this.Invoke((MethodInvoker)delegate {
+            if (restarted)
             {
                 this.AddLogItem(
                     "Modem reinicializado com sucesso",
@@ -266,7 +268,7 @@ namespace CynoTro.Races.Log
             }
 
             // The caption is refreshed after every restart attempt, whether it succeeded or not.
-            UpdateWindowText();
+            UpdateWindowText(); });
         }
 
         #endregion

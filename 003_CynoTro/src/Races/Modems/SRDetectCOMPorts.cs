@@ -136,10 +136,10 @@ namespace CynoTro.Races.Modems
             Dictionary<string, IModem> dicFoudModems = util.DetectModemCOM(this.dicModemsToDetect);
 
             // Once detection is done, the bar jumps to halfway. The remaining half is covered by
-            // the database update steps.
-            pbDetectProgress.Value = pbDetectProgress.Maximum / 2;
+            // the database update steps. The bar and the label are changed on the form's thread.
+            this.Invoke((MethodInvoker)delegate { pbDetectProgress.Value = pbDetectProgress.Maximum / 2; });
 
-            lblDetectingCOMPort.Text = "A Actualizar os modems na base de dados...";
+            UpdateLabel("A Actualizar os modems na base de dados...");
             try
             {
                 foreach (var item in dicModemsToDetect)
@@ -191,7 +191,7 @@ namespace CynoTro.Races.Modems
                     {
                         // The bar steps once for every modem, whether its update succeeded or
                         // failed.
-                        pbDetectProgress.PerformStep();
+                        this.Invoke(new MethodInvoker(pbDetectProgress.PerformStep));
                     }
                 }
             }
@@ -206,7 +206,7 @@ namespace CynoTro.Races.Modems
             {
                 // The bar is filled, then held there for one second, so the finished state is
                 // visible before the form closes.
-                pbDetectProgress.Value = pbDetectProgress.Maximum;
+                this.Invoke((MethodInvoker)delegate { pbDetectProgress.Value = pbDetectProgress.Maximum; });
                 Thread.Sleep(1000);
             }
 

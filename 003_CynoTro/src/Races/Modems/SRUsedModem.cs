@@ -243,6 +243,7 @@ namespace CynoTro.Races.Modems
 
         private void bwFillData_DoWork( object sender, DoWorkEventArgs e ) 
         {
+            if ( RunOnFormThread( bwFillData_DoWork, sender, e ) ) return;
             BackgroundWorker bgWorker = sender as BackgroundWorker;
             if ( bgWorker.CancellationPending )
             {

@@ -384,6 +384,7 @@ namespace CynoTro.Races.Participants
         #region Worker Events
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bwAsync = sender as BackgroundWorker;
             // A cancel request is honoured only before any list is loaded.
             if (bwAsync.CancellationPending == true)

@@ -383,6 +383,7 @@ namespace CynoTro.Races.SendUnitConfig {
 
         #region BackGround Worker Event Handlers
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e) {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if(worker.CancellationPending) {

@@ -194,6 +194,7 @@ namespace CynoTro.Races.Stages
     #region Background Worker
     private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
     {
+      if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
       BackgroundWorker w = sender as BackgroundWorker;
       // Cancellation is checked only once, before any data is loaded.
       if (w.CancellationPending)

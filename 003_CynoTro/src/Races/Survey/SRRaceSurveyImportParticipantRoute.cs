@@ -151,6 +151,7 @@ namespace CynoTro.Races.Survey
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is checked once only, before any list is loaded.
             if (worker.CancellationPending)

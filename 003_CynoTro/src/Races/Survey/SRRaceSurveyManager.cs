@@ -880,8 +880,7 @@ namespace CynoTro.Races.Survey
 		#region Workers
 		private void bwSurveyFillData_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// Runs on the form's thread: under Mono a ListView painted while another thread fills it throws.
-			if (this.InvokeRequired) { this.Invoke(new DoWorkEventHandler(bwSurveyFillData_DoWork), sender, e); return; }
+			if (RunOnFormThread(bwSurveyFillData_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 			if (worker.CancellationPending)
 			{
@@ -1222,7 +1221,7 @@ namespace CynoTro.Races.Survey
 
 		private void bwSurveyAdd_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (this.InvokeRequired) { this.Invoke(new DoWorkEventHandler(bwSurveyAdd_DoWork), sender, e); return; }
+			if (RunOnFormThread(bwSurveyAdd_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 			if (worker.CancellationPending)
 			{
@@ -1472,7 +1471,7 @@ namespace CynoTro.Races.Survey
 
 		private void bwSurveyRemove_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (this.InvokeRequired) { this.Invoke(new DoWorkEventHandler(bwSurveyRemove_DoWork), sender, e); return; }
+			if (RunOnFormThread(bwSurveyRemove_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 			if (worker.CancellationPending)
 			{
@@ -1588,7 +1587,7 @@ namespace CynoTro.Races.Survey
 
 		private void bwSurveyRawRouteFilter_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (this.InvokeRequired) { this.Invoke(new DoWorkEventHandler(bwSurveyRawRouteFilter_DoWork), sender, e); return; }
+			if (RunOnFormThread(bwSurveyRawRouteFilter_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 			if (worker.CancellationPending)
 			{
@@ -1659,7 +1658,7 @@ namespace CynoTro.Races.Survey
 				
 		private void bwSurveySave_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (this.InvokeRequired) { this.Invoke(new DoWorkEventHandler(bwSurveySave_DoWork), sender, e); return; }
+			if (RunOnFormThread(bwSurveySave_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 			if (worker.CancellationPending)
 			{
@@ -1753,7 +1752,7 @@ namespace CynoTro.Races.Survey
 		
 		private void bwImport_DoWork(object sender, DoWorkEventArgs e)
 		{
-			if (this.InvokeRequired) { this.Invoke(new DoWorkEventHandler(bwImport_DoWork), sender, e); return; }
+			if (RunOnFormThread(bwImport_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 			if (worker.CancellationPending)
 			{

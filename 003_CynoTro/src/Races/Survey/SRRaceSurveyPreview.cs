@@ -847,6 +847,7 @@ namespace CynoTro.Races.Survey
 
         private void bwLoadData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwLoadData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             // Checked only once at the start. A cancel requested later does not stop the loading
@@ -966,6 +967,7 @@ namespace CynoTro.Races.Survey
 
         private void bwShowData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwShowData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)

@@ -149,6 +149,7 @@ namespace CynoTro.Races.Visualizer
         /// </summary>
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             if (bw.CancellationPending)

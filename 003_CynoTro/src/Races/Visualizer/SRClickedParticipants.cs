@@ -187,6 +187,7 @@ namespace CynoTro.Races.Visualizer
 
 			private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 			{
+				if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
 				System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
 
 				if (worker.CancellationPending)

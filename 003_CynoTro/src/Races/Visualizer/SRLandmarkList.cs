@@ -124,6 +124,7 @@ namespace CynoTro.Races.Visualizer
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = (BackgroundWorker) sender;
 
             // Cancellation is checked only once, before any data is loaded. A cancelled run leaves

@@ -295,6 +295,7 @@ namespace CynoTro.Races.Visualizer
         /// </summary>
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             // Cancellation is checked only once, before any loading starts.

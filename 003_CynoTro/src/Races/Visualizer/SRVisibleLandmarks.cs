@@ -128,6 +128,7 @@ namespace CynoTro.Races.Visualizer
         /// <param name="e">Event data.</param>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             // Cancellation is checked only once, before any work starts. It is not checked while
             // the list is being filled.

@@ -143,6 +143,7 @@ namespace CynoTro.Races.Visualizer
         /// </summary>
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             System.ComponentModel.BackgroundWorker bw = sender as System.ComponentModel.BackgroundWorker;
             if (bw.CancellationPending)
             {

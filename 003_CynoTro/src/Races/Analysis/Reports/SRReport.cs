@@ -297,6 +297,7 @@ namespace CynoTro.Races.Analysis.Reports
         /// </summary>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)

@@ -497,6 +497,7 @@ namespace CynoTro.Races.Analysis.Reports
 
         private void bwFillReports_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillReports_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // Cancellation is only checked once, before any work starts.
             if (worker.CancellationPending)

@@ -280,6 +280,7 @@ namespace CynoTro.Races.Survey.Landmarks
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             //check for cancellation

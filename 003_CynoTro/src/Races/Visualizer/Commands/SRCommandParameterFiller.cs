@@ -272,6 +272,7 @@ namespace CynoTro.Races.Visualizer.Commands
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             var backgroundWorker = (sender as BackgroundWorker);
             // A refill that was cancelled before it started touches neither list.
             if (backgroundWorker.CancellationPending)
