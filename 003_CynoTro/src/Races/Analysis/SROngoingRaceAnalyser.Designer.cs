@@ -644,7 +644,6 @@ namespace CynoTro.Races.Analysis
             // 
             this.bwCheckEvents.WorkerSupportsCancellation = true;
             this.bwCheckEvents.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwCheckEvents_DoWork);
-            this.bwCheckEvents.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwFillData_RunWorkerCompleted);
             // 
             // listViewSortManager1
             // 
