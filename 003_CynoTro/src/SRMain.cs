@@ -105,13 +105,15 @@ namespace CynoTro
             Dictionary<string, object> before = new Dictionary<string, object>();
             foreach (SettingsProperty setting in CynoTro.Properties.Settings.Default.Properties)
             {
-                before[setting.Name] = CynoTro.Properties.Settings.Default[setting.Name];
-                if (before[setting.Name] is StringCollection)
+                object value = CynoTro.Properties.Settings.Default[setting.Name];
+                if (value is StringCollection)
                 {
-                    before[setting.Name] = new StringCollection();
-                    foreach (string item in (StringCollection)CynoTro.Properties.Settings.Default[setting.Name])
-                        ((StringCollection)before[setting.Name]).Add(item);
+                    StringCollection copy = new StringCollection();
+                    foreach (string item in (StringCollection)value)
+                        copy.Add(item);
+                    value = copy;
                 }
+                before[setting.Name] = value;
             }
             // The options dialog is disposed when it closes. Settings are only saved and reapplied
             // when it returns OK.
