@@ -365,6 +365,7 @@ namespace CynoTro.COMPort
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             // Fazer o controlo e ser emitido pelo RunWorkerCompleted

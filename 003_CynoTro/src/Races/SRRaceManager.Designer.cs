@@ -419,6 +419,7 @@ namespace CynoTro.Races
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

@@ -160,6 +160,7 @@ namespace CynoTro.Receipts
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = (BackgroundWorker)sender;
             // A cancellation requested before the worker starts skips the fill entirely.
             if (bw.CancellationPending)

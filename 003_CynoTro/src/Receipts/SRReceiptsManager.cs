@@ -252,6 +252,7 @@ namespace CynoTro.Receipts
 
         private void bwFillReceipts_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillReceipts_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             if (worker.CancellationPending)

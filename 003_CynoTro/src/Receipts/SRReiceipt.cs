@@ -570,6 +570,7 @@ namespace CynoTro.Receipts {
         #region Background Methods
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e) {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             if (worker.CancellationPending) {
                 e.Cancel = true;
@@ -712,6 +713,7 @@ namespace CynoTro.Receipts {
         }
 
         private void bwRemoveParticipants_DoWork(object sender, DoWorkEventArgs e) {
+            if (RunOnFormThread(bwRemoveParticipants_DoWork, sender, e)) return;
             try {
                 lvParticipants.BeginUpdate();
                 foreach (ListViewItem item in lvParticipants.SelectedItems) {

@@ -216,6 +216,7 @@ namespace CynoTro.SIMCards
         // Background worker for filling the SIMCard Status ComboBox
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             try
             {
                 // The current selection is captured before the DataSource is reset, because the

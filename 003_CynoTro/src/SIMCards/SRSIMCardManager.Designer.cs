@@ -368,6 +368,7 @@ namespace CynoTro.SIMCards
             this.tstxtFilter.AutoToolTip = true;
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             this.tstxtFilter.ToolTipText = "Texto que para a filtragem";
             // 
             // tslblFilterBy

@@ -110,6 +110,7 @@ namespace CynoTro.SIMCards
         #region [BackGround Workers]
         private void bwFillCards_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillCards_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             if (bw.CancellationPending)
             {
@@ -230,6 +231,7 @@ namespace CynoTro.SIMCards
 
         private void bwRemoveCards_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveCards_DoWork, sender, e)) return;
             try
             {
                 this.lvCards.BeginUpdate();

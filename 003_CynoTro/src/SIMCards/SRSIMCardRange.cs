@@ -69,6 +69,7 @@ namespace CynoTro.SIMCards
 
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             try
             {
                 // Obter o valor seleccionado na lista de Estados de Cartões antes de repovoar a lista
@@ -126,6 +127,7 @@ namespace CynoTro.SIMCards
 
         private void bwAddRange_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwAddRange_DoWork, sender, e)) return;
             // Adicionar a Gama de Cartões
 
             try

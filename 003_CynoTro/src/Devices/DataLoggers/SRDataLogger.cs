@@ -409,6 +409,7 @@ namespace CynoTro.Devices.DataLoggers
         /// </summary>
         private void bwFillDataLoggerData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillDataLoggerData_DoWork, sender, e)) return;
             System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
 
             // Only bwFillDataLoggerData supports cancellation, so this check applies only to that
@@ -600,6 +601,7 @@ namespace CynoTro.Devices.DataLoggers
 
         private void bwRemoveGroupCards_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveGroupCards_DoWork, sender, e)) return;
             try
             {
                 lvSIMGroupCards.BeginUpdate();

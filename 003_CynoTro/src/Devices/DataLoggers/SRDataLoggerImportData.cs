@@ -118,11 +118,12 @@ namespace CynoTro.Devices.DataLoggers {
         #endregion
         #region bwImportData
         /// <summary>
-        /// Runs on the BackgroundWorker thread. It only loads lists when the argument is true, and
-        /// imports the file when it is false. The mode and the fillType field are both set by
+        /// Loads the lists, on the form's thread, when the argument is true, and imports the file, on
+        /// the BackgroundWorker thread, when it is false. The mode and the fillType field are both set by
         /// FillData just before the worker starts.
         /// </summary>
         private void bwImportData_DoWork(object sender, DoWorkEventArgs e) {
+            if ((bool)e.Argument && RunOnFormThread(bwImportData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
 
             // Nothing here calls CancelAsync, so this check only matters if a caller requests
@@ -191,9 +192,10 @@ namespace CynoTro.Devices.DataLoggers {
                 }
                 else {
                     // The race, stage and participant are read from the combo boxes' current
-                    // selections when the worker runs. These are the same selections
-                    // btnImport_Click checked for null before starting the import.
-                    ParseCvs parseCvs = new ParseCvs(((IProva)cbRace.SelectedItem).PK_ID, ((IEtapa)cbStage.SelectedItem).EtapaID, ((IParticipacaoProva)cbParticipant.SelectedItem).SafetyBoxID, ((IParticipacaoProva)cbParticipant.SelectedItem).VeiculoID, txtDataLoggerFile.Text);
+                    // selections, on the form's thread, when the worker runs. These are the same
+                    // selections btnImport_Click checked for null before starting the import; the
+                    // file is parsed on the worker.
+                    ParseCvs parseCvs = (ParseCvs)Invoke(new Func<ParseCvs>(() => new ParseCvs(((IProva)cbRace.SelectedItem).PK_ID, ((IEtapa)cbStage.SelectedItem).EtapaID, ((IParticipacaoProva)cbParticipant.SelectedItem).SafetyBoxID, ((IParticipacaoProva)cbParticipant.SelectedItem).VeiculoID, txtDataLoggerFile.Text)));
                     parseCvs.Parse();
                 }
             }

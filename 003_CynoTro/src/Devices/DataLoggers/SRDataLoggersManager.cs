@@ -196,6 +196,7 @@ namespace CynoTro.Devices.DataLoggers
         /// </summary>
         private void bwFillDataLoggers_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillDataLoggers_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // A cancellation requested before the work starts skips the whole fill.
             if (worker.CancellationPending)
@@ -329,6 +330,7 @@ namespace CynoTro.Devices.DataLoggers
         /// </summary>
         private void bwRemoveDataLoggers_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveDataLoggers_DoWork, sender, e)) return;
             try
             {
                 lvDataLoggers.BeginUpdate();

@@ -61,6 +61,7 @@ namespace CynoTro.Devices.Marks
 
         private void bwFillMarks_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillMarks_DoWork, sender, e)) return;
             BackgroundWorker localWorker = sender as BackgroundWorker;
             if (localWorker.CancellationPending)
             {
@@ -115,6 +116,7 @@ namespace CynoTro.Devices.Marks
 
         private void bwRemoveMarks_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveMarks_DoWork, sender, e)) return;
             try
             {
                 this.lvMarks.BeginUpdate();

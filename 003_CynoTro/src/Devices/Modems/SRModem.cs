@@ -478,6 +478,7 @@ namespace CynoTro.Devices.Modems
 
         private void bwFillModemData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillModemData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             // The fill is skipped if cancellation was requested before it started.
             if (worker.CancellationPending)
@@ -620,6 +621,7 @@ namespace CynoTro.Devices.Modems
 
         private void bwRemoveSIMGroupCard_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveSIMGroupCard_DoWork, sender, e)) return;
             try
             {
                 this.lvSIMGroup.BeginUpdate();

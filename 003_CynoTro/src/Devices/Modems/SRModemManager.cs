@@ -198,6 +198,7 @@ namespace CynoTro.Devices.Modems
         #region BackGroundWorkers Methods
         private void bwFillModems_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillModems_DoWork, sender, e)) return;
             // When false, the dictionaries from the last full load are reused and only the list is
             // rebuilt.
             bool fillBoth = (bool)e.Argument;
@@ -342,6 +343,7 @@ namespace CynoTro.Devices.Modems
 
         private void bwRemoveModems_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveModems_DoWork, sender, e)) return;
             try
             {
                 // Each selected modem is deleted on its own. A failure on one is reported and the

@@ -479,6 +479,7 @@ namespace CynoTro.Devices.Units
 
         private void bwFillUnitData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillUnitData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             // This check happens only once, before any work starts. Once loading has begun it is
@@ -687,6 +688,7 @@ namespace CynoTro.Devices.Units
 
         private void bwRemoveGroupCards_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveGroupCards_DoWork, sender, e)) return;
             try
             {
                 lvSIMGroupCards.BeginUpdate();

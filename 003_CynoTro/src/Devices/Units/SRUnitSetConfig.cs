@@ -185,6 +185,7 @@ namespace CynoTro.Devices.Units
         /// </summary>
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             System.ComponentModel.BackgroundWorker bw = sender as System.ComponentModel.BackgroundWorker;
             // Cancellation is only checked before any work starts, not between the group and
             // config steps.

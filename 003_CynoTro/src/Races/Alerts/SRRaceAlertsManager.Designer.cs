@@ -333,6 +333,7 @@ namespace CynoTro.Races.Alerts
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

@@ -163,6 +163,7 @@ namespace CynoTro.SIMCards.SIMGroup
         /// </summary>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker worker = sender as BackgroundWorker;
             if (worker.CancellationPending == true)
             {

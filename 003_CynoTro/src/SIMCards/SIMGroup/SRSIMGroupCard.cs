@@ -592,6 +592,7 @@ namespace CynoTro.SIMCards.SIMGroup
 
         private void bwFillData_DoWork(object sender,DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             #region Validations
 
             BackgroundWorker worker = sender as BackgroundWorker;

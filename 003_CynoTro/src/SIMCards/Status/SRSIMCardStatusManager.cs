@@ -166,6 +166,7 @@ namespace CynoTro.SIMCards.Status
         #region Métodos Assíncronos
         private void bwSIMCardStatus_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwSIMCardStatus_DoWork, sender, e)) return;
             try
             {
                 IBLEstadoCartao blLEstadoCartao = new SRBL.Cartoes.BLEstadoCartao();
@@ -211,6 +212,7 @@ namespace CynoTro.SIMCards.Status
 
         private void bwRemoveSIMCardStatus_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveSIMCardStatus_DoWork, sender, e)) return;
             try
             {
                 this.lvSIMCardStatus.BeginUpdate();

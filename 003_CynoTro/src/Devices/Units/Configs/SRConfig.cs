@@ -237,6 +237,7 @@ namespace CynoTro.Devices.Units.Configs
         /// </summary>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             if (bw.CancellationPending)
             {

@@ -457,6 +457,7 @@ namespace CynoTro.Devices.Units.Configs
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 
@@ -521,6 +522,7 @@ namespace CynoTro.Devices.Units.Configs
             // 
             this.tstxtFilter2.Name = "tstxtFilter2";
             this.tstxtFilter2.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter2.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy2
             // 

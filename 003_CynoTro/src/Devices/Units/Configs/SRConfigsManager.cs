@@ -348,6 +348,7 @@ namespace CynoTro.Devices.Units.Configs
         /// </summary>
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
 
             if (bw.CancellationPending)
@@ -626,6 +627,7 @@ namespace CynoTro.Devices.Units.Configs
         /// </summary>
         private void bwRemove_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemove_DoWork, sender, e)) return;
             try
             {
                 RemoveConfigData type = (RemoveConfigData)e.Argument;

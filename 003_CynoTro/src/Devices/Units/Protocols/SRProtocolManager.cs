@@ -382,6 +382,7 @@ namespace CynoTro.Devices.Units.Protocols
 
         private void bwFillProtocolData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillProtocolData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             // Cancellation is checked only once, before any work starts.
             if (bw.CancellationPending)
@@ -618,6 +619,7 @@ namespace CynoTro.Devices.Units.Protocols
 
         private void bwRemoveProtocolData_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveProtocolData_DoWork, sender, e)) return;
             try
             {
                 RemoveType removeType = (RemoveType)e.Argument;

@@ -372,6 +372,7 @@ namespace CynoTro.Devices.Units.Configs.Commands
 
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
 
             // A pending cancellation ends the fill before any data is read.

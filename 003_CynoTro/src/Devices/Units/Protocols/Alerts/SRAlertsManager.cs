@@ -233,6 +233,7 @@ namespace CynoTro.Devices.Units.Protocols.Alerts {
         #region BackGround Worker
 
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             //O BackgroundWorker só pode afectar os elementos do UI no RunWorkerCompleted e qounad há mudança de estado q é enviado o report com o BackgroundWorker.ReportProgress.
             //Logo, no DoWork, não é possivel dar clear ao ListView, logo temos teq ue armazenar todos os Items numa Lista e, no RunWorkerCompleted, afectamos os UI Elements com esta
             //lista. Há três formas de resolver esta situação:
@@ -363,6 +364,7 @@ namespace CynoTro.Devices.Units.Protocols.Alerts {
         }
 
         private void bwRemove_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
+            if (RunOnFormThread(bwRemove_DoWork, sender, e)) return;
             try {
                 lvAlerts.BeginUpdate();
                 // Each selected alert is deleted on its own. A failure on one alert shows a

@@ -395,6 +395,7 @@ namespace CynoTro.Devices.Units.Protocols.Commands
 
         private void bwFillData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             // A cancel requested before the work starts ends it without loading anything.
             if (bw.CancellationPending)
@@ -521,6 +522,7 @@ namespace CynoTro.Devices.Units.Protocols.Commands
 
         private void bwRemoveParam_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveParam_DoWork, sender, e)) return;
             try
             {
                 lvParams.BeginUpdate();

@@ -87,6 +87,7 @@ namespace CynoTro.Devices.Units.Configs.Commands.Parameters
 
 		private void bwFillData_DoWork(object sender, DoWorkEventArgs e)
 		{
+			if (RunOnFormThread(bwFillData_DoWork, sender, e)) return;
 			BackgroundWorker worker = sender as BackgroundWorker;
 
 			// Cancellation is checked only once, before any database work starts.
