@@ -834,7 +834,7 @@ namespace CynoTro.Receipts
             this.tsFilterSep1,
             this.tsbtnFilter,
             this.tsbtnClearFilter});
-            this.tsReceiptFilter.Location = new System.Drawing.Point(3, 39);
+            this.tsReceiptFilter.Location = new System.Drawing.Point(129, 0);
             this.tsReceiptFilter.Name = "tsReceiptFilter";
             this.tsReceiptFilter.Size = new System.Drawing.Size(393, 25);
             this.tsReceiptFilter.TabIndex = 1;
@@ -843,6 +843,7 @@ namespace CynoTro.Receipts
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

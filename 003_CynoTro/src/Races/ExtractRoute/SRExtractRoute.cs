@@ -1331,6 +1331,7 @@ namespace CynoTro.Races.ExtractRoute
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

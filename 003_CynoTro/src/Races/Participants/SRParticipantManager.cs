@@ -214,10 +214,13 @@ namespace CynoTro.Races.Participants
 
         private void tsbtnFilter_Click(object sender, EventArgs e)
         {
+            // The combo index i is column i, which the fill's switch takes as case i + 1.
+            FillParticipantsData(tscbFilterBy.SelectedIndex + 1, false);
         }
 
         private void tsbtnClearFilter_Click(object sender, EventArgs e)
         {
+            FillParticipantsData(0, false);
         }
 
         private void bwFillParticipants_DoWork(object sender, DoWorkEventArgs e)
@@ -788,6 +791,7 @@ namespace CynoTro.Races.Participants
             // 
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // tslblFilterBy
             // 

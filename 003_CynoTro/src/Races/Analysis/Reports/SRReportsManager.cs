@@ -289,7 +289,7 @@ namespace CynoTro.Races.Analysis.Reports
             this.tscbRaceFilter,
             this.tscbStageFilter,
             this.tsbtnRaceShow});
-            this.tsRaceFilter.Location = new System.Drawing.Point(3, 64);
+            this.tsRaceFilter.Location = new System.Drawing.Point(93, 0);
             this.tsRaceFilter.Name = "tsRaceFilter";
             this.tsRaceFilter.Size = new System.Drawing.Size(568, 25);
             this.tsRaceFilter.TabIndex = 1;
@@ -328,6 +328,7 @@ namespace CynoTro.Races.Analysis.Reports
             // tstxtFilter
             this.tstxtFilter.Name = "tstxtFilter";
             this.tstxtFilter.Size = new System.Drawing.Size(100, 25);
+            this.tstxtFilter.Control.MinimumSize = new System.Drawing.Size(100, 0);
             // tslblFilterBy
             this.tslblFilterBy.Name = "tslblFilterBy";
             this.tslblFilterBy.Size = new System.Drawing.Size(61, 22);
