@@ -288,6 +288,7 @@ namespace CynoTro.Devices.Units
 
         private void bwFillUnits_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwFillUnits_DoWork, sender, e)) return;
             BackgroundWorker bw = sender as BackgroundWorker;
             // No cancellation is requested anywhere in this form, so this returns early only if a
             // cancel was requested from elsewhere.
@@ -472,6 +473,7 @@ namespace CynoTro.Devices.Units
 
         private void bwRemoveUnits_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwRemoveUnits_DoWork, sender, e)) return;
             try
             {
                 lvUnits.BeginUpdate();
