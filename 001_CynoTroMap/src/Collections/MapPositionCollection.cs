@@ -99,10 +99,12 @@ namespace CynoTro.Map.Collections
 
         public void Insert(int index, MapPosition value)
         {
-            // Insert shifts the later members, but their stored Index values are not changed, so
-            // only the inserted one is guaranteed to match its slot.
+            // Insert shifts the later members, so their stored Index values are renumbered to
+            // match their new slots.
             this.InnerList.Insert(index, value);
             value.Index = index;
+            for (int i = index + 1; i < this.InnerList.Count; i++)
+                ((MapPosition)this.InnerList[i]).Index = i;
             value.OwnerCollection = this;
         }
 
@@ -111,14 +113,18 @@ namespace CynoTro.Map.Collections
             value.Index = -1;
             value.OwnerCollection = null;
             this.InnerList.Remove(value);
+            for (int i = 0; i < this.InnerList.Count; i++)
+                ((MapPosition)this.InnerList[i]).Index = i;
         }
 
         public void RemoveAt(int index)
         {
             ((MapPosition)this.InnerList[index]).Index = -1;
             ((MapPosition)this.InnerList[index]).OwnerCollection = null;
-            // Removing also shifts the later members without updating their Index.
+            // Removing also shifts the later members, so their Index is renumbered.
             this.InnerList.RemoveAt(index);
+            for (int i = index; i < this.InnerList.Count; i++)
+                ((MapPosition)this.InnerList[i]).Index = i;
         }
 
         #endregion
