@@ -449,7 +449,7 @@ namespace CynoTro.Map
                     return RectangleD.Empty;
                 }
 
-                return new RectangleD(p3.Longitude, p3.Latitude, p4.Longitude, p4.Latitude);
+                return new RectangleD(p3.Longitude / 100000, p3.Latitude / 100000, p4.Longitude / 100000, p4.Latitude / 100000);
             }
             set
             {
@@ -486,12 +486,12 @@ namespace CynoTro.Map
                 }
 
                 // The rectangle is padded by 500 Mercator units on every side. Top takes the
-                // minimum latitude plus 500 and Bottom the maximum minus 500, so a 1000x1000 box
-                // from (0,0) becomes left -500, top 500, right 1500, bottom 500.
+                // minimum latitude minus 500 and Bottom the maximum plus 500, so a 1000x1000 box
+                // from (0,0) becomes left -500, top -500, right 1500, bottom 1500.
                 this.mapCtrl.LogicalRectLeft = (int)p3.Longitude - 500;
-                this.mapCtrl.LogicalRectTop = (int)p3.Latitude + 500;
+                this.mapCtrl.LogicalRectTop = (int)p3.Latitude - 500;
                 this.mapCtrl.LogicalRectRight = (int)p4.Longitude + 500;
-                this.mapCtrl.LogicalRectBottom = (int)p4.Latitude - 500;
+                this.mapCtrl.LogicalRectBottom = (int)p4.Latitude + 500;
             }
         }
 
@@ -938,12 +938,13 @@ namespace CynoTro.Map
                         // The image is aligned only when no label is drawn or the label goes
                         // below. With a top label, DrawVehicleLabel has already moved the position
                         // to the image's top-left.
-                        if (!v.IsLabelVisible && !v.IsHeadingVisible && !v.IsSpeedVisible && !v.IsAltitudeVisible && !v.IsSatelitesCountVisible && !v.IsDateVisible && !v.IsTimeVisible || this.VehicleLabelLayout == LabelLayout.Bottom)
+                        if (!(v.IsLabelVisible && !string.IsNullOrEmpty(v.Label)) && !v.IsHeadingVisible && !v.IsSpeedVisible && !v.IsAltitudeVisible && !v.IsSatelitesCountVisible && !v.IsDateVisible && !v.IsTimeVisible || this.VehicleLabelLayout == LabelLayout.Bottom)
                         {
                             position = GetImageAlignedPosition(v.ImageAlign, position, 32, 32);
                         }
 
                         g.DrawImage(image, (int)position.Longitude, (int)position.Latitude, 32, 32);
+                        image.Dispose();
 
                         if (this.VehicleLabelLayout == LabelLayout.Bottom)
                         {
@@ -1066,6 +1067,10 @@ namespace CynoTro.Map
                 {
                     position.Offset(0, textSz.Height);
                     position.Offset(0, SpaceBetween);
+                    if (v.DrawMode == VehicleDrawMode.MultiPoint || v.DrawMode == VehicleDrawMode.Point || v.StoppedNorthImage == null || v.StoppedNorthEastImage == null || v.NorthImage == null || v.NorthEastImage == null)
+                    {
+                        position.Offset(0, 19);
+                    }
                 }
 
                 pos.Position = position;
@@ -1110,7 +1115,7 @@ namespace CynoTro.Map
         {
             if (l.ShowPicture && l.Picture != null)
             {
-                if (this.LandmarkLabelLayout == LabelLayout.Bottom)
+                if (this.LandmarkLabelLayout == LabelLayout.Bottom || !(l.ShowLabel && !string.IsNullOrEmpty(l.Label)))
                 {
                     pt = GetImageAlignedPosition(l.PictureAlign, pt, 32, 32);
                 }
