@@ -72,7 +72,9 @@ namespace CynoTro.Map
 
         public static bool operator ==(MapPosition pt1, MapPosition pt2)
         {
-            // Throws NullReferenceException when the left operand is null.
+            // Two null operands are equal; a null operand never equals a non-null one.
+            if (object.ReferenceEquals(pt1, null))
+                return object.ReferenceEquals(pt2, null);
             return pt1.Equals(pt2);
         }
          
