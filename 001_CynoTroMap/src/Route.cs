@@ -326,6 +326,12 @@ namespace CynoTro.Map
                     //add a line from previous position to this
                     ShowInMap(Positions[previuosPos], Positions[index], true);
                 }
+                else if (DrawMode == RouteDrawMode.Points || DrawMode == RouteDrawMode.Both)
+                {
+                    //no line arrives at this position, so add its point alone
+                    int nMapObjID;
+                    Positions[index].MapPointID = Map.AddPoint(out nMapObjID, PointColor, LineWidth, Positions[index].Position) ? nMapObjID : -1;
+                }
 
                 // Passing false keeps the next position's point from being added a second time,
                 // since it is already shown.
