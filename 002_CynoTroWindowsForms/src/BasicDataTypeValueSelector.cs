@@ -452,8 +452,8 @@ namespace CynoTro.Windows.Forms {
         }
 
         /// <summary>
-        /// Returns false instead of throwing for an unparsable or null value. Decimal and Currency
-        /// have no case, so any string passes for them, as it does for String.
+        /// Returns false instead of throwing for an unparsable or null value. Any string passes
+        /// for String.
         /// </summary>
         private bool ValidateValue(string value) {
             try {
@@ -486,6 +486,10 @@ namespace CynoTro.Windows.Forms {
                     break;
                     case DataTypes.Double:
                     double.Parse(value);
+                    break;
+                    case DataTypes.Decimal:
+                    case DataTypes.Currency:
+                    decimal.Parse(value);
                     break;
                     case DataTypes.DateTime:
                     System.DateTime.Parse(value);
@@ -530,9 +534,10 @@ namespace CynoTro.Windows.Forms {
                 case DataTypes.Long:
                 case DataTypes.Float:
                 case DataTypes.Double:
+                case DataTypes.Decimal:
+                case DataTypes.Currency:
                 try {
-                    // Decimal and Currency are not in this list, so for those types the number box
-                    // is never filled from Value.
+                    // Every number type fills the number box from Value.
                     this.ntxtValue.Text = this.Value;
                 } catch(System.Exception) {
                 }
@@ -567,8 +572,9 @@ namespace CynoTro.Windows.Forms {
                 case DataTypes.Long:
                 case DataTypes.Float:
                 case DataTypes.Double:
-                // Decimal and Currency fall through to the final return, so for those types the
-                // result is always the empty string.
+                case DataTypes.Decimal:
+                case DataTypes.Currency:
+                // Every number type reads the number box.
                 return this.ntxtValue.Text;
                 case DataTypes.DateTime:
                 // Formatted with the current culture, the same culture that DateTime.Parse uses in
@@ -577,7 +583,7 @@ namespace CynoTro.Windows.Forms {
                 case DataTypes.String:
                 return this.txtValue.Text;
             }
-            // Also reached for Decimal and Currency.
+            // Reached only for an undefined type.
             return "";
         }
 
