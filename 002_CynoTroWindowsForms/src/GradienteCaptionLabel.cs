@@ -145,21 +145,24 @@ namespace CynoTro.Windows.Forms
                 fill.Inflate(-2, -2);
             }
 
-            if (this.Enabled)
+            if (fill.Width > 0 && fill.Height > 0)
             {
-                // The cast works only while GradientModeStyle lists its members in the same order
-                // as LinearGradientMode, 0 to 3. The brush constructor throws when fill has zero
-                // width or height.
-                using (LinearGradientBrush gradientBrush = new LinearGradientBrush(fill, this.pGradientStart, this.pGradientEnd, (LinearGradientMode)this.GradientMode))
-                    graph.FillRectangle(gradientBrush, fill);
-            }
-            else
-            {
-                // When disabled, the gradient is kept but both ends are darkened slightly.
-                Color startColorDisabled = ControlPaint.Dark(this.pGradientStart , 0.05f);
-                Color endColorDisabled = ControlPaint.Dark(this.pGradientEnd, 0.05f);
-                using (LinearGradientBrush gradientBrush = new LinearGradientBrush(fill, startColorDisabled, endColorDisabled, (LinearGradientMode)this.GradientMode))
-                    graph.FillRectangle(gradientBrush, fill);
+                if (this.Enabled)
+                {
+                    // The cast works only while GradientModeStyle lists its members in the same order
+                    // as LinearGradientMode, 0 to 3. The brush constructor throws when fill has zero
+                    // width or height.
+                    using (LinearGradientBrush gradientBrush = new LinearGradientBrush(fill, this.pGradientStart, this.pGradientEnd, (LinearGradientMode)this.GradientMode))
+                        graph.FillRectangle(gradientBrush, fill);
+                }
+                else
+                {
+                    // When disabled, the gradient is kept but both ends are darkened slightly.
+                    Color startColorDisabled = ControlPaint.Dark(this.pGradientStart , 0.05f);
+                    Color endColorDisabled = ControlPaint.Dark(this.pGradientEnd, 0.05f);
+                    using (LinearGradientBrush gradientBrush = new LinearGradientBrush(fill, startColorDisabled, endColorDisabled, (LinearGradientMode)this.GradientMode))
+                        graph.FillRectangle(gradientBrush, fill);
+                }
             }
             
             // A second 2-pixel inset keeps the image and text away from the gradient edge, so
@@ -224,7 +227,7 @@ namespace CynoTro.Windows.Forms
                     TextRenderer.DrawText(graph, this.Text, this.Font, fill, foreColor, flags);
                     return;
                 }
-                Color disabledColor = graph.GetNearestColor(this.ForeColor);
+                Color disabledColor = foreColor;
                 TextRenderer.DrawText(graph, this.Text, this.Font, fill, disabledColor, flags);
             }
 #pragma warning restore 0672
