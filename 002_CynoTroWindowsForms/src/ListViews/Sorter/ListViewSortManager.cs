@@ -198,6 +198,7 @@ namespace CynoTro.Windows.Forms.ListViews.Sorter
 		}
 		public void Sort(int column)
 		{
+			if (pSorters == null)	{ return; }
 			if (column < 0 || column >= pSorters.Length)	{ throw new ArgumentOutOfRangeException("column"); }
 			// A new column starts ascending. The sorted column flips between ascending and
 			// descending, and None also goes to ascending.
