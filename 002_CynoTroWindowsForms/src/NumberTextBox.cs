@@ -817,6 +817,9 @@ namespace CynoTro.Windows.Forms
 					// unchanged.
 					return true;
 				}
+				SelectedText = ((string)iData.GetData(DataFormats.Text) ?? "").Replace(".",
+					Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+				return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
@@ -927,6 +930,9 @@ namespace CynoTro.Windows.Forms
 							SystemSounds.Beep.Play();
 							return;
 						}
+						SelectedText = ((string)iData.GetData(DataFormats.Text)).Replace(".",
+							Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
+						return;
 					}
 					catch (Exception)
 					{}
