@@ -71,6 +71,13 @@ namespace CynoTro.Windows.Forms {
 		public static void Close() {
 			// Fading out runs on the splash thread's timer, so this call pumps messages until the
 			// last tick sets fadingDone.
+			Thread pendingThread = splashThread;
+			if (pendingThread != null) {
+				// Waits until the splash thread has created the form's window, or has ended.
+				while (pendingThread.IsAlive && (splashForm == null || !splashForm.IsHandleCreated)) {
+					Thread.Sleep(10);
+				}
+			}
 			if (EnableFading && splashFaderTimer != null) {
 				fadeType = FadeType.FadeOut;
 				splashFaderTimer.Enabled = true;
