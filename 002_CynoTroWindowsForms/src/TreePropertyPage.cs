@@ -1437,9 +1437,11 @@ namespace CynoTro.Windows.Forms
 				if (index < 0 || index >= InnerList.Count) {
 					throw new ArgumentOutOfRangeException("index", "The index is out of range.");
 				}
-				// The replaced page keeps its OwnerInternal, and the new page's OwnerInternal is
-				// not set here, unlike Add and Insert.
+				// The replaced page is detached from the sheet, and the new page takes the sheet
+				// as its owner, as in Add and Insert.
+				((TreePropertyPage)InnerList[index]).OwnerInternal = null;
 				InnerList[index] = value;
+				value.OwnerInternal = owner;
 				owner.OnPageCollectionEvent(index, TreePropertySheet.PageCollectionEvent.Update);
 			}
 		}
