@@ -464,15 +464,14 @@ namespace CynoTro.Windows.Forms
 
         /// <summary>
         /// Visibility follows only the flags. Being enabled also needs modified pages (Apply) or
-        /// help on the current page (Help), and no CancelToClose. This reads SelectedPage, so it
-        /// needs a page at the current index.
+        /// help on the current page (Help), and no CancelToClose. With no pages, Help is disabled.
         /// </summary>
         private void SetButtonsInternal()
         {
             btnApply.Enabled = (pApplyButton && IsPageModified && !pCancelToClose);
             btnApply.Visible = pApplyButton;
 
-            btnHelp.Enabled = (pHelpButton && SelectedPage.HasHelp && !pCancelToClose);
+            btnHelp.Enabled = (pHelpButton && Pages.Count > 0 && SelectedPage.HasHelp && !pCancelToClose);
             btnHelp.Visible = pHelpButton;
         }
 
@@ -731,11 +730,15 @@ namespace CynoTro.Windows.Forms
                     UpdateSelectedPage();
                     break;
                 case PageCollectionEvent.Remove:
-                    // Removing any page but the last leaves the index on the page that moved into
-                    // that slot. Otherwise the selection moves to the new last page. Example:
-                    // removing index 2 of 3 selects 1.
+                    // Removing any page but the last keeps the selected page, or the page that
+                    // moved into the removed slot. Otherwise the selection moves to the new last
+                    // page. Example: removing index 2 of 3 selects 1.
                     if (index >= 0 && index < Pages.Count - 1)
                     {
+                        if (index < pSelectedPageIndex)
+                        {
+                            pSelectedPageIndex--;
+                        }
                         UpdateSelectedPage();
                     }
                     else
