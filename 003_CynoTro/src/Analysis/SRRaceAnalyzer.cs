@@ -466,6 +466,7 @@ namespace CynoTro.Analysis {
                     mcAnalyzer.LandmarkLabelColorInit = Color.Azure;
                     mcAnalyzer.LandmarkLabelColorEnd = Color.Coral;
                     mcAnalyzer.LandmarkLabelLayout = LabelLayout.Vertical;
+                    mcAnalyzer.Landmarks.Clear();
                     foreach (IMarco oMarker in alMarkers) {
                         try {
                             // Fetches the image group only on first use. Later markers of the same

@@ -790,6 +790,7 @@ namespace CynoTro.Analysis.Radars
                     IBLGrupoImagem blgi = new BLGrupoImagem();
                     // First create the landmarks, so they are bellow the route line
                     ArrayList marcosRowsStart = blma.GetMarcosByProvaID(this.pRace.PK_ID, this.pStage.EtapaID);
+                    this.mapControl1.Landmarks.Clear();
                     foreach (IMarco rowMarco in marcosRowsStart)
                     {
                         // A landmark whose image group has not been cached yet triggers one
