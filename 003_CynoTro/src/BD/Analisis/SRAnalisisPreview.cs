@@ -474,6 +474,7 @@ namespace CynoTro.BD.Analisis
         #region bwShowData
         private void bwShowData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            if (RunOnFormThread(bwShowData_DoWork, sender, e)) return;
             System.ComponentModel.BackgroundWorker oWorker = sender as System.ComponentModel.BackgroundWorker;
 
             // Verificar se está a pedir para cancelar o trabalho.
@@ -545,6 +546,12 @@ namespace CynoTro.BD.Analisis
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             base.CloseLoadingForm();
+
+            if (e.Error != null)
+            {
+                log.Error("Error processing map data.", e.Error);
+                MessageBox.Show(this, "Ocorreu um erro ao processar os dados do mapa.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
 
