@@ -118,7 +118,8 @@ namespace CynoTro.COMPort
 
         private void SRCOMPort_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            // Unchecking runs the disconnect, which detaches the handlers and stops the service.
+            chbPortCOMOnOff.Checked = false;
         }
 
         private void chbPortCOMOnOff_CheckedChanged(object sender, EventArgs e)
@@ -129,8 +130,8 @@ namespace CynoTro.COMPort
                 return;
             }
 
-            // Used only if the unit lookup below succeeds. If the lookup throws, the handler
-            // returns before changing the UI or the engine.
+            // Used only if the unit lookup below succeeds. If the lookup throws while connecting,
+            // the handler returns before changing the UI or the engine.
             int baudrate = 9600;
             try
             {
@@ -140,9 +141,12 @@ namespace CynoTro.COMPort
             }
             catch (Exception)
             {
-                MessageBox.Show(this, "Não foi possivel obter o baudrate da unidade, verifique os dados da unidade.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                chbPortCOMOnOff.Checked = false;
-                return;
+                if (chbPortCOMOnOff.Checked)
+                {
+                    MessageBox.Show(this, "Não foi possivel obter o baudrate da unidade, verifique os dados da unidade.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    chbPortCOMOnOff.Checked = false;
+                    return;
+                }
             }
 
             // While connected, the participant and port boxes are disabled, so neither can change
