@@ -211,9 +211,10 @@ namespace CynoTro.Devices.Modems
                 this.gbSIMGroup.Enabled = this.lvSIMGroup.Enabled = this.btnInsertSIMGroup.Enabled = this.btnModifySIMGroup.Enabled = this.btnRemoveSIMGroup.Enabled = false;
             }
 
-            // The COM port is editable only in Modify mode. On insert it is saved as the text
-            // box's initial value.
-            this.txtModemCOMPort.Enabled = this.btnModemDetectCOMPort.Enabled = (this.openType == ModemFormOpenType.Modify);
+            // The COM port identifies one modem, so it is editable only when a single modem is
+            // inserted or modified. Detection updates a saved modem, so it needs Modify mode.
+            this.txtModemCOMPort.Enabled = (this.openType != ModemFormOpenType.ModifyMultiple);
+            this.btnModemDetectCOMPort.Enabled = (this.openType == ModemFormOpenType.Modify);
 
             // The combo holds the enum names in declaration order, and index 0 is the default
             // handler.
