@@ -143,6 +143,7 @@ namespace CynoTro.Devices.Units.Configs.Commands
             // dicConfigCommandParameters; that entry's ParametroID (an int) is then the key into
             // dicCommandParameters.
             SRODL.ClassDefinition.IConfiguracaoParametro pConfigParameter = dicConfigCommandParameters[lvConfigCommandParameters.SelectedItems[0].Name];   // Obter o parametro
+            string strPreviousValue = pConfigParameter.Valor;
             using (Parameters.SRConfigCMDParamCustomValue window = new Parameters.SRConfigCMDParamCustomValue(pConfigParameter, dicCommandParameters[pConfigParameter.ParametroID]))
             {
                 if (window.ShowDialog(this) == DialogResult.OK)
@@ -150,12 +151,13 @@ namespace CynoTro.Devices.Units.Configs.Commands
                     try
                     {
                         // The value is checked against the parameter's data type only after the
-                        // dialog returns OK. If GetConvertedValue throws, the method returns
-                        // before the list cell is rewritten.
+                        // dialog returns OK. If GetConvertedValue throws, the previous value is
+                        // restored and the method returns before the list cell is rewritten.
                         CynoTro.Devices.Units.Protocols.Commands.SRParameter.GetConvertedValue(dicCommandParameters[pConfigParameter.ParametroID].TipoDados, pConfigParameter.Valor);
                     }
                     catch (Exception ex)
                     {
+                        pConfigParameter.Valor = strPreviousValue;
                         log.Warn("Attempted to use a invalid datatype on a command parameter.", ex);
                         MessageBox.Show("O valor que está a tentar usar não é compativel com o tipo de dados suportado pelo parametro.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
