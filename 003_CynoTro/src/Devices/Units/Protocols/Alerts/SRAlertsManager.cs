@@ -454,7 +454,8 @@ namespace CynoTro.Devices.Units.Protocols.Alerts {
             }
 
             // The alert report is titled with the selected protocol's name.
-            SRAnalysis.Reports.FrmGlobalReports oFrmGlobalReports =
+            SRAnalysis.Reports.FrmGlobalReports oFrmGlobalReports = lvProtocols.SelectedItems.Count == 0 ?
+                new SRAnalysis.Reports.FrmGlobalReports(SRAnalysis.Reports.ReportFactory.ReportFiles.Alertas, lAlertas) :
                 new SRAnalysis.Reports.FrmGlobalReports(dicProtocols[lvProtocols.SelectedItems[0].Name].Designacao,
                 SRAnalysis.Reports.ReportFactory.ReportFiles.Alertas, lAlertas);
             oFrmGlobalReports.Show(this);
