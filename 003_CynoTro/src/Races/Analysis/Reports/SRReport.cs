@@ -178,9 +178,9 @@ namespace CynoTro.Races.Analysis.Reports
                     }
                 }
 
-                // When the insert above failed, PK_ID still holds whatever the new AnomaliaParagem
-                // started with, and that value is printed as the ticket number, since only the
-                // dialog's close is blocked.
+                // When the insert above failed, nothing is printed or sent and the dialog stays
+                // open.
+                if (!bInserted) return;
                 sTicketNumber = pAP.PK_ID.ToString();
             }
             else
