@@ -76,7 +76,7 @@ namespace CynoTro.Races.Analysis.Reports
             this.dicStopReports = new Dictionary<string, IAnomaliaParagem>();
             this.dicStages = new Dictionary<int, IEtapa>();
             this.retValue = DialogResult.Cancel;
-            this.listViewSortManager1.Sorters = new Type[] { typeof(ListViewStringLogicalSort), typeof(ListViewInt64Sorter), typeof(ListViewDataTimeSort), typeof(ListViewDoubleSort), typeof(ListViewDoubleSort), typeof(ListViewStringLogicalSort), typeof(ListViewDataTimeSort) };
+            this.listViewSortManager1.Sorters = new Type[] { typeof(ListViewInt64Sorter), typeof(ListViewDataTimeSort), typeof(ListViewDoubleSort), typeof(ListViewDoubleSort), typeof(ListViewStringLogicalSort), typeof(ListViewDataTimeSort) };
         }
 
         protected override void Dispose(bool disposing)
