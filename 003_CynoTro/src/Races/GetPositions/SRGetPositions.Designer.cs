@@ -503,7 +503,7 @@ namespace CynoTro.Races.GetPositions {
             this.tsbtnClearLog.Name = "tsbtnClearLog";
             this.tsbtnClearLog.Size = new System.Drawing.Size(36, 36);
             this.tsbtnClearLog.Text = "Limpar Log";
-            this.tsbtnClearLog.Click += new System.EventHandler(this.tsbtnAutoScrollLog_Click);
+            this.tsbtnClearLog.Click += new System.EventHandler(this.tsbtnClearLog_Click);
             // 
             // tsFilter
             // 
