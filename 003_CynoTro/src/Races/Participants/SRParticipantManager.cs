@@ -455,7 +455,7 @@ namespace CynoTro.Races.Participants
                     catch (SRODL.Exceptions.DAL.NotDeletedException ndex)
                     {
                         log.Error("Unable to delete participant.", ndex);
-                        MessageBox.Show(this, string.Format("Não foi possivel remover o participante '{0}', verifique se o participante não está a ser usado.", dicPilots[dicRaceParticipants[item.Name].PilotoID].Nome), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(this, string.Format("Não foi possivel remover o participante '{0}', verifique se o participante não está a ser usado.", dicRaceParticipants[item.Name].PilotoID > 0 ? dicPilots[dicRaceParticipants[item.Name].PilotoID].Nome : "Não definido"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     catch (SRODL.Exceptions.DAL.DBException dbe)
                     {
