@@ -462,7 +462,7 @@ namespace CynoTro.Races
                     // pattern throws ArgumentException, which the generic catch reports. The
                     // pattern is rebuilt for each race even though it never changes inside the
                     // loop.
-                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    System.Text.RegularExpressions.Regex reg = iFilterColumn == 0 ? null : new System.Text.RegularExpressions.Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                     // Any iFilterColumn outside 0 to 7 leaves found false, so no rows are shown.
                     switch (iFilterColumn)

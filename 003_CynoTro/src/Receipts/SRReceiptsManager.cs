@@ -374,7 +374,7 @@ namespace CynoTro.Receipts
                         // The filter text is a case-insensitive regular expression matched
                         // anywhere in the cell text. For example, "12" on Número matches 12, 112
                         // and 120.
-                        System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(this.tstxtFilter.Text,
+                        System.Text.RegularExpressions.Regex rx = this.iFilterColumn == 0 ? null : new System.Text.RegularExpressions.Regex(this.tstxtFilter.Text,
                                                                                                             System.Text.RegularExpressions.RegexOptions.IgnoreCase |
                                                                                                             System.Text.RegularExpressions.RegexOptions.Singleline);
 
