@@ -1003,7 +1003,7 @@ namespace CynoTro.Races
                             dicUnitGroupConfigs.Add(pp.SafetyBoxID, cg);
                         }
 
-                        if (pp.SafetyBoxID > 0 && dicUnitGroupConfigs[pp.SafetyBoxID].ListaID > 0 && !dicUnitConfigs.ContainsKey(dicUnitGroupConfigs[pp.SafetyBoxID].ListaID))
+                        if (pp.SafetyBoxID > 0 && dicUnitGroupConfigs[pp.SafetyBoxID] != null && dicUnitGroupConfigs[pp.SafetyBoxID].ListaID > 0 && !dicUnitConfigs.ContainsKey(dicUnitGroupConfigs[pp.SafetyBoxID].ListaID))
                         {
                             // The configuration list is looked up by ListaID together with the
                             // protocol of the group configuration.

@@ -300,7 +300,7 @@ namespace CynoTro.Races.SendUnitConfig {
 
                         // A unit counts as configured only when its group config has a ListaID
                         // above 0. Without one the send is refused for all checked participants.
-                        if(this.dicParticipants[item.Name].SafetyBoxID > 0 && this.dicUnitGroupConfigs[this.dicParticipants[item.Name].SafetyBoxID].ListaID <= 0) {
+                        if(this.dicParticipants[item.Name].SafetyBoxID > 0 && (this.dicUnitGroupConfigs[this.dicParticipants[item.Name].SafetyBoxID] == null || this.dicUnitGroupConfigs[this.dicParticipants[item.Name].SafetyBoxID].ListaID <= 0)) {
                             MessageBox.Show(this, String.Format("O participante com o veículo {0} não possui nenhuma configuração associada, só pode enviar configurações a unidades com as configurações associadas.", this.dicParticipants[item.Name].VeiculoID), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
@@ -465,7 +465,7 @@ namespace CynoTro.Races.SendUnitConfig {
                             // below means no configuration is attached, and nothing is loaded for
                             // it.
                             if(part.SafetyBoxID > 0 && 
-                                this.dicUnitGroupConfigs[part.SafetyBoxID].ListaID > 0 && 
+                                this.dicUnitGroupConfigs[part.SafetyBoxID] != null && this.dicUnitGroupConfigs[part.SafetyBoxID].ListaID > 0 && 
                                 !this.dicUnitConfigs.ContainsKey(this.dicUnitGroupConfigs[part.SafetyBoxID].ListaID)) {
                                 // The configuration list is fetched with the group's protocol ID
                                 // and cached by ListaID. Units sharing a list reuse one entry.
@@ -521,7 +521,7 @@ namespace CynoTro.Races.SendUnitConfig {
                                 bAddItem = regex.IsMatch(keyPart.Value.SafetyBoxID > 0 ? this.dicUnitsProtocol[this.dicUnits[keyPart.Value.SafetyBoxID].ProtocoloID].Designacao : "Não definido");
                                 break;
                             case 4: // Filtering for configuration
-                                bAddItem = regex.IsMatch(keyPart.Value.SafetyBoxID > 0 ? (this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID > 0 ? this.dicUnitConfigs[this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID].Nome : "Não definida") : "Unidade não atribuida");
+                                bAddItem = regex.IsMatch(keyPart.Value.SafetyBoxID > 0 ? (this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID] != null && this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID > 0 ? this.dicUnitConfigs[this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID].Nome : "Não definida") : "Unidade não atribuida");
                                 break;
                             case 5: // Filtering for pilot
                                 bAddItem = regex.IsMatch(keyPart.Value.PilotoID > 0 ? this.dicPilots[keyPart.Value.PilotoID].Nome : "Não definido");
@@ -538,7 +538,7 @@ namespace CynoTro.Races.SendUnitConfig {
                             lvi.Name = keyPart.Value.VeiculoID.ToString();
                             lvi.SubItems.Add(keyPart.Value.SafetyBoxID > 0 ? this.dicUnits[keyPart.Value.SafetyBoxID].Designacao : "Não definida");
                             lvi.SubItems.Add(keyPart.Value.SafetyBoxID > 0 ? this.dicUnitsProtocol[this.dicUnits[keyPart.Value.SafetyBoxID].ProtocoloID].Designacao : "Não definido");
-                            lvi.SubItems.Add(keyPart.Value.SafetyBoxID > 0 ? (this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID > 0 ? this.dicUnitConfigs[this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID].Nome : "Não definida") : "Unidade não atribuida");
+                            lvi.SubItems.Add(keyPart.Value.SafetyBoxID > 0 ? (this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID] != null && this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID > 0 ? this.dicUnitConfigs[this.dicUnitGroupConfigs[keyPart.Value.SafetyBoxID].ListaID].Nome : "Não definida") : "Unidade não atribuida");
                             lvi.SubItems.Add(keyPart.Value.PilotoID > 0 ? this.dicPilots[keyPart.Value.PilotoID].Nome : "Não definido");
                             lvi.SubItems.Add(keyPart.Value.EquipaID > 0 ? this.dicTeams[keyPart.Value.EquipaID].Nome : "Não definida");
                             this.lvParticipants.Items.Add(lvi);
