@@ -103,11 +103,12 @@ namespace CynoTro.Races.Survey.Landmarks
             FillLandmarkData();
 
             // Fields are pre-filled only for a single landmark. ModifyMultiple opens with empty
-            // fields, and Insert uses the defaults. The checkpoint box is never pre-filled.
+            // fields, and Insert uses the defaults.
             if (openType == LandmarkFormOpenType.Modify)
             {
                 txtName.Text = pLandmarks[0].Label;
                 cbImageGroup.SelectedValue = pLandmarks[0].GrupoImagemID;
+                chCheckpoint.Checked = pLandmarks[0].Checkpoint;
                 chkRadiusLandmark.Checked = pLandmarks[0].ZonaExcepcao;
                 txtRadius.Text = pLandmarks[0].Raio.ToString();
             }
