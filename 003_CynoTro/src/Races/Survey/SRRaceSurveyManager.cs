@@ -969,7 +969,7 @@ namespace CynoTro.Races.Survey
 						dicRawRouteUnits.Clear();
 
 						// Raw points are renumbered from 1 in the order the database returns them.
-						// Import continues from list count + 1.
+						// Import continues from stored point count + 1.
 						int i = 1;
 
 						foreach (IRotaRaw rotaRaw in al)
@@ -1766,9 +1766,9 @@ namespace CynoTro.Races.Survey
 				{
 					case SurveyDataImportType.RotaTXT:
 						System.IO.StreamReader sr = new System.IO.StreamReader(this.importRotaTXTPath);
-						// Numbering continues after the rows currently listed, so imported keys
+						// Numbering continues after the stored raw points, so imported keys
 						// follow the existing raw points.
-						int pos = this.lvSurveyRawRoute.Items.Count + 1;
+						int pos = this.dicRawRoute.Count + 1;
 						// Reads until Peek returns -1 at end of file. The reader is not disposed.
 						while (sr.Peek() > 0)
 						{
@@ -1850,7 +1850,7 @@ namespace CynoTro.Races.Survey
 						// Points keep the participant's SafetyBoxID, so they are listed under that
 						// unit.
 						ArrayList al = blRotaGPS.GetRotaGPSByParticipante(this.importRace.PK_ID, this.importStage.EtapaID, this.importParticipant.VeiculoID, true);
-						int i = this.lvSurveyRawRoute.Items.Count + 1;
+						int i = this.dicRawRoute.Count + 1;
 
 						foreach (IRotaGPS rotaGPS in al)
 						{
