@@ -1022,6 +1022,10 @@ namespace CynoTro.Races.Survey
 
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                log.Error("Error in background work.", e.Error);
+            }
             base.CloseLoadingForm();
         }
         #endregion
