@@ -112,8 +112,8 @@ namespace CynoTro.Races.Visualizer
         {
             try
             {
-                // When no selection is required, OK returns the first landmark if there is one,
-                // whatever is highlighted.
+                // When no selection is required, OK returns the highlighted landmarks, or the
+                // first landmark if none is highlighted.
                 if (!bAllowNoSelection)
                 {
                     if (lvLandmarks.SelectedItems.Count == 0)
@@ -131,7 +131,9 @@ namespace CynoTro.Races.Visualizer
                 }
                 else
                 {
-                    if (lvLandmarks.Items.Count > 0)
+                    foreach (ListViewItem tmpItem in lvLandmarks.SelectedItems)
+                        pSelectedLandmarks.Add(pLandmarks[tmpItem.Name]);
+                    if (lvLandmarks.SelectedItems.Count == 0 && lvLandmarks.Items.Count > 0)
                         pSelectedLandmarks.Add(pLandmarks[0]);
                 }
             }

@@ -174,9 +174,11 @@ namespace CynoTro.Races.Visualizer
 					}
 					else
 					{
-						// When a selection is optional, the first vehicle stands in for the
-						// choice, as long as the list has rows.
-						if(lvClickedParticipants.Items.Count > 0)
+						// When a selection is optional and no row is chosen, the first vehicle
+						// stands in for the choice, as long as the list has rows.
+						if(lvClickedParticipants.SelectedItems.Count > 0)
+						    pSelectedParticipant = pVehicles[lvClickedParticipants.SelectedItems[0].Name];
+						else if(lvClickedParticipants.Items.Count > 0)
 						    pSelectedParticipant = pVehicles[0];
 					}
 				}
