@@ -82,16 +82,14 @@ namespace CynoTro.Races.Visualizer
         {
             log.Info("Calling SRLandmarkList.");
 
+            FillLandmarksData();
+
             // With exactly one landmark it is returned without asking the user and the dialog
             // closes as OK. The item's Name is the key into dicRaceLandmarks.
-            if (dicRaceLandmarks.Count == 1)
+            if (lvLandmarks.Items.Count == 1)
             {
                 pSelectedLandmarks.Add(dicRaceLandmarks[lvLandmarks.Items[0].Name]);
                 DialogResult = DialogResult.OK;
-            }
-            else
-            {
-                FillLandmarksData();
             }
 
             this.listViewSortManager1.Sort(0);

@@ -251,15 +251,15 @@ namespace CynoTro.Races.Visualizer
         {            
             log.Info("Calling SRParticipantList.");
 
+            FillParticipantsData();
+
             // Taken when exactly one participant is already loaded. The participant is returned at
             // once without waiting for a choice, using the first row's Name as the key.
-            if (dicRaceParticipants.Count == 1)
+            if (lvParticipants.Items.Count == 1)
             {
                 pSelectedParticipants.Add(dicRaceParticipants[lvParticipants.Items[0].Name]);
                 DialogResult = DialogResult.OK;
             }
-            else
-                FillParticipantsData();
 
             // Sort on 0
             listViewSortManager1.Sort(0);
