@@ -362,12 +362,15 @@ namespace CynoTro.Races.Visualizer
                 ArrayList alProva = blProva.GetProvaByEstado(EstadoEtapaProvaEnum.Iniciada);
                 if (alProva.Count == 0)
                 {
-                    MessageBox.Show(this, "A prova que estava a decorrer foi parada no servidor.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (ProvaEngine.Iniciada && this.pe != null)
                     {
                         this.pe.TerminarProva();
                     }
-                    CloseRaceVisualizer();
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        MessageBox.Show(this, "A prova que estava a decorrer foi parada no servidor.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        CloseRaceVisualizer();
+                    });
                     return false;
                 }
                 else
@@ -379,12 +382,15 @@ namespace CynoTro.Races.Visualizer
                 alProva = blEtapa.GetEtapasByProvaIDAndEstado(this.activeRace.PK_ID, EstadoEtapaProvaEnum.Iniciada);
                 if (alProva.Count == 0)
                 {
-                    MessageBox.Show(this, "A etapa que estava a decorrer foi parada no servidor.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (ProvaEngine.Iniciada && this.pe != null)
                     {
                         this.pe.TerminarProva();
                     }
-                    CloseRaceVisualizer();
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        MessageBox.Show(this, "A etapa que estava a decorrer foi parada no servidor.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        CloseRaceVisualizer();
+                    });
                     return false;
                 }
                 else
@@ -1626,9 +1632,8 @@ namespace CynoTro.Races.Visualizer
             BackgroundWorker bw = (BackgroundWorker)sender;
             IBLRotaSMS tblRotaSMS = new BLRotaSMS();
 
-            // Race and stage IDs are captured once, so position queries keep using the IDs from
-            // when the worker started, even if RefreshActiveRaceStage later replaces activeRace or
-            // activeStage.
+            // Race and stage IDs are captured at start and taken again on each pass after
+            // RefreshActiveRaceStage, so position queries follow the current race and stage.
             int raceID = activeRace.PK_ID;
             int stageID = activeStage.EtapaID;
 
@@ -1638,10 +1643,11 @@ namespace CynoTro.Races.Visualizer
             // time.
             while (!bw.CancellationPending && (ProvaEngine.Iniciada || this.bMonitorMode))
             {
-                // In monitor mode this may close the window and return false; the loop then spins
-                // without sleeping until cancellation or the engine stops.
+                // In monitor mode this may close the window and return false; the loop then ends.
                 if (RefreshActiveRaceStage())
                 {
+                    raceID = activeRace.PK_ID;
+                    stageID = activeStage.EtapaID;
                     // With the tick advancing 0, 3, 6 … 30, a full map refresh happens on the pass
                     // where it reaches 30, about every ten passes. The status bar refreshes when
                     // the tick is a multiple of 6 (0, 6, 12, 18, 24), so it is skipped on the pass
@@ -1702,6 +1708,10 @@ namespace CynoTro.Races.Visualizer
                     }
 
                     System.Threading.Thread.Sleep(2000);
+                }
+                else
+                {
+                    break;
                 }
             }
         }
