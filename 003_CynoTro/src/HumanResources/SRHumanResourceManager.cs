@@ -262,7 +262,7 @@ namespace CynoTro.HumanResources
                 {
                     Boolean lvItemAdd = false;
                     //Filtrar os itens
-                    Regex r = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex r = this.iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     // Case 0 shows everything regardless of the filter text. Cases 1 to 7 test one
                     // field each, and any other value adds nothing.
                     switch (this.iFilterColumn)

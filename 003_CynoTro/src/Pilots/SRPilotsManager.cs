@@ -264,7 +264,7 @@ namespace CynoTro.Pilots
                     bool fillRow = false;
                     // The filter text is used as a regular expression and is matched
                     // case-insensitively.
-                    Regex regExThere = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex regExThere = iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     switch (iFilterColumn)
                     {
                         // Index 0 keeps every row without testing the filter text.

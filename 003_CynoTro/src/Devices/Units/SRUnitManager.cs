@@ -387,7 +387,7 @@ namespace CynoTro.Devices.Units
                     bool boolAddUnit = false;
                     // The filter text is used as a case-insensitive regular expression, so
                     // characters such as '.' or '(' keep their regex meaning.
-                    Regex regFilter = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex regFilter = iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                     switch (iFilterColumn)
                     {

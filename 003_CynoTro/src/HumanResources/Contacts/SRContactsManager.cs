@@ -314,7 +314,7 @@ namespace CynoTro.HumanResources.Contacts
                         // For example, "^91" keeps only values starting with 91, and empty text
                         // matches every value. Text that is not a valid pattern throws
                         // ArgumentException, which ends up in the general catch.
-                        Regex srFilter = new Regex(this.tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        Regex srFilter = this.iFilterColumn == 0 ? null : new Regex(this.tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         // 0 shows every contact, 1 matches the filter against the contact value
                         // and 2 matches it against the type designation. Any other column leaves
                         // addOk false, so the list stays empty.

@@ -615,8 +615,8 @@ namespace CynoTro.Races.ExtractRoute
                     {
                         bool bShouldAdd = false;
                         // The filter text is a case-insensitive regular expression. With filter
-                        // column 0 it is built but not used.
-                        Regex regEx = new Regex(this.tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        // column 0 it is not built.
+                        Regex regEx = this.iFilterColumn == 0 ? null : new Regex(this.tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                         switch (this.iFilterColumn)
                         {

@@ -350,7 +350,7 @@ namespace CynoTro.Races.GetPositions {
                                 // expression, not as a literal string. A pattern that does not
                                 // parse throws, and that exception is handled by the general catch
                                 // below.
-                                Regex r = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                Regex r = iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                 // Participants with no unit, pilot or team are matched against
                                 // "Não definido", which is the same text shown in their cells.
                                 switch (iFilterColumn) {

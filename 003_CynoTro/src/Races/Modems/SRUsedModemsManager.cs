@@ -718,7 +718,7 @@ namespace CynoTro.Races.Modems
                     // The filter text is used as a regular expression. Empty text matches every
                     // string, and text that is not a valid pattern throws ArgumentException, which
                     // the generic handler catches.
-                    regex = new Regex(this.tstxtFilter.Text, (RegexOptions.IgnoreCase | RegexOptions.Singleline));
+                    regex = this.iFilterColumn == 0 ? null : new Regex(this.tstxtFilter.Text, (RegexOptions.IgnoreCase | RegexOptions.Singleline));
                     // Filter column 0 adds every config, 1 matches on the modem designation, and 2
                     // matches on the mode name. Any other value adds nothing.
                     switch (this.iFilterColumn)

@@ -455,7 +455,7 @@ namespace CynoTro.Receipts.Checks {
 
                     //Cria uma expressão regular que vai ser utilizada para aceitar palavras dentro de 
                     //uma frase
-                    Regex teste = new Regex(this.tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex teste = this.iFilterColumn == (int)FilterOptions.NoFilter ? null : new Regex(this.tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                     //-------------------------------------
                     // Vai efectuar o filtro
