@@ -159,7 +159,7 @@ namespace CynoTro.SIMCards
                 foreach (KeyValuePair<string, ICartaoSIM> keyValue in this.dicSIMCards)
                 {
                     bool addCard = false;
-                    System.Text.RegularExpressions.Regex filtro = new System.Text.RegularExpressions.Regex(
+                    System.Text.RegularExpressions.Regex filtro = this.iFilterColumn == 0 ? null : new System.Text.RegularExpressions.Regex(
                         this.tstxtFilter.Text,
                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
                     // Case 0 shows every card and ignores the filter text. Cases 1 to 4 follow the

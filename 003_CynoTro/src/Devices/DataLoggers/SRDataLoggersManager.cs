@@ -267,7 +267,7 @@ namespace CynoTro.Devices.DataLoggers
 
                     // The filter text is used as a case-insensitive regular expression, not a
                     // literal, so characters such as '.' or '*' act as pattern symbols.
-                    Regex txtRgx = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex txtRgx = iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                     switch (iFilterColumn)
                     {

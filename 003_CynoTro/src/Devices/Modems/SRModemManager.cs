@@ -270,7 +270,7 @@ namespace CynoTro.Devices.Modems
                     // The filter text is read as a case-insensitive regular expression, so "abc"
                     // matches anywhere in the field and empty text matches every modem. An invalid
                     // pattern throws and ends in the generic catch.
-                    Regex toMatch = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex toMatch = iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     switch (iFilterColumn)
                     {
                         // Column 0 is the "show all" value passed on load, on clear, and on

@@ -254,7 +254,7 @@ namespace CynoTro.Races.Employees
                     bool passFilter = false;
                     // Built once per list entry from the filter box text; an invalid pattern
                     // throws here and lands in the general catch below, leaving the list empty.
-                    Regex regularExpression = new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex regularExpression = this.iFilterColumn == 0 ? null : new Regex(tstxtFilter.Text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                     // Column 0 (the employee column) lets every entry through, so choosing it in
                     // the combo box shows everything regardless of the filter text; 1 matches the

@@ -571,7 +571,7 @@ namespace CynoTro.Races.Analysis.Reports
                             bool toAdd = false;
                             // The filter text is used as a case-insensitive regular expression, so
                             // "^12" matches vehicles starting with 12.
-                            Regex rx = new Regex(this.tstxtFilter.Text, RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                            Regex rx = this.iFilterColumn == 0 ? null : new Regex(this.tstxtFilter.Text, RegexOptions.Singleline | RegexOptions.IgnoreCase);
                             switch (this.iFilterColumn)
                             {
                                 // Column 0 adds every stop without testing the filter text.
