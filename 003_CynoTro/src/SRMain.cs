@@ -503,36 +503,32 @@ namespace CynoTro
         /// </summary>
         private void bwEndRace_DoWork(object sender, DoWorkEventArgs e)
         {
-            try
+            int stopRace = (int)e.Argument;
+
+            ProvaEngine prova = ProvaEngine.GetInstance();
+
+            switch (stopRace)
             {
-                int stopRace = (int)e.Argument;
-
-                ProvaEngine prova = ProvaEngine.GetInstance();
-
-                switch (stopRace)
-                {
-                    // The stage is ended before the pause, so the race is left paused with the
-                    // stage already closed.
-                    case 0:
-                        prova.TerminarEtapa();
-                        prova.PausarProva();
-                        break;
-                    case 1:
-                        prova.PausarProva();
-                        break;
-                    case 2:
-                        prova.TerminarProva();
-                        break;
-                }
-
-                // A new delegate around the same static method compares equal to the one that was
-                // subscribed, so this removes the earlier subscription.
-                if (prova.GPRSServerEnabled)
-                {
-                    prova.GPRSEngine.UnsubscribeIDChangedEventHandler(new IDChangedEventHandler(SRCommandBuilderSender.GPRSEvent));
-                }
+                // The stage is ended before the pause, so the race is left paused with the
+                // stage already closed.
+                case 0:
+                    prova.TerminarEtapa();
+                    prova.PausarProva();
+                    break;
+                case 1:
+                    prova.PausarProva();
+                    break;
+                case 2:
+                    prova.TerminarProva();
+                    break;
             }
-            catch (Exception) { }
+
+            // A new delegate around the same static method compares equal to the one that was
+            // subscribed, so this removes the earlier subscription.
+            if (prova.GPRSServerEnabled)
+            {
+                prova.GPRSEngine.UnsubscribeIDChangedEventHandler(new IDChangedEventHandler(SRCommandBuilderSender.GPRSEvent));
+            }
         }
 
         /// <summary>
@@ -542,6 +538,11 @@ namespace CynoTro
         private void bwEndRace_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CloseLoadingForm();
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         #endregion

@@ -1618,6 +1618,11 @@ namespace CynoTro.Races.Visualizer
         private void bwEvents_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.CloseLoadingForm();
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private enum RefreshType
