@@ -67,6 +67,11 @@ namespace CynoTro.Tests.Analysis
                 {
                     ListView lv = FormAccess.Get<ListView>(m, "lvReports");
                     row = lv.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                    // With no filter chosen, text left in the filter box that is no pattern changes nothing.
+                    int listed = lv.Items.Count;
+                    FormAccess.Get<ToolStripTextBox>(m, "tstxtFilter").Text = "(";
+                    FormAccess.DoWork(m, "bwFillReports", "bwFillReports_DoWork", true);
+                    Assert.Equal(listed, lv.Items.Count);
                     lv.Items[0].Selected = true;
                     FormAccess.Call(m, "imprimirTicketToolStripMenuItem_Click", null, EventArgs.Empty);
                 }

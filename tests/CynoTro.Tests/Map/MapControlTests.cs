@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CynoTro.Map;
@@ -54,6 +55,14 @@ namespace CynoTro.Tests.Map
                     int id;
                     Assert.True(map.AddPoint(out id, Color.Red, 3, landmark.Location));
                     Assert.True(map.RemoveObject(id));
+
+                    // An area shown by its corners in degrees reads back in degrees, padded outward.
+                    map.LogicalRect = new RectangleD(-8.62, 41.16, -8.60, 41.14);
+                    RectangleD shown = map.LogicalRect;
+                    Assert.InRange(shown.Left, -8.7, -8.62);
+                    Assert.InRange(shown.Right, -8.60, -8.5);
+                    Assert.InRange(Math.Min(shown.Top, shown.Bottom), 41.0, 41.14);
+                    Assert.InRange(Math.Max(shown.Top, shown.Bottom), 41.16, 41.3);
                 }
             });
         }

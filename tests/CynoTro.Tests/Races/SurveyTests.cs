@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CynoTro.Races.Survey.Landmarks;
 using CynoTro.Races.Survey.RadarZones;
 using CynoTro.Tests.Analysis;
 using CynoTro.Utilities;
@@ -84,6 +85,19 @@ namespace CynoTro.Tests.Races
             Assert.Equal(20, second.Raio);
             Assert.Equal(new[] { "M1", "M2", "M3" }, bl.GetMarcosByProvaID(race.PK_ID, stage.EtapaID).Cast<IMarco>().Select(m => m.Label));
             Assert.Equal(group.Descricao, new BLGrupoImagem().GetGrupoImagemByID(second.GrupoImagemID).Descricao);
+
+            // "Modificar Marco" opens with the landmark's values, so OK keeps it a checkpoint.
+            ArrayList edited = null;
+            FormAccess.Run(() =>
+            {
+                using (SRLandmark f = new SRLandmark(race, stage, false, new[] { second }, SRLandmark.LandmarkFormOpenType.Modify))
+                {
+                    f.Show();
+                    FormAccess.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                    edited = f.SurveyLandmarks;
+                }
+            });
+            Assert.True(((IMarco)Assert.Single(edited)).Checkpoint);
 
             // A landmark still without group (-1) is refused, and nothing is replaced.
             var noGroup = new ArrayList { new Marco(race.PK_ID, 1, stage.EtapaID, -9.1, 38.7, "Sem Texto", -1, false, 0, false) };
