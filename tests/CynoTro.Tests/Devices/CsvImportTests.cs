@@ -12,7 +12,7 @@ using Xunit;
 
 namespace CynoTro.Tests.Devices
 {
-    /// <summary>Importing a data logger's CSV file as a participant's route (issue 8, SafetyImporter.ParseCvs).</summary>
+    /// <summary>Importing a data logger's CSV file as a participant's route (SafetyImporter.ParseCvs).</summary>
     public class CsvImportTests
     {
         private readonly int pProva, pEtapa, pVeiculo, pUnidade;

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace CynoTro.Tests.Devices
 {
-    /// <summary>Units, modems, data loggers and device marks (issue 8).</summary>
+    /// <summary>Units, modems, data loggers and device marks.</summary>
     public class DeviceTests
     {
         public DeviceTests()

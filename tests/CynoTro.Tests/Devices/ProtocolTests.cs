@@ -15,7 +15,7 @@ using Xunit;
 
 namespace CynoTro.Tests.Devices
 {
-    /// <summary>Protocols, commands and parameters, alerts and configuration lists (issue 7).</summary>
+    /// <summary>Protocols, commands and parameters, alerts and configuration lists.</summary>
     public class ProtocolTests
     {
         public ProtocolTests()

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace CynoTro.Tests.Devices
 {
-    /// <summary>SIM cards, their statuses, operator groups and the device / group / card links (issue 6).</summary>
+    /// <summary>SIM cards, their statuses, operator groups and the device / group / card links.</summary>
     public class SimCardTests
     {
         public SimCardTests()

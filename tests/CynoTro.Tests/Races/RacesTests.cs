@@ -17,7 +17,7 @@ using Xunit;
 namespace CynoTro.Tests.Races
 {
     /// <summary>
-    /// Issue 9: races, stages, participants, race alerts, used modems and staff functions through
+    /// Races, stages, participants, race alerts, used modems and staff functions through
     /// SRBL.Provas -> SRDAL -> MariaDB, with the status rule and the updates whose key changes.
     /// </summary>
     public class RacesTests

@@ -19,7 +19,7 @@ using Xunit;
 namespace CynoTro.Tests.Races
 {
     /// <summary>
-    /// Issue 10: a stage's survey (route, landmarks with image groups, radar zones) through
+    /// A stage's survey (route, landmarks with image groups, radar zones) through
     /// SRBL.Rotas -> SRDAL -> MariaDB, the replace-all saves and the zone lookup by route position.
     /// </summary>
     public class SurveyTests
