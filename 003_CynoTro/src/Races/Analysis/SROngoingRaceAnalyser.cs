@@ -790,13 +790,13 @@ namespace CynoTro.Races.Analysis
         #region Private Events Handlers
         /// <summary>
         /// The window opens only when an engine is started and not in survey (levantamento) mode.
-        /// b01 stays false on any exception, which closes the window with a message.
+        /// showform stays false on any exception, which closes the window with a message.
         /// </summary>
         private void SROngoingRaceAnalyser_Load(object sender, EventArgs e)
         {
             LoadSettings();
 
-            bool b01 = false, b02 = false;
+            bool showform = false, showformLevy = false;
 
             try
             {
@@ -808,8 +808,8 @@ namespace CynoTro.Races.Analysis
                     activeRace = pe.Prova;
                     activeStage = pe.Etapa;
 
-                    b01 = !pe.LevantamentoEnabled;
-                    b02 = pe.LevantamentoEnabled;
+                    showform = !pe.LevantamentoEnabled;
+                    showformLevy = pe.LevantamentoEnabled;
 
                     // A non-server instance runs in monitor mode. It follows the server's race and
                     // stage, and GPRS sending is disabled in that mode.
@@ -820,9 +820,9 @@ namespace CynoTro.Races.Analysis
             }
             catch (Exception) { }
 
-            if (!b01)
+            if (!showform)
             {
-                MessageBox.Show(b02 ? "O servidor encontra-se em modo de levantamentos, não pode abrir esta janela." : "Ainda não se encontra nenhuma prova/etapa iniciada.", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(showformLevy ? "O servidor encontra-se em modo de levantamentos, não pode abrir esta janela." : "Ainda não se encontra nenhuma prova/etapa iniciada.", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 CloseORA();
                 return;
             }
