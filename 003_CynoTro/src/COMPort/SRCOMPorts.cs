@@ -35,7 +35,7 @@ namespace CynoTro.COMPort {
 
 		#region Control Methods
 		private void SRCOMPorts_Load(object sender, EventArgs e) {
-			bool inc = true; // guard for showing this window
+			bool showform = true; // guard for showing this window
 
 			// check if it's ok to run this window
 			try {
@@ -43,14 +43,14 @@ namespace CynoTro.COMPort {
 				pe = ProvaEngine.GetInstance();
 				// check if it's running
 				if (pe == null || !pe.Servidor)
-					inc = false;
+					showform = false;
 			} catch (Exception) {
-				inc = false;
+				showform = false;
 			}
 
 			// Any failure to get the engine counts the same as no race, so the form closes after
 			// the warning. Nothing else in the load handler runs after Close.
-			if (!inc) {
+			if (!showform) {
 				log.Warn("Attempted to show the race logger without a race active.");
 				MessageBox.Show("A janela que tentou abrir só pode ser exibida se uma prova tiver sido iniciada.",
 					this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
