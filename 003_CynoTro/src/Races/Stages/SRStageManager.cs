@@ -150,31 +150,31 @@ namespace CynoTro.Races.Stages {
 
                 this.lvStages.BeginUpdate();
 
-                foreach (IEtapa e0 in arrStages) {
+                foreach (IEtapa stage in arrStages) {
                     // Keys are the EtapaID text, the same string stored in ListViewItem.Name,
                     // which is how the modify, remove and print handlers map a row back to its
                     // stage. A duplicate EtapaID would make Add throw.
-                    this.dicRaceStages.Add(e0.EtapaID.ToString(), e0);
+                    this.dicRaceStages.Add(stage.EtapaID.ToString(), stage);
 
                     // Status rows are fetched once per distinct EstadoEtapaID and kept across
                     // reloads, so a race with many stages in the same status makes one lookup per
                     // status.
-                    if (!this.dicStagesStatus.ContainsKey(e0.EstadoEtapaID)) {
-                        IEstadoEtapaProva status = bleSE.GetEstadoEtapaProvaByID(e0.EstadoEtapaID);
+                    if (!this.dicStagesStatus.ContainsKey(stage.EstadoEtapaID)) {
+                        IEstadoEtapaProva status = bleSE.GetEstadoEtapaProvaByID(stage.EstadoEtapaID);
                         // Keyed by the status's own PK_ID; the line below reads it back by
                         // EstadoEtapaID, so the two must be equal or the lookup throws
                         // KeyNotFoundException.
                         this.dicStagesStatus.Add(status.PK_ID, status);
                     }
 
-                    ListViewItem li = new ListViewItem(e0.Nome);
-                    li.Name = e0.EtapaID.ToString();
+                    ListViewItem li = new ListViewItem(stage.Nome);
+                    li.Name = stage.EtapaID.ToString();
                     // DateTime.MinValue marks a date that is not set; it is shown as "Não
                     // definida" rather than as a year-1 date. The print handler applies the same
                     // rule.
-                    li.SubItems.Add(e0.InicioPrevisto == DateTime.MinValue ? "Não definida" : e0.InicioPrevisto.ToString());
-                    li.SubItems.Add(e0.Inicio == DateTime.MinValue ? "Não definida" : e0.Inicio.ToString());
-                    li.SubItems.Add(this.dicStagesStatus[e0.EstadoEtapaID].Estado);
+                    li.SubItems.Add(stage.InicioPrevisto == DateTime.MinValue ? "Não definida" : stage.InicioPrevisto.ToString());
+                    li.SubItems.Add(stage.Inicio == DateTime.MinValue ? "Não definida" : stage.Inicio.ToString());
+                    li.SubItems.Add(this.dicStagesStatus[stage.EstadoEtapaID].Estado);
 
                     this.lvStages.Items.Add(li);
                 }
