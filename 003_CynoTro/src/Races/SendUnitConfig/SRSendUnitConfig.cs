@@ -129,16 +129,16 @@ namespace CynoTro.Races.SendUnitConfig {
 
         #region Private Methods
 
-        private void FillData(int iFilterColumn, bool fillBoting, SendConfigDataFillType fillType) {
-            log.DebugFormat("iFilterColumn = {0}, fillBoth = {1}, fillType = {2}",iFilterColumn,fillBoting, Enum.GetName(fillType.GetType(),fillType));
+        private void FillData(int iFilterColumn, bool fillBoth, SendConfigDataFillType fillType) {
+            log.DebugFormat("iFilterColumn = {0}, fillBoth = {1}, fillType = {2}",iFilterColumn,fillBoth, Enum.GetName(fillType.GetType(),fillType));
             this.fillType = fillType;
             this.iFilterColumn = iFilterColumn;
             // The flag tells the worker whether to reload all caches from the database or only
             // re-filter the cached participants.
-            bwFillData.RunWorkerAsync(fillBoting);
+            bwFillData.RunWorkerAsync(fillBoth);
 
            // The loading form is closed in RunWorkerCompleted.
-           base.ShowLoadingForm(fillBoting ? "A obter dados..." : "A aplicar o filtro especificado...");
+           base.ShowLoadingForm(fillBoth ? "A obter dados..." : "A aplicar o filtro especificado...");
         }
 
         private void RefreshStatusBar() {
