@@ -686,14 +686,14 @@ namespace CynoTro.Races.Analysis
                     foreach (ListViewItem lvi in lvOAAParticipants.CheckedItems)
                     {
                         int value = 0;
-                        bool valueparity = true;
+                        bool parsed = true;
 
                         // lvi.Name holds the vehicle number as text. A name that does not parse is
                         // skipped rather than ending the pass.
                         try { value = int.Parse(lvi.Name); }
-                        catch (Exception) { valueparity = false; }
+                        catch (Exception) { parsed = false; }
 
-                        if (valueparity && dicAlertasRecebidos.ContainsKey(value))
+                        if (parsed && dicAlertasRecebidos.ContainsKey(value))
                         {
                             bool addAlert = true;
 
