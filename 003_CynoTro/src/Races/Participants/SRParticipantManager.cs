@@ -392,15 +392,15 @@ namespace CynoTro.Races.Participants
                     {
                         // The first column holds the vehicle id taken from the cached vehicle.
                         // Name carries the dictionary key used later for lookups.
-                        ListViewItem hold = new ListViewItem(dicVehicle[kvp.Value.VeiculoID].PK_ID.ToString());
-                        hold.Name = kvp.Key;
-                        hold.SubItems.Add(kvp.Value.PilotoID > 0 ? dicPilots[kvp.Value.PilotoID].Nome : "Não definido");
-                        hold.SubItems.Add(kvp.Value.EquipaID > 0 ? dicTeams[kvp.Value.EquipaID].Nome : "Não definida");
-                        hold.SubItems.Add(kvp.Value.SafetyBoxID > 0 ? dicUnits[kvp.Value.SafetyBoxID].Designacao : "Não definida");
-                        hold.SubItems.Add(kvp.Value.SafetyBoxID > 0 ? dicUnitProtocols[dicUnits[kvp.Value.SafetyBoxID].ProtocoloID].Designacao : "Unidade não atribuida");
-                        hold.SubItems.Add(dicStatus[kvp.Value.EstadoParticiacaoID].Estado);
+                        ListViewItem lvi = new ListViewItem(dicVehicle[kvp.Value.VeiculoID].PK_ID.ToString());
+                        lvi.Name = kvp.Key;
+                        lvi.SubItems.Add(kvp.Value.PilotoID > 0 ? dicPilots[kvp.Value.PilotoID].Nome : "Não definido");
+                        lvi.SubItems.Add(kvp.Value.EquipaID > 0 ? dicTeams[kvp.Value.EquipaID].Nome : "Não definida");
+                        lvi.SubItems.Add(kvp.Value.SafetyBoxID > 0 ? dicUnits[kvp.Value.SafetyBoxID].Designacao : "Não definida");
+                        lvi.SubItems.Add(kvp.Value.SafetyBoxID > 0 ? dicUnitProtocols[dicUnits[kvp.Value.SafetyBoxID].ProtocoloID].Designacao : "Unidade não atribuida");
+                        lvi.SubItems.Add(dicStatus[kvp.Value.EstadoParticiacaoID].Estado);
 
-                        lvParticipants.Items.Add(hold);
+                        lvParticipants.Items.Add(lvi);
                     }
                 }
             }

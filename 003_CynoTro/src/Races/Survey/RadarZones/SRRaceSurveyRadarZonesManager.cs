@@ -890,7 +890,7 @@ namespace CynoTro.Races.Survey.RadarZones
 
             try
             {
-                ListViewItem rite = null;
+                ListViewItem lvi = null;
                 var iStart = -1;
                 lvSurveyRadarZones.BeginUpdate();
                 // true clears every zone; false removes only the selected rows.
@@ -922,12 +922,12 @@ namespace CynoTro.Races.Survey.RadarZones
                     // so each new key has already been freed.
                     for (var i = iStart; i < lvSurveyRadarZones.Items.Count; ++i)
                     {
-                        rite = lvSurveyRadarZones.Items[i];
-                        var rz = dicRadarZones[rite.Name];
-                        dicRadarZones.Remove(rite.Name);
+                        lvi = lvSurveyRadarZones.Items[i];
+                        var rz = dicRadarZones[lvi.Name];
+                        dicRadarZones.Remove(lvi.Name);
                         rz.ZonaID = i + 1;
                         dicRadarZones.Add((i + 1).ToString(), rz);
-                        rite.Name = (i + 1).ToString();
+                        lvi.Name = (i + 1).ToString();
                     }
                 }
 
