@@ -224,7 +224,7 @@ namespace CynoTro.Devices.DataLoggers
                     dicDataLoggersMarks.Clear();
                     dicDataLoggersProtocols.Clear();
 
-                    IMarca mksdData;
+                    IMarca markData;
                     IProtocolo protocData;
 
                     //Coloca os dataloggers num hashtable, marcas num tabela de hash, protocolos numa hasttable.
@@ -239,8 +239,8 @@ namespace CynoTro.Devices.DataLoggers
                         // once. Ten loggers of one brand cost a single GetMarcaByID call.
                         if (!dicDataLoggersMarks.ContainsKey(o.MarcaID))
                         {
-                            mksdData = blMarks.GetMarcaByID(o.MarcaID);
-                            dicDataLoggersMarks.Add(o.MarcaID, mksdData);
+                            markData = blMarks.GetMarcaByID(o.MarcaID);
+                            dicDataLoggersMarks.Add(o.MarcaID, markData);
                         }
 
                         if (!dicDataLoggersProtocols.ContainsKey(o.ProtocoloID))
