@@ -53,7 +53,7 @@ namespace CynoTro.Analysis {
         /// Holds the IRotaGPS points of the loaded participant track. Its count sets the slider
         /// maximum.
         /// </summary>
-        ArrayList dicParticipantRoutePoints;
+        ArrayList alParticipantRoutePoints;
         /// <summary>
         /// Cache of image groups keyed by GrupoImagemID. It is kept across stage loads, so each
         /// group is fetched only once.
@@ -71,7 +71,7 @@ namespace CynoTro.Analysis {
         /// </summary>
         public SRRaceAnalyzer() {
             InitializeComponent();
-            dicParticipantRoutePoints = new ArrayList();
+            alParticipantRoutePoints = new ArrayList();
             dicLandmarkGroups = new Dictionary<int, IGrupoImagem>();
             oLock = new object();
         }
@@ -117,13 +117,13 @@ namespace CynoTro.Analysis {
         /// Minimum.
         /// </summary>
         private void SetMinMaxValueTrackBar() {
-            if (dicParticipantRoutePoints.Count < 2) {
+            if (alParticipantRoutePoints.Count < 2) {
                 tbRoutePos.Minimum = 0;
                 tbRoutePos.Value = 0;
                 tbRoutePos.Maximum = 0;
             } else {
                 tbRoutePos.Minimum = 2;
-                tbRoutePos.Maximum = dicParticipantRoutePoints.Count;
+                tbRoutePos.Maximum = alParticipantRoutePoints.Count;
                 tbRoutePos.Value = tbRoutePos.Maximum;
             }
 
@@ -226,7 +226,7 @@ namespace CynoTro.Analysis {
 
         #region Race Events
         private void cbRaces_SelectionChangeCommitted(object sender, EventArgs e) {
-            dicParticipantRoutePoints.Clear();
+            alParticipantRoutePoints.Clear();
             SetMinMaxValueTrackBar();
             FillData(FillMode.Stages);
         }
@@ -242,7 +242,7 @@ namespace CynoTro.Analysis {
             // Resets to the slider minimum so the next incremental show starts from the first
             // drawable position.
             iLastPositionIndex = 2;
-            dicParticipantRoutePoints.Clear();
+            alParticipantRoutePoints.Clear();
             SetMinMaxValueTrackBar();
             FillData(FillMode.Route);
         }
@@ -298,7 +298,7 @@ namespace CynoTro.Analysis {
             // Every reload restarts the incremental display from position 2 and empties the old
             // points before the worker fills new ones.
             iLastPositionIndex = 2;
-            dicParticipantRoutePoints.Clear();
+            alParticipantRoutePoints.Clear();
             SetMinMaxValueTrackBar();
             FillData(FillMode.ParticipantRoute);
             return true;
@@ -358,7 +358,7 @@ namespace CynoTro.Analysis {
             }
 
             // Showing a route needs at least two loaded points, the same rule the slider uses.
-            if (dicParticipantRoutePoints.Count < 2) {
+            if (alParticipantRoutePoints.Count < 2) {
                 MessageBox.Show(this, "Necessita de pressionar em 'Obter Dados', caso tenha pressionado não existem pontos suficientes para processar uma rota.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -527,8 +527,8 @@ namespace CynoTro.Analysis {
                     IEtapa oEtapa = (cbStages.SelectedItem as IEtapa);
                     IParticipacaoProva oParticipantProva = (cbParticipants.SelectedItem as IParticipacaoProva);
 
-                    if (dicParticipantRoutePoints != null) {
-                        dicParticipantRoutePoints.Clear();
+                    if (alParticipantRoutePoints != null) {
+                        alParticipantRoutePoints.Clear();
                     }
 
                     // The pickers hold race-local time, and subtracting the race GMT offset gives
@@ -542,9 +542,9 @@ namespace CynoTro.Analysis {
                     if (chbEnableTimeFilter.Checked && !tsbtnShowParticipantCoverage.Checked) {
                         // With no end time set, the upper bound is one day past now, so every
                         // point up to the present is included.
-                        dicParticipantRoutePoints = oBLRotaGPS.GetRotaGPSByDatas(oProva.PK_ID, oEtapa.EtapaID, oParticipantProva.VeiculoID, from, chbFilterTo.Checked ? to : DateTime.Now.AddDays(1));
+                        alParticipantRoutePoints = oBLRotaGPS.GetRotaGPSByDatas(oProva.PK_ID, oEtapa.EtapaID, oParticipantProva.VeiculoID, from, chbFilterTo.Checked ? to : DateTime.Now.AddDays(1));
                     } else {
-                        dicParticipantRoutePoints = oBLRotaGPS.GetRotaGPSByParticipante(oProva.PK_ID, oEtapa.EtapaID, oParticipantProva.VeiculoID, false);
+                        alParticipantRoutePoints = oBLRotaGPS.GetRotaGPSByParticipante(oProva.PK_ID, oEtapa.EtapaID, oParticipantProva.VeiculoID, false);
                     }
 
                     // Resets the slider range to the new point count before the vehicle route is
@@ -581,7 +581,7 @@ namespace CynoTro.Analysis {
                     oParticipantVehicle.VehicleRoute.NoCoverageLineColor = Settings.Default.ManualAnalyserVehicleRouteNoCoverageColor;
                     oParticipantVehicle.VehicleRoute.PointColor = Color.Orange;
                     int iCountCoverage = 0;
-                    foreach (IRotaGPS oPoint in dicParticipantRoutePoints) {
+                    foreach (IRotaGPS oPoint in alParticipantRoutePoints) {
                         // With coverage off, every position is flagged as covered, so the
                         // no-coverage colour never appears. With coverage on, each point's
                         // Cobertura flag is used.
@@ -594,7 +594,7 @@ namespace CynoTro.Analysis {
                     if (tsbtnShowParticipantCoverage.Checked) {
                         // The share of covered points, rounded to a whole percent. For example, 45
                         // covered out of 60 points gives 75%.
-                        this.Text = string.Format("Analisador de Prova - Percentagem de Cobertura: {0}%", Math.Round(((double)(iCountCoverage) / (double)(dicParticipantRoutePoints.Count) * 100.0)));
+                        this.Text = string.Format("Analisador de Prova - Percentagem de Cobertura: {0}%", Math.Round(((double)(iCountCoverage) / (double)(alParticipantRoutePoints.Count) * 100.0)));
                     } else if (this.Text != "Analisador de Prova") {
                         this.Text = "Analisador de Prova";
                     }

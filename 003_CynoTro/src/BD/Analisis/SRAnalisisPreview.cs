@@ -22,7 +22,7 @@ namespace CynoTro.BD.Analisis
         private DialogResult retValue;
         private int iRaceID;
         private int iStageID;
-        private List<SRODL.ClassDefinition.Rotas.IRotaGPS> dicRouteGPS;
+        private List<SRODL.ClassDefinition.Rotas.IRotaGPS> lstRouteGPS;
         private Dictionary<int, SRODL.ClassDefinition.Rotas.IGrupoImagem> dicImageGroup;
         private object oLock;
         private int iLastIndexShown;
@@ -46,7 +46,7 @@ namespace CynoTro.BD.Analisis
             InitializeComponent();
 
             this.retValue = DialogResult.Cancel;
-            this.dicRouteGPS = RouteGPS;
+            this.lstRouteGPS = RouteGPS;
             this.dicImageGroup = new Dictionary<int, SRODL.ClassDefinition.Rotas.IGrupoImagem>();
 
             this.iRaceID = iRaceID;
@@ -207,7 +207,7 @@ namespace CynoTro.BD.Analisis
             int iTmpIndex = tbPreviewPoints.Value;
 
             // Obter o ID do ponto seleccionado.
-            foreach (SRODL.ClassDefinition.Rotas.IRotaGPS ponto in this.dicRouteGPS)
+            foreach (SRODL.ClassDefinition.Rotas.IRotaGPS ponto in this.lstRouteGPS)
             {
                 // The list is walked in order, counting the index down, so slider value n picks
                 // the (n+1)th point. If the value is past the end, iID stays 0.
@@ -433,7 +433,7 @@ namespace CynoTro.BD.Analisis
 
 
             // Preencher o GPS
-            foreach (SRODL.ClassDefinition.Rotas.RotaGPS oDadosGPS in dicRouteGPS)
+            foreach (SRODL.ClassDefinition.Rotas.RotaGPS oDadosGPS in lstRouteGPS)
             {
                 mcPreview.Invoke(new MethodInvoker(() =>
                 {

@@ -516,10 +516,10 @@ namespace CynoTro.Races.Export
                         // Appending the char[] adds the characters themselves, not the array's
                         // type name, so the resulting string holds every invalid character.
                         sbInvalidPath.Append(Path.GetInvalidFileNameChars());
-                        string arrInvalidPath = sbInvalidPath.ToString();
-                        for (int i = 0; i < arrInvalidPath.Length; i++)
+                        string invalidChars = sbInvalidPath.ToString();
+                        for (int i = 0; i < invalidChars.Length; i++)
                         {
-                            char c = arrInvalidPath[i];
+                            char c = invalidChars[i];
                             // The case-insensitive search matters little here, because the invalid
                             // characters have no letter case. Replace itself is ordinal.
                             if (mainRouteFileName.IndexOf(c.ToString(), StringComparison.InvariantCultureIgnoreCase) > -1)
