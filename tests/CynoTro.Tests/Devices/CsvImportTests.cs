@@ -12,7 +12,7 @@ using Xunit;
 
 namespace CynoTro.Tests.Devices
 {
-    /// <summary>Importing a data logger's CSV file as a participant's route (SafetyImporter.ParseCvs).</summary>
+    /// <summary>Importing a data logger's CSV file as a participant's route (SafetyImporter.ParseCsv).</summary>
     public class CsvImportTests
     {
         private readonly int pProva, pEtapa, pVeiculo, pUnidade;
@@ -64,8 +64,8 @@ namespace CynoTro.Tests.Devices
             string f = File("# logger", "2026-05-04 09:15:30,38.72231,-9.13934,72.6,180,7",
                 "2026-05-04T09:15:40Z,38.723,-9.138,75,360,2,1", "data,lat,lon,vel,rumo,sat", "2026-05-04 09:15:50,95.0,-9.1,80,185,7",
                 "2026-05-04 09:15:55,38.7,-9.1,80", "", "2026-05-04 09:16:00;38,725;-9,136;81;190;6");
-            new ParseCvs(pProva, pEtapa, pUnidade, pVeiculo, f).Parse();
-            new ParseCvs(pProva, pEtapa, pUnidade, pVeiculo, f).Parse();
+            new ParseCsv(pProva, pEtapa, pUnidade, pVeiculo, f).Parse();
+            new ParseCsv(pProva, pEtapa, pUnidade, pVeiculo, f).Parse();
 
             IRotaGPS[] route = new BLRotaGPS().GetRotaGPSByParticipante(pProva, pEtapa, pVeiculo, false).Cast<IRotaGPS>().ToArray();
             Assert.Equal(new[] { 30, 40, 0 }, route.Select(x => x.Data.Second));
@@ -79,7 +79,7 @@ namespace CynoTro.Tests.Devices
         public void AFileWithoutPositionsIsRefused()
         {
             string f = File("not,a,position", "2026-13-40 99:00:00,1,2,3,4,5");
-            Assert.Throws<FormatException>(() => new ParseCvs(pProva, pEtapa, pUnidade, pVeiculo, f).Parse());
+            Assert.Throws<FormatException>(() => new ParseCsv(pProva, pEtapa, pUnidade, pVeiculo, f).Parse());
             Assert.Empty(new BLRotaGPS().GetRotaGPSByParticipante(pProva, pEtapa, pVeiculo, false));
         }
     }

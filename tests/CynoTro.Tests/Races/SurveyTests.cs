@@ -43,7 +43,7 @@ namespace CynoTro.Tests.Races
             string file = Path.GetTempFileName();
             File.WriteAllLines(file, new[] { "data,latitude,longitude,velocidade,rumo,satelites" }.Concat(Enumerable.Range(0, 22).Reverse().Select(i =>
                 string.Format("{0:yyyy-MM-dd HH:mm:ss},{1:F5},{2:F5},{3},90,{4}", t0.AddSeconds(10 * i), 38.7 + i * 0.001, -9.14 + i * 0.001, 40 + i, i == 5 ? 2 : 7))));
-            new ParseCvs(race.PK_ID, stage.EtapaID, unit.PK_ID, entry.VeiculoID, file).Parse();
+            new ParseCsv(race.PK_ID, stage.EtapaID, unit.PK_ID, entry.VeiculoID, file).Parse();
             File.Delete(file);
 
             var bl = new BLRotaGPS();

@@ -106,7 +106,7 @@ namespace CynoTro.Devices.DataLoggers {
                 return;
             }
             // An empty or whitespace path is rejected first. File.Exists is then checked against
-            // the untrimmed text, the same string that is passed to ParseCvs.
+            // the untrimmed text, the same string that is passed to ParseCsv.
             if (txtDataLoggerFile.Text.Trim().Length == 0 || !File.Exists(txtDataLoggerFile.Text)) {
                 MessageBox.Show(this, "Necessita de seleccionar um ficheiro válido.", Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -195,8 +195,8 @@ namespace CynoTro.Devices.DataLoggers {
                     // selections, on the form's thread, when the worker runs. These are the same
                     // selections btnImport_Click checked for null before starting the import; the
                     // file is parsed on the worker.
-                    ParseCvs parseCvs = (ParseCvs)Invoke(new Func<ParseCvs>(() => new ParseCvs(((IProva)cbRace.SelectedItem).PK_ID, ((IEtapa)cbStage.SelectedItem).EtapaID, ((IParticipacaoProva)cbParticipant.SelectedItem).SafetyBoxID, ((IParticipacaoProva)cbParticipant.SelectedItem).VeiculoID, txtDataLoggerFile.Text)));
-                    parseCvs.Parse();
+                    ParseCsv parseCsv = (ParseCsv)Invoke(new Func<ParseCsv>(() => new ParseCsv(((IProva)cbRace.SelectedItem).PK_ID, ((IEtapa)cbStage.SelectedItem).EtapaID, ((IParticipacaoProva)cbParticipant.SelectedItem).SafetyBoxID, ((IParticipacaoProva)cbParticipant.SelectedItem).VeiculoID, txtDataLoggerFile.Text)));
+                    parseCsv.Parse();
                 }
             }
             catch (CannotConnectException codeException) {

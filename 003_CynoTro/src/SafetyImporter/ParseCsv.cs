@@ -20,7 +20,7 @@ namespace SafetyImporter
     /// header, a value out of range) is skipped and counted. A fix has GPS coverage when it has 3 or more satellites.
     /// </para>
     /// </summary>
-    public class ParseCvs
+    public class ParseCsv
     {
         #region Constants
         private static readonly string[] FORMATOS_DATA = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd'T'HH:mm:ss.FFFFFFF", "yyyy-MM-dd'T'HH:mm:ss.FFFFFFF'Z'" };
@@ -37,7 +37,7 @@ namespace SafetyImporter
         #endregion
 
         #region Constructors
-        public ParseCvs(int provaID, int etapaID, int safetyBoxID, int veiculoID, string ficheiro)
+        public ParseCsv(int provaID, int etapaID, int safetyBoxID, int veiculoID, string ficheiro)
         {
             pProvaID = provaID;
             pEtapaID = etapaID;
