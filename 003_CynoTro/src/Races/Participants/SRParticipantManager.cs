@@ -515,7 +515,7 @@ namespace CynoTro.Races.Participants
             {
                 // The report row repeats the list's placeholder rules so the printout matches what
                 // is on screen.
-                Datarows.Add(new SRAnalysis.Reports.TiposDados.ReportParticipantes2( dicRaceParticipants[item.Name].VeiculoID.ToString(),
+                Datarows.Add(new SRAnalysis.Reports.TiposDados.ReportParticipantesProva( dicRaceParticipants[item.Name].VeiculoID.ToString(),
                                                      dicRaceParticipants[item.Name].PilotoID > 0 ? dicPilots[dicRaceParticipants[item.Name].PilotoID].Nome : "Não definido",
                                                      dicRaceParticipants[item.Name].EquipaID > 0 ? dicTeams[dicRaceParticipants[item.Name].EquipaID].Nome : "Não definida",
                                                      dicRaceParticipants[item.Name].SafetyBoxID > 0 ? dicUnits[dicRaceParticipants[item.Name].SafetyBoxID].Designacao : "Não definida",

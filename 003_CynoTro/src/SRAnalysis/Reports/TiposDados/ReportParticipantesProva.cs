@@ -5,7 +5,7 @@ namespace SRAnalysis.Reports.TiposDados
     /// <summary>
     /// A row of the race participants report (ParticipantesProva); FrmGlobalReports shows the properties as columns, in this order.
     /// </summary>
-    public class ReportParticipantes2
+    public class ReportParticipantesProva
     {
         #region Fields
         private string pVeiculo;
@@ -17,7 +17,7 @@ namespace SRAnalysis.Reports.TiposDados
         #endregion
 
         #region Constructors
-        public ReportParticipantes2(string veiculo, string piloto, string equipa, string unidade, string protocolo, string estado)
+        public ReportParticipantesProva(string veiculo, string piloto, string equipa, string unidade, string protocolo, string estado)
         {
             pVeiculo = veiculo;
             pPiloto = piloto;
