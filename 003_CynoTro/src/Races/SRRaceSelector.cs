@@ -198,8 +198,8 @@ namespace CynoTro.Races
 
             // Both keys come from row names written in the same fill as the dictionaries, so each
             // lookup finds its entry.
-            pSelRace = (IProva)dicRaces[lvRS.SelectedItems[0].Name];
-            pSelRaceStage = (IEtapa)dicRaceStages[lvRSS.SelectedItems[0].Name];
+            pSelRace = dicRaces[lvRS.SelectedItems[0].Name];
+            pSelRaceStage = dicRaceStages[lvRSS.SelectedItems[0].Name];
         }
 
         private void bwFillData_DoWork(object sender, DoWorkEventArgs e)

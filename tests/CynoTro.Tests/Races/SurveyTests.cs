@@ -162,7 +162,7 @@ namespace CynoTro.Tests.Races
 
             Assert.Empty(shown);
             Assert.Equal(new[] { "1: 8 | 11 | Sul | 50" }, rows);
-            IZonaRadar sul = (IZonaRadar)new BLZonaRadar().GetZonasRadar(race.PK_ID, stage.EtapaID).Cast<IZonaRadar>().Single();
+            IZonaRadar sul = new BLZonaRadar().GetZonasRadar(race.PK_ID, stage.EtapaID).Cast<IZonaRadar>().Single();
             Assert.Equal(new[] { 1, 8, 11 }, new[] { sul.ZonaID, sul.PosicaoInicio, sul.PosicaoFim });
         }
 

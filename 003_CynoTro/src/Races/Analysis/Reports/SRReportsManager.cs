@@ -533,7 +533,7 @@ namespace CynoTro.Races.Analysis.Reports
                         this.tscbStageFilter.ComboBox.DataSource = null;
                         this.tscbStageFilter.Items.Clear();
                         IBLEtapa etpa = new BLEtapa();
-                        ArrayList prv = etpa.GetEtapasByProvaID(((Int32)ComboBoxSelectedValueHelper.GetSelectedValue(this.tscbRaceFilter.ComboBox)));
+                        ArrayList prv = etpa.GetEtapasByProvaID(ComboBoxSelectedValueHelper.GetSelectedValue(this.tscbRaceFilter.ComboBox));
                         if (prv.Count > 0)
                         {
                             prv.Sort(new StringLogicalSorter("Nome", true));
@@ -552,7 +552,7 @@ namespace CynoTro.Races.Analysis.Reports
                         {
                             this.log.Info("Filling Reports data.");
                             IBLAnomaliaParagem stopReports = new BLAnomaliaParagem();
-                            ArrayList rprts = stopReports.GetAnomaliaParagemByProvaID(((Int32)ComboBoxSelectedValueHelper.GetSelectedValue(this.tscbRaceFilter.ComboBox)), ((Int32)ComboBoxSelectedValueHelper.GetSelectedValue(this.tscbStageFilter.ComboBox)));
+                            ArrayList rprts = stopReports.GetAnomaliaParagemByProvaID(ComboBoxSelectedValueHelper.GetSelectedValue(this.tscbRaceFilter.ComboBox), ComboBoxSelectedValueHelper.GetSelectedValue(this.tscbStageFilter.ComboBox));
                             // The cache is rebuilt only on a full reload; a filter-only pass
                             // reuses it.
                             this.dicStopReports.Clear();

@@ -453,7 +453,7 @@ namespace CynoTro.Races.Visualizer.Commands
                                     string encodedCmd = handler.Encode(comando.CommandSTR, cmdParms, om);
 
                                     outputCom = new OutputComunication(om, GetTipoComando(CommandType.Config), encodedCmd, phoneNumber, handler);
-                                    pendingCommands.Add((IOutputComunication)outputCom);
+                                    pendingCommands.Add(outputCom);
                                 }
 
                             }
