@@ -1486,22 +1486,21 @@ namespace CynoTro.Map
 
         public bool PrintToFile(string filename)
         {
-            const int SRCCOPY = 0x00CC0020; // BitBlt dwRop parameter
             System.IntPtr mapHDC;
             System.IntPtr mapHBitmap;
 
             // Vector print mode is set and left set after this call.
             this.mapCtrl.PrintMode = KERNELLib.EPrintMode.PR_VECTOR_MODE;
-            IntPtr mine = GetWindowDC(this.mapCtrl.Handle.ToInt32());
+            mapHDC = GetWindowDC(this.mapCtrl.Handle.ToInt32());
 
             // If PrintMap fails, the window DC obtained above is not released.
-            if (!this.mapCtrl.PrintMap(mine.ToInt32(), 0, 0, this.Size.Width, this.Size.Height))
+            if (!this.mapCtrl.PrintMap(mapHDC.ToInt32(), 0, 0, this.Size.Width, this.Size.Height))
             {
                 return false;
             }
 
-            IntPtr maphdcMemDC = CreateCompatibleDC(mine);
-            mapHBitmap = CreateCompatibleBitmap(mine, this.Size.Width, this.Size.Height);
+            IntPtr maphdcMemDC = CreateCompatibleDC(mapHDC);
+            mapHBitmap = CreateCompatibleBitmap(mapHDC, this.Size.Width, this.Size.Height);
 
             System.IntPtr mapHOld;
             if (mapHBitmap != System.IntPtr.Zero)
@@ -1509,11 +1508,11 @@ namespace CynoTro.Map
                 mapHOld = SelectObject(maphdcMemDC, mapHBitmap);
                 // Copies the window DC into a memory bitmap. The BitBlt result is not checked, so
                 // a failed copy still saves whatever the bitmap holds.
-                bool sucess = BitBlt(maphdcMemDC, 0, 0, this.Size.Width, this.Size.Height, mine, 0, 0, SRCCOPY);
+                BitBlt(maphdcMemDC, 0, 0, this.Size.Width, this.Size.Height, mapHDC, 0, 0, SRCCOPY);
                 SelectObject(maphdcMemDC, mapHOld);
                 DeleteDC(maphdcMemDC);
 
-                ReleaseDC(this.mapCtrl.Handle, mine);
+                ReleaseDC(this.mapCtrl.Handle, mapHDC);
                 // FromHbitmap copies the pixels, so the GDI bitmap can be deleted straight
                 // afterwards.
                 System.Drawing.Image image = System.Drawing.Image.FromHbitmap(mapHBitmap);

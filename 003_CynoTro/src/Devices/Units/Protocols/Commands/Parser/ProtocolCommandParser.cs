@@ -73,9 +73,7 @@ namespace CynoTro.Devices.Units.Protocols.Commands.Parser
     {
       if (command == null) { throw new ArgumentNullException("command"); }
       if (cmdParams == null) { throw new ArgumentNullException("cmdParams"); }
-      string[] commands = command.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-      string result = "### Comando Modificado Fora da Aplicação ###";
-      return result;
+      return "### Comando Modificado Fora da Aplicação ###";
     }
 
     private static void ValidateUnknownParametersToDB(string[] cmdStrings, string[] paramNames)
