@@ -152,9 +152,9 @@ namespace CynoTro.Races
             switch (opentype)
             {
                 case RaceFormOpenType.Insert:
-                    // A new race always starts with status ID 1, and both the combo and its
+                    // A new race always starts not started, and both the combo and its
                     // checkbox are locked so it cannot change.
-                    cbRaceStatus.SelectedValue = 1;
+                    cbRaceStatus.SelectedValue = (int)SRODL.Enums.EstadoEtapaProvaEnum.NaoIniciada;
                     cbRaceStatus.Enabled = cbxRaceStatus.Enabled = false;
                     break;
                 case RaceFormOpenType.Modify:

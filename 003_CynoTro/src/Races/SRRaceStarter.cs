@@ -415,7 +415,7 @@ namespace CynoTro.Races
                     {
                         if (p.Value.SafetyBoxID <= 0)
                         {
-                            if (p.Value.EstadoParticiacaoID == 1 || p.Value.EstadoParticiacaoID == 2)
+                            if (p.Value.EstadoParticiacaoID == (int)SRODL.Enums.EstadoParticipacaoEnum.A_AGUARDAR_PARTIDA || p.Value.EstadoParticiacaoID == (int)SRODL.Enums.EstadoParticipacaoEnum.EmProva)
                             {
                                 MessageBox.Show(string.Format("Necessita de atribuir a unidade ao participante com o veículo: {0}", p.Key), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 args.Cancel = true;
@@ -424,7 +424,7 @@ namespace CynoTro.Races
                         }
                         else if (dicUnitGroupConfigs[p.Value.SafetyBoxID] == null || dicUnitGroupConfigs[p.Value.SafetyBoxID].ListaID <= 0)
                         {
-                            if (p.Value.EstadoParticiacaoID == 1 || p.Value.EstadoParticiacaoID == 2)
+                            if (p.Value.EstadoParticiacaoID == (int)SRODL.Enums.EstadoParticipacaoEnum.A_AGUARDAR_PARTIDA || p.Value.EstadoParticiacaoID == (int)SRODL.Enums.EstadoParticipacaoEnum.EmProva)
                             {
                                 MessageBox.Show(string.Format("Necessita de atribuir a configuração da unidade para participante com o veículo: {0}", p.Key), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 args.Cancel = true;
@@ -520,7 +520,7 @@ namespace CynoTro.Races
                     MessageBox.Show("Não foi possivel iniciar a prova em modo de servidor, verifique as suas escolhas.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // A failed server start returns the wizard to step 0 with the selections
                     // cleared, and the form stays open.
-                    wcRaceStarter.CurrentStepIndex = 0;
+                    wcRaceStarter.CurrentStepIndex = wpStartMode;
                     pSelectedRace = null;
                     pSelectedRaceStage = null;
                     return;
@@ -1056,7 +1056,7 @@ namespace CynoTro.Races
                 bAllowStep = false;
                 pSelectedRace = null;
                 pSelectedRaceStage = null;
-                wcRaceStarter.CurrentStepIndex = 0;
+                wcRaceStarter.CurrentStepIndex = wpStartMode;
             }
             catch (Exception ex)
             {
@@ -1068,7 +1068,7 @@ namespace CynoTro.Races
                 pSelectedRace = null;
                 pSelectedRaceStage = null;
                 // Unknown errors reset the wizard the same way as database failures.
-                wcRaceStarter.CurrentStepIndex = 0;
+                wcRaceStarter.CurrentStepIndex = wpStartMode;
             }
             #endregion
             finally

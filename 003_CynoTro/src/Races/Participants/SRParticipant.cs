@@ -193,8 +193,8 @@ namespace CynoTro.Races.Participants
             }
             else if (openType == ParticipantFormOpenType.Insert)
             {
-                // A new entry starts with the status whose key is 1.
-                cbStatus.SelectedValue   = 1;
+                // A new entry starts waiting for the start.
+                cbStatus.SelectedValue   = (int)SRODL.Enums.EstadoParticipacaoEnum.A_AGUARDAR_PARTIDA;
             }
 
             // The title follows the open mode.

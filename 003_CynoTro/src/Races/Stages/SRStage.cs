@@ -82,8 +82,8 @@ namespace CynoTro.Races.Stages
       }
       else if (this.opentype == StageFormOpenType.Insert)
       {
-        // Fixed initial status ID for new stages.
-        this.cbRaceStageStatus.SelectedValue = 1;
+        // Fixed initial status for new stages.
+        this.cbRaceStageStatus.SelectedValue = (int)SRODL.Enums.EstadoEtapaProvaEnum.NaoIniciada;
       }
     }
 

@@ -148,9 +148,9 @@ namespace CynoTro.Devices.Units.Protocols.Commands
             else
             {
                 pCommand.ProtocoloID = pProtocol.PK_ID;
-                // A new command starts with the command type whose PK_ID is 1 selected, when the
-                // list holds one.
-                cbCommandType.SelectedValue = 1;
+                // A new command starts with the position command type selected, when the list
+                // holds it.
+                cbCommandType.SelectedValue = (int)SRODL.Enums.TipoComandoEnum.POSICAO;
             }
 
             listViewSortManager1.Sort(0);
