@@ -372,6 +372,7 @@ namespace CynoTro
             SRRaceModemLog.CloseRaceLog();
             SRRaceVisualizer.CloseRaceVisualizer();
             SROngoingRaceAnalyser.CloseORA();
+            SROngoingAlertsAnalyser.CloseOAA();
         }
 
         private void tiRaceModemsWindow_Click(object sender, EventArgs e)

@@ -735,6 +735,14 @@ namespace CynoTro.Races.ExtractRoute
 
                     SRODL.Interfaces.IBLLogComunicacao blLogCom = new SRBL.BLLogComunicacao();
                     SafetyEngine.ProvaEngine prova = SafetyEngine.ProvaEngine.GetInstance();
+                    // A race paused or ended leaves no engine: the window then says so and closes, as below.
+                    if (prova == null)
+                    {
+                        this.Invoke((MethodInvoker)delegate {
+                        MessageBox.Show("A prova/etapa foi terminada/pausada, a janela irá ser encerrada.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        this.Close(); });
+                        return;
+                    }
 
                     this.iLastComID = blLogCom.GetLastIDLogComunicacaoByTipo(prova.Prova.PK_ID, prova.Etapa.EtapaID, TipoComandoEnum.ExtractMeasures) - 200;
 
