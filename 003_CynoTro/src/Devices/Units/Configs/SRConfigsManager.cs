@@ -797,8 +797,11 @@ namespace CynoTro.Devices.Units.Configs
             foreach (ListViewItem lvi in lvItmens)
                 data.Add(new ReportConfigComandos(lvi.Text, dicConfigCommand[dicConfigCommands[lvi.Name].ComandoID].FriendlyName, dicFormatedCMDStrs[dicConfigCommands[lvi.Name].ComandoID]));
 
-            // The report title is the name of the first selected configuration.
-            SRAnalysis.Reports.FrmGlobalReports commandsform = new SRAnalysis.Reports.FrmGlobalReports(dicConfigs[lvConfigs.SelectedItems[0].Name].Nome, SRAnalysis.Reports.ReportFactory.ReportFiles.ConfigCommandsReport, data);
+            // The report title is the name of the first selected configuration. A refill of the
+            // configurations alone leaves none selected, and the listed commands print untitled.
+            SRAnalysis.Reports.FrmGlobalReports commandsform = lvConfigs.SelectedItems.Count == 0 ?
+                new SRAnalysis.Reports.FrmGlobalReports(SRAnalysis.Reports.ReportFactory.ReportFiles.ConfigCommandsReport, data) :
+                new SRAnalysis.Reports.FrmGlobalReports(dicConfigs[lvConfigs.SelectedItems[0].Name].Nome, SRAnalysis.Reports.ReportFactory.ReportFiles.ConfigCommandsReport, data);
             commandsform.Show(this);
         }
     }
