@@ -241,6 +241,13 @@ namespace CynoTro.Devices.DataLoggers
             {
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
+                    // In Insert mode the dialog only checks the card and hands back the edited
+                    // copy, which replaces the listed card.
+                    if (openType == DataLoggerFormOpenType.Insert)
+                    {
+                        dicSIMGroupCards[f.SIMGroupCard.GrupoID.ToString()] = f.SIMGroupCard;
+                    }
+
                     FillDataLoggerData(DataLoggerDataFillType.SIMGroups);
                 }
             }
@@ -277,13 +284,14 @@ namespace CynoTro.Devices.DataLoggers
         {
             try
             {
-                IDataLogger oldDataLogger;
-
-                foreach (IDataLogger dataLogger in pDataLoggers)
+                foreach (IDataLogger oldDataLogger in pDataLoggers)
                 {
+                    // A modify saves a copy, so a failed save leaves the caller's data logger as
+                    // stored.
+                    IDataLogger dataLogger = oldDataLogger;
                     if (openType != DataLoggerFormOpenType.Insert)
                     {
-                        oldDataLogger = (IDataLogger)dataLogger.Clone();
+                        dataLogger = (IDataLogger)oldDataLogger.Clone();
                     }
 
                     // In ModifyMultiple the name box is disabled, so each datalogger keeps its own
