@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CynoTro.Devices.DataLoggers;
 using SRBL.Cartoes;
 using SRBL.Dispositivos;
 using SRODL.ClassDefinition;
@@ -111,6 +112,19 @@ namespace CynoTro.Tests.Devices
             l.Activo = false;
             new BLDataLogger(l).Update();
             Assert.False(new BLDataLogger().GetAllObjects().Cast<IDataLogger>().Single(x => x.PK_ID == l.PK_ID).Activo);
+
+            // The editor's OK with no name fails, and the manager's data logger stays as stored.
+            List<string> shown = Analysis.FormAccess.Run(() =>
+            {
+                using (SRDataLogger f = new SRDataLogger(new IDataLogger[] { l }, SRDataLogger.DataLoggerFormOpenType.Modify))
+                {
+                    IntPtr h = f.Handle;
+                    Analysis.FormAccess.Get<System.Windows.Forms.TextBox>(f, "txtDataLoggerName").Text = "";
+                    Analysis.FormAccess.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                }
+            });
+            Assert.Contains("O 'Nome' não é valido.", shown);
+            Assert.False(string.IsNullOrEmpty(l.Designacao));
 
             new BLDataLogger(l).Delete();
             Assert.DoesNotContain(new BLDataLogger().GetAllObjects().Cast<IDataLogger>(), x => x.PK_ID == l.PK_ID);

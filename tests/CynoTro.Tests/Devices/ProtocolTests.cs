@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using CynoTro.Devices.Units.Configs;
 using CynoTro.Devices.Units.Protocols.Commands.Parser;
 using CynoTro.Devices.Units.Protocols.Commands.Parser.Exceptions;
+using CynoTro.Tests.Analysis;
 using SRBL;
 using SRBL.Cartoes;
 using SRBL.Protocolos;
@@ -141,6 +144,27 @@ namespace CynoTro.Tests.Devices
             new BLConfiguracaoComando(cc).SafeUpdateWithParameters(new List<IConfiguracaoParametro> {
                 new ConfiguracaoParametro(lista.ListaID, cmd.CommandoID, p.PK_ID, 0, "8"), new ConfiguracaoParametro(lista.ListaID, cmd.CommandoID, p.PK_ID, 1, "y") });
             Assert.Equal(new[] { "8", "y" }, new BLConfiguracaoParametro().GetConfiguracaoParametrosByComandoID(lista.ListaID, cmd.CommandoID, p.PK_ID).Cast<IConfiguracaoParametro>().Select(x => x.Valor));
+
+            // In the manager, a refill of the configurations alone leaves none selected: the listed commands still print.
+            FormAccess.Run(() =>
+            {
+                using (SRConfigsManager m = new SRConfigsManager())
+                {
+                    IntPtr h = m.Handle;
+                    System.Windows.Forms.ListView configs = FormAccess.Get<System.Windows.Forms.ListView>(m, "lvConfigs");
+                    foreach (string fill in new[] { "All", "Commands", "Configs" })
+                    {
+                        m.GetType().GetField("fillType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m, FormAccess.Enum(typeof(SRConfigsManager), "FillConfigType", fill));
+                        FormAccess.DoWork(m, "bwFillData", "bwFillData_DoWork", true);
+                        if (fill == "All")
+                            foreach (System.Windows.Forms.ListViewItem i in configs.Items)
+                                i.Selected = i.Name == lista.ListaID.ToString();
+                    }
+                    Assert.NotEmpty(FormAccess.Get<System.Windows.Forms.ListView>(m, "lvConfigCommands").Items);
+                    FormAccess.Call(m, "tsbtnPrintCommands_Click", null, EventArgs.Empty);
+                    System.Windows.Forms.Application.OpenForms.OfType<SRAnalysis.Reports.FrmGlobalReports>().Single().Dispose();
+                }
+            });
 
             SRODL.ClassDefinition.Dispositivos.SafetyBox unit = DevicesData.Unidade(DevicesData.Marca().PK_ID, p.PK_ID);
             CartaoGrupo link = DevicesData.Link(g.PK_ID, DevicesData.Cartao(DevicesData.Estado().PK_ID).PK_ID);

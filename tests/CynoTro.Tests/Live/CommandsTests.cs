@@ -135,6 +135,35 @@ namespace CynoTro.Tests.Live
 
             Assert.Empty(shown);
             Assert.Equal(c.Veiculos.Select(v => v.ToString()).OrderBy(n => n), listed);
+
+            // Once the race is paused no engine is left: the log poll says so and ends (it looped on the missing engine).
+            System.Reflection.FieldInfo instance = typeof(ProvaEngine).GetField("pInstance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object engine = instance.GetValue(null);
+            bool ended = false;
+            instance.SetValue(null, null);
+            try
+            {
+                shown = FormAccess.Run(() =>
+                {
+                    using (SRExtractRoute f = new SRExtractRoute())
+                    {
+                        IntPtr h = f.Handle;
+                        System.Threading.Tasks.Task poll = System.Threading.Tasks.Task.Run(() => FormAccess.DoWork(f, "bwRefreshStatus", "bwRefreshStatus_DoWork", null));
+                        for (int i = 0; i < 100 && !poll.IsCompleted; i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(100);
+                        }
+                        ended = poll.IsCompleted;
+                    }
+                });
+            }
+            finally
+            {
+                instance.SetValue(null, engine);
+            }
+            Assert.True(ended);
+            Assert.Contains("A prova/etapa foi terminada/pausada, a janela irá ser encerrada.", shown);
         }
 
         [Fact]
