@@ -139,6 +139,10 @@ namespace CynoTro.Receipts {
             // manager button disabled. This locks the race while participants are being listed for
             // it.
             this.chbReceiptRaceLock.Checked = true;
+            // Participants listed for the race picked before are not this race's: they are dropped.
+            this.dicParticipants.Clear();
+            this.dicPledgeInserted.Clear();
+            this.lvParticipants.Items.Clear();
             this.FillData(ReiceiptDataFillType.Checks);
         }
 
