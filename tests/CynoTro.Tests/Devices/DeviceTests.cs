@@ -99,7 +99,7 @@ namespace CynoTro.Tests.Devices
             Assert.Null(new BLModem().GetModemByID(m.PK_ID));
         }
 
-        /// <summary>A data logger: insert, list, modify, remove.</summary>
+        /// <summary>A data logger: insert, list, modify (a failed save in the editor leaves it as stored), remove.</summary>
         [Fact]
         public void DataLoggersAreInsertedModifiedAndRemoved()
         {

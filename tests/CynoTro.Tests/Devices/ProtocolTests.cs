@@ -128,7 +128,8 @@ namespace CynoTro.Tests.Devices
 
         /// <summary>
         /// A configuration list with a command's values: insert, then an update that also stores a value not
-        /// stored before; a list that a unit's card uses cannot be removed; removing a command removes its values.
+        /// stored before; the manager prints the listed commands; a list that a unit's card uses cannot be removed;
+        /// removing a command removes its values.
         /// </summary>
         [Fact]
         public void ConfigurationListWithCommandValues()

@@ -1,7 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using CynoTro.Receipts;
+using CynoTro.Tests.Analysis;
 using PrinterSupport;
 using SRBL.Cartoes;
 using SRBL.Dispositivos;
@@ -32,7 +36,8 @@ namespace CynoTro.Tests.Receipts
         }
 
         /// <summary>A cash pledge gets its number on insert, leaves the race's unpledged participants,
-        /// is listed for its race and keeps Original = true after the print step's update.</summary>
+        /// is listed for its race and keeps Original = true after the print step's update; the receipt window drops the
+        /// participants listed for a race once another race is picked.</summary>
         [Fact]
         public void CashPledgeIsNumberedListedAndMarkedPrinted()
         {
@@ -53,6 +58,27 @@ namespace CynoTro.Tests.Receipts
             Assert.Equal(parts[0].SafetyBoxID, read.SafetyBoxID);
             Assert.Equal(50.0, read.Valor);
             Assert.Equal("912345678", read.Contacto);
+
+            // In the receipt window, picking another race drops the participant listed for the race picked before.
+            IProva other = NewRace(out IParticipacaoProva[] others, 1);
+            int listed = -1;
+            FormAccess.Run(() =>
+            {
+                using (SRReiceipt f = new SRReiceipt())
+                {
+                    IntPtr h = f.Handle;
+                    ComboBox races = FormAccess.Get<ComboBox>(f, "cbRace");
+                    races.DataSource = new ArrayList { race, other };
+                    FormAccess.Get<Dictionary<string, IParticipacaoProva>>(f, "dicParticipants").Add(parts[1].VeiculoID.ToString(), parts[1]);
+                    FormAccess.Get<Dictionary<string, ICaucao>>(f, "dicPledgeInserted").Add(parts[1].VeiculoID.ToString(), null);
+                    FormAccess.DoWork(f, "bwFillData", "bwFillData_DoWork", FormAccess.Enum(typeof(SRReiceipt), "ReiceiptDataFillType", "Participants"));
+                    Assert.Single(FormAccess.Get<ListView>(f, "lvParticipants").Items);
+                    races.SelectedItem = other;
+                    FormAccess.Call(f, "cbRace_SelectionChangeCommitted", races, EventArgs.Empty);
+                    listed = FormAccess.Get<ListView>(f, "lvParticipants").Items.Count + FormAccess.Get<Dictionary<string, IParticipacaoProva>>(f, "dicParticipants").Count;
+                }
+            });
+            Assert.Equal(0, listed);
         }
 
         /// <summary>A cheque is offered to one race only once it guarantees that race's pledges; a pledge
