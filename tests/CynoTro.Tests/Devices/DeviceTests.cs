@@ -99,7 +99,8 @@ namespace CynoTro.Tests.Devices
             Assert.Null(new BLModem().GetModemByID(m.PK_ID));
         }
 
-        /// <summary>A data logger: insert, list, modify (a failed save in the editor leaves it as stored), remove.</summary>
+        /// <summary>A data logger: insert (in the editor a card changed with Modificar replaces the listed one), list, modify (a failed
+        /// save in the editor leaves it as stored), remove.</summary>
         [Fact]
         public void DataLoggersAreInsertedModifiedAndRemoved()
         {
@@ -125,6 +126,37 @@ namespace CynoTro.Tests.Devices
             });
             Assert.Contains("O 'Nome' não é valido.", shown);
             Assert.False(string.IsNullOrEmpty(l.Designacao));
+
+            // In the insert editor, a card changed with Modificar replaces the listed one.
+            IGrupoOperador g = DevicesData.Grupo();
+            int estado = DevicesData.Estado().PK_ID;
+            ICartaoSIM first = DevicesData.Cartao(estado), second = DevicesData.Cartao(estado);
+            int listed = 0;
+            TestSupport.Sta(() =>
+            {
+                using (SRDataLogger f = new SRDataLogger())
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 })
+                {
+                    IntPtr h = f.Handle;
+                    Dictionary<string, ICartaoGrupo> cards = Analysis.FormAccess.Get<Dictionary<string, ICartaoGrupo>>(f, "dicSIMGroupCards");
+                    cards.Add(g.PK_ID.ToString(), DevicesData.Link(g.PK_ID, first.PK_ID));
+                    Analysis.FormAccess.Get<System.Windows.Forms.ListView>(f, "lvSIMGroupCards").Items.Add(new System.Windows.Forms.ListViewItem { Name = g.PK_ID.ToString(), Selected = true });
+                    // The card dialog, once its lists are loaded, gets the second card and OK.
+                    t.Tick += (s, e) =>
+                    {
+                        System.Windows.Forms.Form d = System.Windows.Forms.Application.OpenForms.OfType<CynoTro.SIMCards.SIMGroup.SRSIMGroupCard>().FirstOrDefault();
+                        if (d == null || !d.Visible || System.Windows.Forms.Application.OpenForms.OfType<CynoTro.Windows.Forms.LoadingForm>().Any())
+                            return;
+                        Analysis.FormAccess.Get<System.Windows.Forms.ComboBox>(d, "cbSIMCard").SelectedValue = second.PK_ID;
+                        Analysis.FormAccess.Get<System.Windows.Forms.Button>(d, "btnOK").PerformClick();
+                    };
+                    t.Start();
+                    Analysis.FormAccess.Call(f, "btnModifySIMGroupCard_Click", null, EventArgs.Empty);
+                    t.Stop();
+                    listed = cards[g.PK_ID.ToString()].CartaoID;
+                }
+            });
+            Assert.Equal(second.PK_ID, listed);
 
             new BLDataLogger(l).Delete();
             Assert.DoesNotContain(new BLDataLogger().GetAllObjects().Cast<IDataLogger>(), x => x.PK_ID == l.PK_ID);

@@ -123,6 +123,35 @@ namespace CynoTro.Tests.Main
             });
         }
 
+        /// <summary>Terminar Prova ends the race that this instance follows (not the server) and closes the race windows, the alerts analyser too.</summary>
+        [Fact]
+        public void EndingTheRaceClosesTheRaceWindows()
+        {
+            using (CynoTro.Tests.Engine.CorridaTeste c = new CynoTro.Tests.Engine.CorridaTeste(false))
+            {
+                TestSupport.Sta(() =>
+                {
+                    System.Reflection.FieldInfo alerts = typeof(CynoTro.Races.Analysis.SROngoingAlertsAnalyser).GetField("pInstance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                    using (SRMain main = new SRMain())
+                    using (Form analyser = new CynoTro.Races.Analysis.SROngoingAlertsAnalyser())
+                    {
+                        SafetyEngine.ProvaEngine.GetInstance(c.Prova, c.Etapa, false).IniciarProva(false);
+                        alerts.SetValue(null, analyser);
+                        try
+                        {
+                            main.GetType().GetMethod("tiEndRace_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                            Assert.False(SafetyEngine.ProvaEngine.Iniciada);
+                            Assert.Null(alerts.GetValue(null));
+                        }
+                        finally
+                        {
+                            alerts.SetValue(null, null);
+                        }
+                    }
+                });
+            }
+        }
+
         private static void AddMenuItems(ToolStripItem item, List<ToolStripMenuItem> all)
         {
             ToolStripMenuItem menuItem = item as ToolStripMenuItem;
