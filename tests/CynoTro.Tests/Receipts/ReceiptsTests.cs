@@ -60,7 +60,7 @@ namespace CynoTro.Tests.Receipts
             Assert.Equal("912345678", read.Contacto);
 
             // In the receipt window, picking another race drops the participant listed for the race picked before.
-            IProva other = NewRace(out IParticipacaoProva[] others, 1);
+            IProva other = NewRace(out _, 1);
             int listed = -1;
             FormAccess.Run(() =>
             {
