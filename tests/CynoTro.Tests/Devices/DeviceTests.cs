@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using CynoTro.Devices.DataLoggers;
+using CynoTro.Races.Modems;
+using DeviceStandIn;
 using SRBL.Cartoes;
 using SRBL.Dispositivos;
 using SRODL.ClassDefinition;
@@ -73,13 +76,13 @@ namespace CynoTro.Tests.Devices
             Assert.All(units, u => Assert.Equal(p.PK_ID, new BLCartaoGrupo().GetCartaoGrupoByIDAndGrupo(u.PK_ID, g.PK_ID).ProtocoloID));
         }
 
-        /// <summary>A modem with its SIM card: insert, read, modify port and baud rate, remove.</summary>
+        /// <summary>A modem with its SIM card: insert, read, modify port and baud rate, detect its port, remove.</summary>
         [Fact]
         public void ModemsAreInsertedModifiedAndRemoved()
         {
             Modem m = new Modem();
             m.Designacao = TestSupport.Unique("Modem");
-            m.IMEI = TestSupport.Unique("35");
+            m.IMEI = "35" + DateTime.Now.Ticks.ToString().Substring(5);   // 15 digits, as a modem gives it to Detectar
             m.MarcaID = DevicesData.Marca().PK_ID;
             m.Activo = true;
             m.Baudrate = "9600";
@@ -94,6 +97,31 @@ namespace CynoTro.Tests.Devices
             new BLModem(changed).Update();
             IModem read = new BLModem().GetModemByID(m.PK_ID);
             Assert.True(read.PortaCOM == "/dev/ttyS9" && read.Baudrate == "115200" && read.IMEI == m.IMEI);
+
+            // Detectar, twice: each detection finds the modem on its port (a stand-in's), stores it and closes (the
+            // second stayed open, as the first window's progress handler was still called).
+            read.PortaCOM = "/tmp/cyn" + TestSupport.Unique("");
+            using (ModemGSM standIn = new ModemGSM(read.PortaCOM, read.IMEI, new List<UnidadeGPS>()))
+            {
+                standIn.Iniciar();
+                for (int i = 0; i < 2; i++)
+                {
+                    bool closedItself = false;
+                    TestSupport.Sta(() =>
+                    {
+                        using (SRDetectCOMPorts f = new SRDetectCOMPorts(new Dictionary<int, IModem> { { read.PK_ID, read } }))
+                        using (Timer watchdog = new Timer { Interval = 30000 })
+                        {
+                            watchdog.Tick += (s, e) => { watchdog.Stop(); f.Close(); };
+                            watchdog.Start();
+                            f.ShowDialog();
+                            closedItself = watchdog.Enabled;
+                        }
+                    });
+                    Assert.True(closedItself);
+                    Assert.Equal(read.PortaCOM, new BLModem().GetModemByID(m.PK_ID).PortaCOM);
+                }
+            }
 
             new BLModem(read).Delete();
             Assert.Null(new BLModem().GetModemByID(m.PK_ID));

@@ -2,10 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
+using CynoTro.Races.Log;
+using CynoTro.Tests.Analysis;
 using DeviceStandIn;
 using SafetyEngine;
 using SRBL;
@@ -128,6 +132,19 @@ namespace CynoTro.Tests.Engine
             Assert.True(ultimas.ContainsKey(veiculo));
 
             Assert.True(pC.Motor.ModemCollection[0].ReiniciaModem());
+            // The modem's log window: Reiniciar clicked again while its restart runs starts no second one (it threw).
+            FormAccess.Run(() =>
+            {
+                using (SRModemLogger f = new SRModemLogger(pC.Motor.ModemCollection[0]))
+                {
+                    IntPtr h = f.Handle;
+                    FormAccess.Call(f, "tsbtnRestart_Click", null, EventArgs.Empty);
+                    FormAccess.Call(f, "tsbtnRestart_Click", null, EventArgs.Empty);
+                    while (FormAccess.Get<BackgroundWorker>(f, "bwRestartModem").IsBusy)
+                        Application.DoEvents();
+                    FormAccess.Call(f, "SRModemLogger_FormClosing", f, null);
+                }
+            });
             pC.Ligadas = new Hashtable();
             Assert.True(pC.Motor.GPRSEngine.ReiniciaServico());
             Esperar(() => pC.Ligadas.Count == 2, "both units connected again");

@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CynoTro.Races;
+using CynoTro.Races.Modems;
+using CynoTro.Tests.Analysis;
 using CynoTro.Utilities;
 using SRBL;
 using SRBL.Provas;
 using SRBL.RecursosHumanos;
 using SRODL.ClassDefinition;
+using SRODL.ClassDefinition.Dispositivos;
 using SRODL.ClassDefinition.Provas;
 using SRODL.ClassDefinition.RecursosHumanos;
 using SRODL.Enums;
@@ -139,6 +144,25 @@ namespace CynoTro.Tests.Races
             Assert.Equal(2, new BLConfigModem().GetConfigModemByModemID(race.PK_ID, second).ModoID);
             new BLConfigModem(edited).Delete();
             Assert.Empty(new BLConfigModem().GetConfigModemByProvaID(race.PK_ID));
+
+            // In the race's used modems window a removed modem leaves the race's modems that Detectar hands on (a
+            // detection of all of them rewrote its port).
+            new BLConfigModem(new ConfigModem { ProvaID = race.PK_ID, DispositivoID = first, ModoID = 1 }).Insert();
+            new BLConfigModem(new ConfigModem { ProvaID = race.PK_ID, DispositivoID = second, ModoID = 1 }).Insert();
+            int[] handedOn = null;
+            FormAccess.Run(() =>
+            {
+                using (SRUsedModemsManager f = new SRUsedModemsManager(race))
+                {
+                    f.Show();
+                    while (FormAccess.Get<BackgroundWorker>(f, "bwFillUsedModems").IsBusy)
+                        Application.DoEvents();
+                    FormAccess.Get<ListView>(f, "lvUsedModems").Items[second.ToString()].Selected = true;
+                    FormAccess.DoWork(f, "bwRemoveUsedModems", "bwRemoveUsedModems_DoWork", null);
+                    handedOn = FormAccess.Get<Dictionary<int, IModem>>(f, "dicRaceModems").Keys.ToArray();
+                }
+            });
+            Assert.Equal(new[] { first }, handedOn);
         }
 
         [Fact]

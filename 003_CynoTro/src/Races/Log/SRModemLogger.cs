@@ -372,9 +372,9 @@ namespace CynoTro.Races.Log
 
         private void tsbtnRestart_Click(object sender, EventArgs e)
         {
-            // RunWorkerAsync throws if the worker is still busy, so a second click during a
-            // restart in progress is not queued.
-            this.bwRestartModem.RunWorkerAsync();
+            // A second click during a restart in progress is not queued.
+            if (!this.bwRestartModem.IsBusy)
+                this.bwRestartModem.RunWorkerAsync();
         }
 
         private void tsslblFiller_Click(object sender, EventArgs e)

@@ -131,9 +131,11 @@ namespace CynoTro.Races.Modems
         {
             IUtilities util = new SafetyEngine.Utilities.Utilities();
             // ProgressStepEvent is static, so it is subscribed through the type name.
-            // DetectModemCOM raises it once for each modem it reaches.
+            // DetectModemCOM raises it once for each modem it reaches. It is left once the
+            // detection is done, or a later detection would still call this closed form.
             SafetyEngine.Utilities.Utilities.ProgressStepEvent+=new SafetyEngine.Utilities.Utilities.ProgressStepDelegate(Utilities_ProgressStepEvent);
             Dictionary<string, IModem> dicFoudModems = util.DetectModemCOM(this.dicModemsToDetect);
+            SafetyEngine.Utilities.Utilities.ProgressStepEvent-=new SafetyEngine.Utilities.Utilities.ProgressStepDelegate(Utilities_ProgressStepEvent);
 
             // Once detection is done, the bar jumps to halfway. The remaining half is covered by
             // the database update steps. The bar and the label are changed on the form's thread.
@@ -210,7 +212,7 @@ namespace CynoTro.Races.Modems
                 Thread.Sleep(1000);
             }
 
-            this.Close();
+            this.Invoke(new MethodInvoker(this.Close));
         }
 
         #endregion

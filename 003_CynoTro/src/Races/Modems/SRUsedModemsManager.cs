@@ -780,7 +780,8 @@ namespace CynoTro.Races.Modems
                         // Delete configmodem
                         blCM = new BLConfigModem(this.dicRaceModemConfigs[lvi.Name]);
                         blCM.Delete();
-                        // Remove from list
+                        // Remove from list, and the modem from the race's modems that Detectar hands on
+                        this.dicRaceModems.Remove(this.dicRaceModemConfigs[lvi.Name].DispositivoID);
                         this.dicRaceModemConfigs.Remove(lvi.Name);
                         this.lvUsedModems.Items.Remove(lvi);
                         // One successful delete is enough to report OK to the caller, even if
@@ -820,8 +821,7 @@ namespace CynoTro.Races.Modems
             finally
             {
                 this.lvUsedModems.EndUpdate();
-                // Once no config is left, the modem and mode caches are cleared too. With some
-                // configs left, entries for removed modems stay cached.
+                // Once no config is left, the modem and mode caches are cleared too.
                 if (this.dicRaceModemConfigs.Count == 0)
                 {
                     this.dicRaceModems.Clear();
