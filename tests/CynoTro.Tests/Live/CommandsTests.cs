@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CynoTro.Races.ExtractRoute;
+using CynoTro.Races.SendUnitConfig;
 using CynoTro.Races.Visualizer.Commands;
 using CynoTro.Tests.Analysis;
 using CynoTro.Tests.Engine;
@@ -117,6 +118,39 @@ namespace CynoTro.Tests.Live
             Assert.Equal(new[] { "INT 60", "EXT 20300501102030,20300501105030" }, q.Select(o => o.Comando));
             Assert.All(q, o => Assert.Equal(c.Telefones[1], o.Destino));
             Assert.Equal(ultima, janelas[c.Veiculos[1].ToString()].StartExtractTime);
+
+            // Once the race has no engine left, the send-config window's status poll waits its interval after a failed
+            // pass (it looped at once, thousands of passes and logged errors a second).
+            System.Reflection.FieldInfo instance = typeof(ProvaEngine).GetField("pInstance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object engine = instance.GetValue(null);
+            int passes = 0;
+            instance.SetValue(null, null);
+            try
+            {
+                FormAccess.Run(() =>
+                {
+                    using (SRSendUnitConfig f = new SRSendUnitConfig())
+                    {
+                        IntPtr h = f.Handle;
+                        ToolStripStatusLabel pending = FormAccess.Get<ToolStripStatusLabel>(f, "tsslblPendingExtract");
+                        pending.Text = "";
+                        pending.TextChanged += (s, e) => { if (pending.Text == "0") { passes++; pending.Text = ""; } };
+                        System.Threading.Tasks.Task poll = System.Threading.Tasks.Task.Run(() => FormAccess.DoWork(f, "bwRefreshStatus", "bwRefreshStatus_DoWork", null));
+                        for (int i = 0; i < 20 || !poll.IsCompleted; i++)
+                        {
+                            if (i == 20)
+                                FormAccess.Get<System.ComponentModel.BackgroundWorker>(f, "bwRefreshStatus").CancelAsync();
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(100);
+                        }
+                    }
+                });
+            }
+            finally
+            {
+                instance.SetValue(null, engine);
+            }
+            Assert.Equal(1, passes);
         }
 
         [Fact]

@@ -619,6 +619,8 @@ namespace CynoTro.Races.SendUnitConfig {
                     System.Threading.Thread.Sleep(5000);
                 } catch (Exception ex) {
                     log.Error("Exception caught filling sendconfig log Data", ex);
+                    // A failed pass (no race left after Terminar Prova, say) waits its interval too.
+                    System.Threading.Thread.Sleep(5000);
                 }
             }
         }
