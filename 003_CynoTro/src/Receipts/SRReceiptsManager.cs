@@ -210,8 +210,8 @@ namespace CynoTro.Receipts
                                                     this.dicPledges[lvItem.Name].Contacto));
             }
             {
-                // The selected race's name is the report title.
-                FrmGlobalReports grWithObjects = new FrmGlobalReports(((IProva)tscbRaceFilter.SelectedItem).Nome, ReportFactory.ReportFiles.ReceiptReport, lstReceipts);
+                // The listed pledges' race names the report: the combo may show a race picked after the list was filled.
+                FrmGlobalReports grWithObjects = new FrmGlobalReports(tscbRaceFilter.Items.Cast<IProva>().First(p => p.PK_ID == this.dicPledges[((ListViewItem)selectedItems[0]).Name].ProvaID).Nome, ReportFactory.ReportFiles.ReceiptReport, lstReceipts);
                 grWithObjects.Show(this);
             }
         }
@@ -309,11 +309,12 @@ namespace CynoTro.Receipts
 
                         System.Collections.ArrayList lstPledges = blPledge.GetCaucaoByProvaID(prova.PK_ID);
 
-                        // Pledges and cheques are reset for the newly chosen race. Pilots and
-                        // units stay cached across fills, and an id is fetched only when it is
-                        // absent.
+                        // Pledges, cheques and pilots (keyed by vehicle, whose pilot is the race's)
+                        // are reset for the newly chosen race. Units stay cached across fills, and
+                        // an id is fetched only when it is absent.
                         this.dicPledges.Clear();
                         this.dicPledgeChecks.Clear();
+                        this.dicPilots.Clear();
 
                         foreach (ICaucao obj in lstPledges)
                         {
@@ -467,16 +468,17 @@ namespace CynoTro.Receipts
 
             ListViewItem lvItem = this.lvReceipts.SelectedItems[0];
 
-            // An empty printer list stops here with a notice. The receipt is already stored, so
-            // only the ticket is skipped.
-            if (CynoTro.Properties.Settings.Default.TicketPrinters != null &&
+            // A missing or empty printer list stops here with a notice. The receipt is already
+            // stored, so only the ticket is skipped.
+            if (CynoTro.Properties.Settings.Default.TicketPrinters == null ||
                 CynoTro.Properties.Settings.Default.TicketPrinters.Count == 0)
             {
                 MessageBox.Show(this, "Não foram encontradas impressoras configuradas, contudo o recibo foi guardado.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            string raceName = this.tscbRaceFilter.Text;
+            // The pledge's own race: the combo may show a race picked after the list was filled.
+            string raceName = this.tscbRaceFilter.Items.Cast<IProva>().First(p => p.PK_ID == this.dicPledges[lvItem.Name].ProvaID).Nome;
 
             var pledgeNumber = this.dicPledges[lvItem.Name].CaucaoID.ToString();
 

@@ -482,6 +482,8 @@ namespace CynoTro.Receipts {
                             }
                             bPrintedAny = true;
                         } catch (Exception ex) {
+                            log.Error("Unable to print the receipt or mark its pledge as printed.", ex);
+                            ExceptionMessageBox.Show(this, "Unable to print the receipt or mark its pledge as printed.", this.Text, ex);
                         }
                     } catch (CannotConnectException) {
                         // A connection failure is rethrown so the outer handler reports it once

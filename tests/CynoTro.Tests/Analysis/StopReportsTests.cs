@@ -110,6 +110,20 @@ namespace CynoTro.Tests.Analysis
             Assert.Equal(pos.Data, stored.DataParagem);
             Assert.Contains("Ticket Nº: " + stored.PK_ID, File.ReadAllText(file));
             Assert.Contains("Não é possivel enviar a(s) mensagem(s), não foi possivel aceder ao dispositivo de saída.", shown);
+
+            // With no printer setting at all, OK asks whether to go on without a printer (it failed).
+            Properties.Settings.Default.TicketPrinters = null;
+            shown = FormAccess.Run(() =>
+            {
+                using (SRReport f = new SRReport(r.Prova, r.Etapa, new BLVeiculo().GetVeiculoByID(r.Stopped), null, pos))
+                {
+                    IntPtr h = f.Handle;
+                    FormAccess.DoWork(f, "bwFillData", "bwFillData_DoWork", null);
+                    FormAccess.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                }
+            });
+            UseStandInPrinter();
+            Assert.Contains("Não foram encontradas impressoras configuradas. Deseja continuar?", shown);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,6 +22,7 @@ using SRODL.ClassDefinition.Provas;
 using SRODL.ClassDefinition.Recibos;
 using TicketPrinterStandIn;
 using Xunit;
+using Settings = CynoTro.Properties.Settings;
 
 namespace CynoTro.Tests.Receipts
 {
@@ -37,7 +39,7 @@ namespace CynoTro.Tests.Receipts
 
         /// <summary>A cash pledge gets its number on insert, leaves the race's unpledged participants,
         /// is listed for its race and keeps Original = true after the print step's update; the receipt window drops the
-        /// participants listed for a race once another race is picked.</summary>
+        /// participants listed for a race once another race is picked, and tells a print that fails.</summary>
         [Fact]
         public void CashPledgeIsNumberedListedAndMarkedPrinted()
         {
@@ -62,16 +64,21 @@ namespace CynoTro.Tests.Receipts
             // In the receipt window, picking another race drops the participant listed for the race picked before.
             IProva other = NewRace(out _, 1);
             int listed = -1;
-            FormAccess.Run(() =>
+            List<string> shown = FormAccess.Run(() =>
             {
                 using (SRReiceipt f = new SRReiceipt())
                 {
                     IntPtr h = f.Handle;
                     ComboBox races = FormAccess.Get<ComboBox>(f, "cbRace");
                     races.DataSource = new ArrayList { race, other };
+                    FormAccess.Get<TabControl>(f, "tcPledgeMode").SelectedIndex = 1;   // cash
                     FormAccess.Get<Dictionary<string, IParticipacaoProva>>(f, "dicParticipants").Add(parts[1].VeiculoID.ToString(), parts[1]);
                     FormAccess.Get<Dictionary<string, ICaucao>>(f, "dicPledgeInserted").Add(parts[1].VeiculoID.ToString(), null);
                     FormAccess.DoWork(f, "bwFillData", "bwFillData_DoWork", FormAccess.Enum(typeof(SRReiceipt), "ReiceiptDataFillType", "Participants"));
+                    Assert.Single(FormAccess.Get<ListView>(f, "lvParticipants").Items);
+                    // A print that fails (a printer that is not installed) is told, and the participant stays listed.
+                    Settings.Default.TicketPrinters = new StringCollection { "" };
+                    FormAccess.Call(f, "btnPrintSaveReceipt_Click", null, EventArgs.Empty);
                     Assert.Single(FormAccess.Get<ListView>(f, "lvParticipants").Items);
                     races.SelectedItem = other;
                     FormAccess.Call(f, "cbRace_SelectionChangeCommitted", races, EventArgs.Empty);
@@ -79,6 +86,8 @@ namespace CynoTro.Tests.Receipts
                 }
             });
             Assert.Equal(0, listed);
+            Assert.Contains("Unable to print the receipt or mark its pledge as printed.", shown);
+            Assert.False(new BLCaucao().GetCaucaoByProvaID(race.PK_ID).Cast<ICaucao>().Single(c => c.VeiculoID == parts[1].VeiculoID).Original);
         }
 
         /// <summary>A cheque is offered to one race only once it guarantees that race's pledges; a pledge
@@ -107,7 +116,8 @@ namespace CynoTro.Tests.Receipts
         }
 
         /// <summary>The receipt text carries the pledge number and the payment lines; printing on the
-        /// stand-in printer name appends both copies to the stand-in's file.</summary>
+        /// stand-in printer name appends both copies to the stand-in's file; the receipts manager names each listed
+        /// pledge's own race and pilot.</summary>
         [Fact]
         public void ReceiptIsPrintedOnTheStandInWithItsNumber()
         {
@@ -131,9 +141,58 @@ namespace CynoTro.Tests.Receipts
                 Assert.Contains("Original", printed);
                 Assert.Contains("Duplicado", printed);
                 Assert.Equal(2, printed.Split(new[] { "Caução Nº: 4321" }, StringSplitOptions.None).Length - 1);
+
+                // The receipts manager lists a vehicle with its pilot in each race, and names the listed pledges' race on
+                // their report and ticket, also once another race is picked; with no printer setting at all it says so.
+                IProva race = NewRace(out IParticipacaoProva[] parts, 1), other = NewRace(out _, 0);
+                new BLCaucao(Pledge(race, parts[0], true, int.MinValue)).Insert();
+                IPiloto pilot = new Piloto(0, TestSupport.Unique("Piloto "), "", "", "", "", "", "");
+                new BLPiloto(pilot).Insert();
+                IParticipacaoProva again = new ParticipacaoProva { ProvaID = other.PK_ID, VeiculoID = parts[0].VeiculoID, PilotoID = pilot.PK_ID, EquipaID = int.MinValue, SafetyBoxID = parts[0].SafetyBoxID, EstadoParticiacaoID = 1 };
+                new BLParticipacaoProva(again).Insert();
+                new BLCaucao(Pledge(other, again, true, int.MinValue)).Insert();
+                string listedPilot = null, reportTitle = null;
+                Settings.Default.TicketPrinters = new StringCollection { TicketFilePrinter.PrinterName };
+                List<string> shown = FormAccess.Run(() =>
+                {
+                    using (SRReceiptsManager f = new SRReceiptsManager())
+                    {
+                        Action show = () =>
+                        {
+                            FormAccess.Call(f, "tsbtnShow_Click", null, EventArgs.Empty);
+                            while (FormAccess.Get<System.ComponentModel.BackgroundWorker>(f, "bwFillReceipts").IsBusy)
+                                Application.DoEvents();
+                        };
+                        f.Show();
+                        while (FormAccess.Get<System.ComponentModel.BackgroundWorker>(f, "bwFillReceipts").IsBusy)
+                            Application.DoEvents();
+                        ComboBox races = FormAccess.Get<ToolStripComboBox>(f, "tscbRaceFilter").ComboBox;
+                        ListView lv = FormAccess.Get<ListView>(f, "lvReceipts");
+                        races.SelectedValue = race.PK_ID;
+                        show();
+                        races.SelectedValue = other.PK_ID;
+                        show();
+                        listedPilot = lv.Items[0].SubItems[2].Text;
+                        races.SelectedValue = race.PK_ID;
+                        FormAccess.Call(f, "tsbtnPrintReceipts_Click", null, EventArgs.Empty);
+                        Form report = Application.OpenForms.Cast<Form>().Last(w => w is SRAnalysis.Reports.FrmGlobalReports);
+                        reportTitle = FormAccess.Get<Label>(report, "lblSubtitle").Text;
+                        report.Close();
+                        lv.Items[0].Selected = true;
+                        FormAccess.Call(f, "imprimirTicketToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Settings.Default.TicketPrinters = null;
+                        FormAccess.Call(f, "imprimirTicketToolStripMenuItem_Click", null, EventArgs.Empty);
+                    }
+                });
+                Assert.Equal(pilot.Nome, listedPilot);
+                Assert.Equal(other.Nome, reportTitle);
+                Assert.Contains("Prova: " + other.Nome, File.ReadAllText(file));
+                Assert.DoesNotContain("Prova: " + race.Nome, File.ReadAllText(file));
+                Assert.Contains("Não foram encontradas impressoras configuradas, contudo o recibo foi guardado.", shown);
             }
             finally
             {
+                Settings.Default.TicketPrinters = new StringCollection { TicketFilePrinter.PrinterName };
                 Environment.SetEnvironmentVariable(TicketFilePrinter.FileVariable, old);
                 File.Delete(file);
             }

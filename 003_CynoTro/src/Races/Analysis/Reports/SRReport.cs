@@ -107,7 +107,7 @@ namespace CynoTro.Races.Analysis.Reports
                 // Only the database-backed path asks about missing printers. In custom mode the
                 // print is tried anyway and fails on TicketPrinters[0], which keeps the dialog
                 // open.
-                if (CynoTro.Properties.Settings.Default.TicketPrinters.Count == 0
+                if ((CynoTro.Properties.Settings.Default.TicketPrinters == null || CynoTro.Properties.Settings.Default.TicketPrinters.Count == 0)
                     && MessageBox.Show(this, "Não foram encontradas impressoras configuradas. Deseja continuar?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No
                     )
                 {
