@@ -50,10 +50,14 @@ namespace CynoTro.Tests.Analysis
                         {
                             if (!f.Modal)
                                 continue;
-                            foreach (FieldInfo fi in f.GetType().GetFields(All))
-                                if (fi.FieldType == typeof(string))
-                                    texts.Add((string)fi.GetValue(f));
-                            AddTexts(f, texts);
+                            // A loading window is closed too, but what it says is no message.
+                            if (!(f is CynoTro.Windows.Forms.LoadingForm))
+                            {
+                                foreach (FieldInfo fi in f.GetType().GetFields(All))
+                                    if (fi.FieldType == typeof(string))
+                                        texts.Add((string)fi.GetValue(f));
+                                AddTexts(f, texts);
+                            }
                             f.Close();
                         }
                     };
