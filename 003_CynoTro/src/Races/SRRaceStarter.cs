@@ -537,7 +537,15 @@ namespace CynoTro.Races
                     pe.IniciarProva(false);
                     pe.IniciarEtapa(startEtapaInstance);
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    MessageBox.Show("Não foi possivel iniciar a prova em modo monitor, verifique as suas escolhas.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // As in server mode, a failed start returns the wizard to step 0 and the form stays open.
+                    wcRaceStarter.CurrentStepIndex = wpStartMode;
+                    pSelectedRace = null;
+                    pSelectedRaceStage = null;
+                    return;
+                }
             }
             
             // The race visualizer opens for monitor mode and for server mode without survey. The

@@ -183,8 +183,11 @@ namespace CynoTro.Receipts
                     cbParticipants.DataSource = null;
                     cbParticipants.Items.Clear();
                     IBLParticipacaoProva blp = new BLParticipacaoProva();
-                    // Only participations of this race that have no unit yet are listed.
+                    // Only participations of this race without a pledge are listed, and in edit
+                    // mode the edited one, whose pledge may already be stored.
                     ArrayList lp = blp.GetParticipacaoProvaWithoutCaucao(pRace.PK_ID);
+                    if (!bInsert && !lp.Cast<IParticipacaoProva>().Any(p => p.VeiculoID == pParticipant.VeiculoID))
+                        lp.Add(pParticipant);
                     // An empty result leaves the combo unbound and empty, which makes OK refuse to
                     // close.
                     if (lp.Count > 0)
@@ -216,8 +219,9 @@ namespace CynoTro.Receipts
                     cbUnits.DataSource = null;
                     cbUnits.Items.Clear();
                     IBLSafetyBox blu = new BLSafetyBox();
-                    // Only units not already used in this race are offered.
-                    ArrayList lu = blu.GetSafetyBoxNotInProva(pRace.PK_ID);
+                    // Only units not already used in this race are offered, and in edit mode the
+                    // edited participation's unit.
+                    ArrayList lu = bInsert ? blu.GetSafetyBoxNotInProva(pRace.PK_ID) : blu.GetSafetyBoxNotInProva(pRace.PK_ID, pParticipant.SafetyBoxID);
                     if (lu.Count > 0)
                     {
                         // Logical string ordering keeps names such as "Unit 2" before "Unit 10".

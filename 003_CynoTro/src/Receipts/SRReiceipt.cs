@@ -315,7 +315,9 @@ namespace CynoTro.Receipts {
                                 bl.Update();
                             }
                             dicParticipants[lvParticipants.SelectedItems[0].Name] = form.Participant;
-                        } catch (Exception) {
+                        } catch (Exception ex) {
+                            log.Error("Unable to update Participant data to the database.", ex);
+                            ExceptionMessageBox.Show(this, "Unable to update Participant data to the database.", this.Text, ex);
                         }
                         this.FillData(ReiceiptDataFillType.Participants);
                     }

@@ -36,8 +36,12 @@ namespace CynoTro.Tests.Analysis
             return System.Enum.Parse(form.GetNestedType(type, BindingFlags.NonPublic), value);
         }
 
-        /// <summary>Runs the action on an STA thread; the modal windows it opens are closed, their texts returned.</summary>
-        public static List<string> Run(Action action)
+        /// <summary>
+        /// Runs the action on an STA thread; the modal windows it opens are closed, their texts returned. With an answer,
+        /// only the newest window is handled at a time: a loading window is left to the work that closes it, and a message
+        /// box or dialog gets the answer as its DialogResult.
+        /// </summary>
+        public static List<string> Run(Action action, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
             TestSupport.Sta(() =>
@@ -46,7 +50,10 @@ namespace CynoTro.Tests.Analysis
                 {
                     t.Tick += (s, e) =>
                     {
-                        foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                        List<Form> open = new List<Form>(Application.OpenForms.Cast());
+                        if (answer != DialogResult.None && open.Count > 0)
+                            open = open[open.Count - 1] is CynoTro.Windows.Forms.LoadingForm ? new List<Form>() : open.GetRange(open.Count - 1, 1);
+                        foreach (Form f in open)
                         {
                             if (!f.Modal)
                                 continue;
@@ -58,7 +65,10 @@ namespace CynoTro.Tests.Analysis
                                         texts.Add((string)fi.GetValue(f));
                                 AddTexts(f, texts);
                             }
-                            f.Close();
+                            if (answer != DialogResult.None)
+                                f.DialogResult = answer;
+                            else
+                                f.Close();
                         }
                     };
                     t.Start();

@@ -1,13 +1,20 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using CynoTro.Devices.DataLoggers;
+using CynoTro.Tests.Analysis;
+using CynoTro.Windows.Forms;
 using MySqlConnector;
 using SafetyImporter;
 using SRBL.Dispositivos;
+using SRBL.Provas;
 using SRBL.Rotas;
 using SRDAL.ConnectionHelper;
 using SRODL.ClassDefinition.Dispositivos;
+using SRODL.ClassDefinition.Provas;
 using SRODL.ClassDefinition.Rotas;
+using SRODL.Enums;
 using Xunit;
 
 namespace CynoTro.Tests.Devices
@@ -57,7 +64,8 @@ namespace CynoTro.Tests.Devices
             return f;
         }
 
-        /// <summary>Good lines are stored as the vehicle's positions, malformed ones skipped; importing again stores nothing twice.</summary>
+        /// <summary>Good lines are stored as the vehicle's positions, malformed ones skipped; importing again stores nothing twice;
+        /// the import window tells a lost database over no loading window.</summary>
         [Fact]
         public void ImportsGoodLinesAndSkipsMalformedOnes()
         {
@@ -72,6 +80,35 @@ namespace CynoTro.Tests.Devices
             Assert.True(route[0].Latitude == 38.72231 && route[0].Longitude == -9.13934 && route[0].Velocidade == 73 && route[0].Cobertura && route[0].SafetyBoxID == pUnidade);
             Assert.True(route[1].Rumo == 0 && route[1].Sensores == 1 && !route[1].Cobertura);
             Assert.True(route[2].Latitude == 38.725 && route[2].Longitude == -9.136 && route[2].Satelites == 6);
+
+            // From the import window, with the database gone, the error box is shown once the loading window is closed.
+            new BLParticipacaoProva(new ParticipacaoProva { ProvaID = pProva, VeiculoID = pVeiculo, SafetyBoxID = pUnidade, EstadoParticiacaoID = (int)EstadoParticipacaoEnum.EmProva }).Insert();
+            bool? loadingUnder = null;
+            TestSupport.Sta(() =>
+            {
+                using (SRDataLoggerImportData w = new SRDataLoggerImportData())
+                using (Timer t = new Timer { Interval = 300 })
+                {
+                    t.Tick += (o, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                        if (box == null)
+                            return;
+                        loadingUnder = Application.OpenForms.OfType<LoadingForm>().Any();
+                        box.DialogResult = DialogResult.OK;
+                    };
+                    t.Start();
+                    w.Show();
+                    ComboBox races = FormAccess.Get<ComboBox>(w, "cbRace");
+                    races.SelectedValue = pProva;
+                    FormAccess.Call(w, "cbRace_SelectionChangeCommitted", races, EventArgs.Empty);
+                    FormAccess.Get<TextBox>(w, "txtDataLoggerFile").Text = f;
+                    DALConnectionManager.ServerName = "127.0.0.1:1";
+                    try { FormAccess.Call(w, "btnImport_Click", null, EventArgs.Empty); }
+                    finally { TestSupport.UseProgramDatabase(); }
+                }
+            });
+            Assert.False(loadingUnder);
         }
 
         /// <summary>A file with no valid position is refused and stores nothing.</summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using CynoTro.Devices.Units.Configs;
+using CynoTro.Devices.Units.Protocols;
 using CynoTro.Devices.Units.Protocols.Commands.Parser;
 using CynoTro.Devices.Units.Protocols.Commands.Parser.Exceptions;
 using CynoTro.Tests.Analysis;
@@ -48,7 +49,8 @@ namespace CynoTro.Tests.Devices
 
         /// <summary>
         /// A protocol with two commands: parameters numbered by their place, read back in order; a parameter
-        /// added later goes last; commands by type (NONE = all); removing the protocol removes its commands.
+        /// added later goes last; commands by type (NONE = all); the manager keeps one selection after a failed
+        /// remove; removing the protocol removes its commands.
         /// </summary>
         [Fact]
         public void ProtocolWithCommandsAndParameters()
@@ -73,6 +75,27 @@ namespace CynoTro.Tests.Devices
 
             Assert.Equal(2, new BLComando().GetComandosByTipo(p.PK_ID, TipoComandoEnum.NONE).Count);
             Assert.Equal(pos.CommandoID, ((IComando)new BLComando().GetComandosByTipo(p.PK_ID, TipoComandoEnum.GetPosition).Cast<IComando>().Single()).CommandoID);
+
+            // In the protocol manager a protocol that a unit uses is not removed, and the first protocol is then the
+            // only one selected (so a second Remover does not take it too).
+            IProtocolo used = new Protocolo { Designacao = p.Designacao + "z" };
+            new BLProtocolo(used).Insert();
+            new SRBL.Dispositivos.BLSafetyBox(DevicesData.Unidade(DevicesData.Marca().PK_ID, used.PK_ID)).Insert();
+            int selected = 0;
+            List<string> shown = FormAccess.Run(() =>
+            {
+                using (SRProtocolManager f = new SRProtocolManager())
+                {
+                    f.Show();
+                    System.Windows.Forms.ListView protocols = FormAccess.Get<System.Windows.Forms.ListView>(f, "lvProtocols");
+                    foreach (System.Windows.Forms.ListViewItem i in protocols.Items)
+                        i.Selected = i.Name == used.PK_ID.ToString();
+                    FormAccess.Call(f, "tsmiRemoveProtocol_Click", null, EventArgs.Empty);
+                    selected = protocols.SelectedItems.Count;
+                }
+            }, System.Windows.Forms.DialogResult.Yes);
+            Assert.Contains(string.Format("Não foi possivel remover o protocolo '{0}', verifique se o protocolo não está a ser usado.", used.Designacao), shown);
+            Assert.Equal(1, selected);
 
             new BLProtocolo(p).Delete();
             Assert.Null(new BLProtocolo().GetProtocoloByID(p.PK_ID));

@@ -39,17 +39,18 @@ namespace CynoTro.Tests.Receipts
 
         /// <summary>A cash pledge gets its number on insert, leaves the race's unpledged participants,
         /// is listed for its race and keeps Original = true after the print step's update; the receipt window drops the
-        /// participants listed for a race once another race is picked, and tells a print that fails.</summary>
+        /// participants listed for a race once another race is picked, and tells a print that fails; the pledge dialog
+        /// edits a participant whose pledge is stored, and a failed modify is told.</summary>
         [Fact]
         public void CashPledgeIsNumberedListedAndMarkedPrinted()
         {
-            IProva race = NewRace(out IParticipacaoProva[] parts, 2);
+            IProva race = NewRace(out IParticipacaoProva[] parts, 3);
             ICaucao pledge = Pledge(race, parts[0], true, int.MinValue);
 
             new BLCaucao(pledge).Insert();
             Assert.True(pledge.CaucaoID > 0);
             ArrayList open = new BLParticipacaoProva().GetParticipacaoProvaWithoutCaucao(race.PK_ID);
-            Assert.Equal(new[] { parts[1].VeiculoID }, open.Cast<IParticipacaoProva>().Select(p => p.VeiculoID));
+            Assert.Equal(new[] { parts[1].VeiculoID, parts[2].VeiculoID }, open.Cast<IParticipacaoProva>().Select(p => p.VeiculoID));
 
             pledge.Original = true;
             new BLCaucao(pledge).Update();
@@ -88,6 +89,34 @@ namespace CynoTro.Tests.Receipts
             Assert.Equal(0, listed);
             Assert.Contains("Unable to print the receipt or mark its pledge as printed.", shown);
             Assert.False(new BLCaucao().GetCaucaoByProvaID(race.PK_ID).Cast<ICaucao>().Single(c => c.VeiculoID == parts[1].VeiculoID).Original);
+
+            // Modificar on that participant, whose pledge and unit are now stored, opens with both selected and keeps them; a
+            // modify whose update fails (the unit kept is another participant's) is told.
+            object[] picked = null;
+            IParticipacaoProva moved = (IParticipacaoProva)((ICloneable)parts[1]).Clone();
+            moved.SafetyBoxID = parts[0].SafetyBoxID;
+            shown = FormAccess.Run(() =>
+            {
+                using (SRParticipantPledge d = new SRParticipantPledge(race, parts[1]))
+                {
+                    d.Show();
+                    picked = new[] { FormAccess.Get<ComboBox>(d, "cbParticipants").SelectedValue, FormAccess.Get<ComboBox>(d, "cbUnits").SelectedValue };
+                    FormAccess.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    picked = picked.Concat(new object[] { d.Participant.VeiculoID, d.Participant.SafetyBoxID }).ToArray();
+                }
+                using (SRReiceipt f = new SRReiceipt())
+                {
+                    IntPtr h = f.Handle;
+                    FormAccess.Get<ComboBox>(f, "cbRace").DataSource = new ArrayList { race };
+                    FormAccess.Get<Dictionary<string, IParticipacaoProva>>(f, "dicParticipants").Add(moved.VeiculoID.ToString(), moved);
+                    FormAccess.Get<Dictionary<string, ICaucao>>(f, "dicPledgeInserted").Add(moved.VeiculoID.ToString(), null);
+                    FormAccess.DoWork(f, "bwFillData", "bwFillData_DoWork", FormAccess.Enum(typeof(SRReiceipt), "ReiceiptDataFillType", "Participants"));
+                    FormAccess.Get<ListView>(f, "lvParticipants").Items[0].Selected = true;
+                    FormAccess.Call(f, "btnModifyParticipant_Click", null, EventArgs.Empty);
+                }
+            }, DialogResult.OK);
+            Assert.Equal(new object[] { parts[1].VeiculoID, parts[1].SafetyBoxID, parts[1].VeiculoID, parts[1].SafetyBoxID }, picked);
+            Assert.Contains("Unable to update Participant data to the database.", shown);
         }
 
         /// <summary>A cheque is offered to one race only once it guarantees that race's pledges; a pledge

@@ -201,6 +201,7 @@ namespace CynoTro.Devices.DataLoggers {
             }
             catch (CannotConnectException codeException) {
                 log.Error("Unable to connect to the database.", codeException);
+                CloseLoadingForm();
                 MessageBox.Show(this, "Não foi possivel ligar à base de dados, verifique se o serviço da base de dados está a funcionar.", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception generalException) {

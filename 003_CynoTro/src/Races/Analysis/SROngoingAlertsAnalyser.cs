@@ -249,7 +249,8 @@ namespace CynoTro.Races.Analysis
         private void RefreshActiveRaceStage()
         {
             // Only a client in monitor mode re-reads the race and stage. The first race and stage
-            // found in progress are taken. If either has stopped, the window closes.
+            // found in progress are taken. If either has stopped, the window closes, on its own
+            // thread.
             if (bMonitorMode)
             {
                 IBLProva blp = new SRBL.Provas.BLProva();
@@ -259,7 +260,7 @@ namespace CynoTro.Races.Analysis
                 {
                     MessageBox.Show(this, "A prova que estava a decorrer foi parada no servidor.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    CloseOAA();
+                    Invoke(new MethodInvoker(CloseOAA));
                     return;
                 }
 
@@ -272,7 +273,7 @@ namespace CynoTro.Races.Analysis
                 {
                     MessageBox.Show(this, "A etapa que estava a decorrer foi parada no servidor.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    CloseOAA();
+                    Invoke(new MethodInvoker(CloseOAA));
                     return;
                 }
 
@@ -652,11 +653,14 @@ namespace CynoTro.Races.Analysis
         {
             BackgroundWorker worker = sender as BackgroundWorker;
 
-            // Cancellation is checked only here, so the worker ends after the current pass and its
-            // sleep.
+            // Cancellation is checked here and after the race and stage refresh, which closes the
+            // window when either has stopped; otherwise the worker ends after the current pass
+            // and its sleep.
             while (!worker.CancellationPending)
             {
                 RefreshActiveRaceStage();
+                if (worker.CancellationPending)
+                    break;
 
                 // internalTick adds up the seconds slept, so participants are re-read about every
                 // 30 seconds whatever the interval. At 5s, the tick goes 0, 5, ... 30 and the

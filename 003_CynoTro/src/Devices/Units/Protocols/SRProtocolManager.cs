@@ -244,10 +244,12 @@ namespace CynoTro.Devices.Units.Protocols
 
                 base.ShowLoadingForm("A remover o protocolo...");
 
-                // The first remaining protocol is selected and remembered, so the following
-                // Commands fill has exactly one selection to load from.
+                // The first remaining protocol is selected alone (a protocol that could not be
+                // removed leaves the selection) and remembered, so the following Commands fill has
+                // exactly one selection to load from.
                 if (lvProtocols.Items.Count > 0)
                 {
+                    lvProtocols.SelectedItems.Clear();
                     lvProtocols.Items[0].Selected = true;
                     iLastSelectedItemName = lvProtocols.Items[0].Name;
                 }
