@@ -104,7 +104,13 @@ namespace CynoTro.Tests.Devices
                     FormAccess.Call(w, "cbRace_SelectionChangeCommitted", races, EventArgs.Empty);
                     FormAccess.Get<TextBox>(w, "txtDataLoggerFile").Text = f;
                     DALConnectionManager.ServerName = "127.0.0.1:1";
-                    try { FormAccess.Call(w, "btnImport_Click", null, EventArgs.Empty); }
+                    try
+                    {
+                        // A failure that comes before the loading window is up ends its wait at once: the box follows.
+                        FormAccess.Call(w, "btnImport_Click", null, EventArgs.Empty);
+                        while (FormAccess.Get<System.ComponentModel.BackgroundWorker>(w, "bwImportData").IsBusy)
+                            Application.DoEvents();
+                    }
                     finally { TestSupport.UseProgramDatabase(); }
                 }
             });
